@@ -8,7 +8,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Drawing;
 using Common_Method;
-using Constant;
 using BarcodePrinter_API.Comm;
 
 namespace Printer_Utility
@@ -969,7 +968,7 @@ namespace Printer_Utility
 
         }
 
-        private void LoadSetting_SingleCommand(ref Common_Method.XML paraValue)
+        private void LoadSetting_SingleCommand(ref XML paraValue)
         {
             XML tmpXML = new XML();
 
@@ -1386,7 +1385,7 @@ namespace Printer_Utility
                     // it.
                     XML tmpXML = new XML();
                     numericUpDown_Ribbon_Length.Enabled = false;
-                    numericUpDown_Ribbon_Length.Value = tmpXML.Tool_SingleCommand_RibbonLength;
+                    numericUpDown_Ribbon_Length.Value = UnitConverter.MM0_1ToMM(tmpXML.Tool_SingleCommand_RibbonLength);
                     break;
                 case 1: // Manual 
                     numericUpDown_Ribbon_Length.Enabled = true;

@@ -1,0 +1,131 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Common_Method
+{
+    /// <summary>
+    /// Runs DoWork on a background worker and shows its steps. ShowDialog returns OK when the work
+    /// ended without an error line (the form closes itself), Abort when an error line was shown
+    /// (the form stays open until the user closes it) and Cancel when the work was cancelled.
+    /// </summary>
+    public class ProgressForm : Form
+    {
+        public delegate void DoWorkEventHandler(ProgressForm sender, DoWorkEventArgs e);
+
+        public event DoWorkEventHandler DoWork;
+        public object Argument;
+
+        private readonly BackgroundWorker worker = new BackgroundWorker();
+        private readonly ProgressBar progressBar = new ProgressBar();
+        private readonly Label labelOther = new Label();
+        private readonly ListBox listBoxSteps = new ListBox();
+        private readonly Button buttonCancel = new Button();
+        private bool hasError;
+        private DialogResult result = DialogResult.Cancel;
+
+        public ProgressForm()
+        {
+            Size = new Size(600, 360);
+            StartPosition = FormStartPosition.CenterParent;
+            progressBar.SetBounds(10, 10, 565, 20);
+            progressBar.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            labelOther.SetBounds(10, 35, 565, 20);
+            listBoxSteps.SetBounds(10, 60, 565, 220);
+            listBoxSteps.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            listBoxSteps.HorizontalScrollbar = true;
+            buttonCancel.SetBounds(495, 290, 80, 25);
+            buttonCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            buttonCancel.Text = "Cancel";
+            buttonCancel.Click += (s, e) => { if (worker.IsBusy) worker.CancelAsync(); else Close(); };
+            Controls.AddRange(new Control[] { progressBar, labelOther, listBoxSteps, buttonCancel });
+
+            worker.WorkerSupportsCancellation = true;
+            worker.DoWork += (s, e) => { if (DoWork != null) DoWork(this, e); };
+            worker.RunWorkerCompleted += Worker_RunWorkerCompleted;
+            Shown += (s, e) => worker.RunWorkerAsync(Argument);
+            FormClosing += (s, e) => {
+                if (worker.IsBusy) { worker.CancelAsync(); e.Cancel = true; return; }
+                DialogResult = result;
+            };
+        }
+
+        public bool CancellationPending
+        {
+            get { return worker.CancellationPending; }
+        }
+
+        /// <summary>The lines shown so far, errors included.</summary>
+        public string[] Lines
+        {
+            get { string[] lines = new string[listBoxSteps.Items.Count]; listBoxSteps.Items.CopyTo(lines, 0); return lines; }
+        }
+
+        public void SetProgress(int percent, string message)
+        {
+            OnUI(() => { progressBar.Value = Math.Max(0, Math.Min(100, percent)); AddLine(message); });
+        }
+
+        public void SetProgress(long current, long total)
+        {
+            OnUI(() => progressBar.Value = total <= 0 ? 100 : (int)Math.Max(0, Math.Min(100, current * 100 / total)));
+        }
+
+        public void SetProgress(string message)
+        {
+            OnUI(() => AddLine(message));
+        }
+
+        public void SetErrorProgress(string message)
+        {
+            hasError = true;
+            OnUI(() => AddLine(message));
+        }
+
+        public void SetErrorProgress(int percent, string message)
+        {
+            hasError = true;
+            SetProgress(percent, message);
+        }
+
+        public void SetStyleMarquee(bool on)
+        {
+            OnUI(() => progressBar.Style = on ? ProgressBarStyle.Marquee : ProgressBarStyle.Blocks);
+        }
+
+        public void SetOtherMessage(string message)
+        {
+            OnUI(() => labelOther.Text = message);
+        }
+
+        private void AddLine(string message)
+        {
+            listBoxSteps.Items.Add(message);
+            listBoxSteps.TopIndex = listBoxSteps.Items.Count - 1;
+        }
+
+        private void OnUI(Action action)
+        {
+            if (InvokeRequired) Invoke(action); else action();
+        }
+
+        private void Worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null) {
+                hasError = true;
+                AddLine(CombineString.ExceptionForProgressBar("", ShowException.GetExceptionMessage(e.Error)));
+            }
+            buttonCancel.Text = "Close";
+            if (e.Cancelled) {
+                result = DialogResult.Cancel;
+                Close();
+            } else if (hasError) {
+                result = DialogResult.Abort;
+            } else {
+                result = DialogResult.OK;
+                Close();
+            }
+        }
+    }
+}

@@ -1,0 +1,59 @@
+using System;
+using System.Text;
+
+namespace Printer_Utility
+{
+    /// <summary>
+    /// Fixed printer commands, the lists that fill the pages and the enums whose members the
+    /// settings store as int (each value is the index of the control item it feeds).
+    /// </summary>
+    public static class Constant
+    {
+        // Every group of commands is framed by these two, see ArgCommand.
+        public static readonly string strSpecial = "\x1B\x1Bspecial\r\n";
+        public static readonly string strExit = "\x1B\x1Bexit\r\n";
+        public static readonly byte[] byteSpecial = Encoding.ASCII.GetBytes(strSpecial);
+        public static readonly byte[] byteExit = Encoding.ASCII.GetBytes(strExit);
+
+        public static readonly string strReboot0 = "\x1B\x1Breboot 0\r\n";
+        public static readonly string strReboot1 = "\x1B\x1Breboot 1\r\n";
+        public static readonly string strReboot3 = "\x1B\x1Breboot 3\r\n";
+        public static readonly string strResetCommand = "\x1B\x1Bresetcmd\r\n";
+        public static readonly string strSelfTest = "\x1B\x1Bselftest\r\n";
+        public static readonly string strTaskStatus = "\x1B\x1Btaskstatus\r\n";
+
+        public static readonly EmulationData[] strEmulation = {
+            new EmulationData { Name = "SBPL", Value = (int)Document.Class.SBPL },
+            new EmulationData { Name = "PPLZ", Value = (int)Document.Class.PPLZ },
+            new EmulationData { Name = "TPCL", Value = (int)Document.Class.TPCL },
+            new EmulationData { Name = "IPL", Value = (int)Document.Class.IPL },
+        };
+
+        // Group keys of the status list; every status item goes into the first group.
+        public static readonly string[] strStatusInfo = { "GROUP_STATUS" };
+
+        public static readonly CommandDataEx[] strStatusCommandData = {
+            new CommandDataEx { Name = "STATUS_PRINTER", ToolTipText = "TIP_STATUS_PRINTER", Command = "\x1B\x1Bstatus\r\n", IsComPort = false },
+            new CommandDataEx { Name = "STATUS_NVRAM", ToolTipText = "TIP_STATUS_NVRAM", Command = "\x1B\x1Bnvrdump\r\n", IsComPort = false },
+            new CommandDataEx { Name = "STATUS_DEBUG", ToolTipText = "TIP_STATUS_DEBUG", Command = "\x1B\x1Bdebuglog\r\n", IsComPort = true },
+        };
+
+        // The unnamed entry comes last: it is the fallback of XML.Init2.
+        public static readonly ModelData[] strModel = {
+            new ModelData { Name = "", WIFISSID = "PRINTER", BTDeviceName = "PRINTER" },
+        };
+
+        public enum CodePageOption { Traditional_Chinese, Simplified_Chinese }
+        public enum SingleCommandOption { Single_Reboot, Single_ChangeEmulation, Single_MediaCalibration, Single_RibbonCalibration, Single_Reset }
+        public enum ModelOption { IDP3300 }
+        public enum ClearStatus { ClearAll, ClearFont, ClearGraphic, ClearFormat }
+        public enum OnOffStatus { OnOff_Off, OnOff_On }
+        public enum AGCLevelStatus { A0, A1, A2, A3, A4, A5, A6, A7 }
+        public enum RibbonMaxLengthStatus { L_68p6 = 686 }
+        public enum PC2EEPROMOption { DEVICEID }
+        public enum PC2EEPROM_DefaultStatus { DEVICEID_Default_Adjust_Linear_160mmps }
+        public enum InternalTool_StorageOption { Flash_Total }
+        public enum InternalTool_StorageNumberSysOption { Decimal }
+        public enum InternalTool_FileSplitOption { Search }
+    }
+}

@@ -1,0 +1,102 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Printer_Utility
+{
+    /// <summary>
+    /// Base of the pages of the main window. A page fills pageCallBack with one entry per tab;
+    /// the settings, buttons and context menu of each tab are reached through it.
+    /// </summary>
+    public class PageBase : UserControl
+    {
+        protected FormMain parentForm;
+        public Setting setting;
+        protected PageCallBackFunction[] pageCallBack = new PageCallBackFunction[0];
+
+        protected void InitPage(FormMain parent)
+        {
+            parentForm = parent;
+            setting = parent.setting;
+        }
+
+        public void LoadSetting()
+        {
+            LoadSetting(ref setting.AppInfo);
+        }
+
+        public void LoadSetting(ref XML paraValue)
+        {
+            foreach (PageCallBackFunction p in pageCallBack)
+                if (p.LoadSetting != null) p.LoadSetting(ref paraValue);
+        }
+
+        public void LoadSetting(string tabPageName, ref XML paraValue)
+        {
+            PageCallBackFunction p = Find(tabPageName);
+            if (p != null && p.LoadSetting != null) p.LoadSetting(ref paraValue);
+        }
+
+        public void SaveSetting()
+        {
+            foreach (PageCallBackFunction p in pageCallBack)
+                if (p.SaveSetting != null) p.SaveSetting();
+        }
+
+        protected void RunClickHandler(string tabPageName, ButtonType type, object sender, EventArgs e)
+        {
+            PageCallBackFunction p = Find(tabPageName);
+            if (p == null) return;
+            EventHandler handler = type == ButtonType.Send ? p.SendClick
+                                 : type == ButtonType.Get ? p.GetClick
+                                 : type == ButtonType.Stop ? p.StopClick : p.ClearClick;
+            if (handler != null) handler(sender, e);
+        }
+
+        protected uint GetContextMenuStripFlag(string tabPageName)
+        {
+            PageCallBackFunction p = Find(tabPageName);
+            return p == null ? 0 : p.ItemFlag;
+        }
+
+        protected ListView GetListViewObject(string tabPageName)
+        {
+            PageCallBackFunction p = Find(tabPageName);
+            return p == null ? null : p.ListViewObj;
+        }
+
+        protected ListView GetListViewObject(string tabPageName, ref string filter)
+        {
+            PageCallBackFunction p = Find(tabPageName);
+            if (p == null) return null;
+            filter = p.Filter;
+            return p.ListViewObj;
+        }
+
+        /// <summary>Keeps the button bar of each tab at its designed size when the page grows.</summary>
+        protected void SetTabPageSize(TabControl tabControl)
+        {
+            foreach (PageCallBackFunction p in pageCallBack) {
+                if (p.SplitUpDown != null) p.SplitUpDown.FixedPanel = FixedPanel.Panel1;
+                if (p.SplitLeftRight != null) p.SplitLeftRight.FixedPanel = FixedPanel.Panel1;
+            }
+        }
+
+        /// <summary>Widens a combo box's list to its longest item.</summary>
+        protected void SetComboBoxDropDownWidth(object sender, EventArgs e)
+        {
+            ComboBox combo = (ComboBox)sender;
+            int width = combo.Width;
+            foreach (object item in combo.Items)
+                width = Math.Max(width, TextRenderer.MeasureText(combo.GetItemText(item), combo.Font).Width + SystemInformation.VerticalScrollBarWidth);
+            combo.DropDownWidth = width;
+        }
+
+        private PageCallBackFunction Find(string tabPageName)
+        {
+            foreach (PageCallBackFunction p in pageCallBack)
+                if (p.TabPageName == tabPageName) return p;
+            return null;
+        }
+    }
+}
