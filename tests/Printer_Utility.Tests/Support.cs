@@ -1,0 +1,146 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Printer_Utility;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Printer_Utility.Tests
+{
+    /// <summary>The printer stand-in, started on free loopback ports; what it prints is kept.</summary>
+    public sealed class StandIn : IDisposable
+    {
+        public readonly int Port = FreePort();
+        private readonly Process process;
+        private readonly StringBuilder output = new StringBuilder();
+
+        public StandIn(string args = "")
+        {
+            string exe = Path.Combine(Path.GetDirectoryName(typeof(StandIn).Assembly.Location), "PrinterStandIn.exe");
+            process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" --port " + Port + " " + args) {
+                UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardInput = true });
+            process.OutputDataReceived += (s, e) => { lock (output) output.AppendLine(e.Data); };
+            process.BeginOutputReadLine();
+            Ui.WaitFor(() => CanConnect(Port), 20);
+        }
+
+        public static int FreePort()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        private static bool CanConnect(int port)
+        {
+            try { using (new TcpClient("127.0.0.1", port)) return true; } catch (SocketException) { return false; }
+        }
+
+        public string Output
+        {
+            get { lock (output) return output.ToString(); }
+        }
+
+        /// <summary>Waits until the stand-in has printed text.</summary>
+        public bool Printed(string text)
+        {
+            return Ui.WaitFor(() => Output.Contains(text), 10);
+        }
+
+        public void Dispose()
+        {
+            try { process.Kill(); } catch (InvalidOperationException) { }
+            process.WaitForExit(5000);
+        }
+    }
+
+    /// <summary>Drives the real windows: fields by name, message pumping, modal dialogs.</summary>
+    public static class Ui
+    {
+        static Ui()
+        {
+            string home = Path.Combine(Path.GetTempPath(), "printer_utility_tests_" + Process.GetCurrentProcess().Id);
+            Directory.CreateDirectory(home);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", home);
+        }
+
+        /// <summary>A main window on fresh settings, with the port chosen as the user does.</summary>
+        public static FormMain NewForm(string port, string address, bool freshSettings = true)
+        {
+            if (freshSettings && File.Exists(Setting.FileName)) File.Delete(Setting.FileName);
+            FormMain form = new FormMain();
+            form.Show();
+            form.comboBox_Port.SelectedItem = port;
+            form.comboBox_Address.Text = address;
+            Pump();
+            return form;
+        }
+
+        public static T Get<T>(object obj, string name)
+        {
+            for (Type t = obj.GetType(); t != null; t = t.BaseType) {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(obj);
+            }
+            throw new MissingFieldException(obj.GetType().Name, name);
+        }
+
+        public static T Page<T>(FormMain form) where T : PageBase
+        {
+            foreach (TabPage tab in form.tabControl_Main.TabPages)
+                if (tab.Controls[0] is T) { form.tabControl_Main.SelectedTab = tab; return (T)tab.Controls[0]; }
+            throw new InvalidOperationException(typeof(T).Name);
+        }
+
+        public static void Pump()
+        {
+            Application.DoEvents();
+        }
+
+        public static bool WaitFor(Func<bool> condition, int seconds = 10)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!condition()) {
+                if (watch.Elapsed.TotalSeconds > seconds) return false;
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Runs action; each modal window it opens is handed to answer (which closes it or fills it)
+        /// and is listed in the result with its title.
+        /// </summary>
+        public static List<Form> Answer(Action action, Action<Form> answer)
+        {
+            List<Form> seen = new List<Form>();
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) => {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    if (!before.Contains(f) && !seen.Contains(f) && f.Visible) { seen.Add(f); answer(f); }
+            };
+            timer.Start();
+            try { action(); } finally { timer.Stop(); }
+            return seen;
+        }
+
+        /// <summary>The text of a message box window.</summary>
+        public static string MessageText(Form box)
+        {
+            return Get<string>(box, "msgbox_text");
+        }
+    }
+}
