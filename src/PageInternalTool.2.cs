@@ -11,8 +11,6 @@ using System.Reflection;
 using System.Text;
 using System.Xml.Serialization;
 using BarcodePrinter_API;
-using BarcodePrinter_API.Misc;
-using BarcodePrinter_API.Misc.Constant;
 using Lextm.SharpSnmpLib;
 using Lextm.SharpSnmpLib.Messaging;
 

@@ -26,13 +26,7 @@ namespace Printer_Utility {
     private TextBox textBox_Storage_Write_FilePath;
     private Button button_Storage_Init;
     private ComboBox comboBox_Storage_NumberSystem;
-    public string SpecialUSBModel;
-    public string StorageTool;
 
-    int mflashsize;
-    int mflashblocksize;
-    int meepromsize;
-    int meepromblocksize;
 
     /// <summary>
     /// Returns false and records the new values when the given sizes differ from the last ones read
@@ -213,8 +207,6 @@ namespace Printer_Utility {
       }
     }
 
-    private List<string> sendFileList;
-    Atmel_Module.AnalyseAtmelBin AtmelBinList;
 
     private void button_Storage_Init_Click(object sender, EventArgs e) {
       XML xml = setting.AppInfo;
