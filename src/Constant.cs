@@ -10,17 +10,17 @@ namespace Printer_Utility
     public static class Constant
     {
         // Every group of commands is framed by these two, see ArgCommand.
-        public static readonly string strSpecial = "\x1B\x1Bspecial\r\n";
-        public static readonly string strExit = "\x1B\x1Bexit\r\n";
+        public static readonly string strSpecial = "\u001B\u001Bspecial\r\n";
+        public static readonly string strExit = "\u001B\u001Bexit\r\n";
         public static readonly byte[] byteSpecial = Encoding.ASCII.GetBytes(strSpecial);
         public static readonly byte[] byteExit = Encoding.ASCII.GetBytes(strExit);
 
-        public static readonly string strReboot0 = "\x1B\x1Breboot 0\r\n";
-        public static readonly string strReboot1 = "\x1B\x1Breboot 1\r\n";
-        public static readonly string strReboot3 = "\x1B\x1Breboot 3\r\n";
-        public static readonly string strResetCommand = "\x1B\x1Bresetcmd\r\n";
-        public static readonly string strSelfTest = "\x1B\x1Bselftest\r\n";
-        public static readonly string strTaskStatus = "\x1B\x1Btaskstatus\r\n";
+        public static readonly string strReboot0 = "\u001B\u001Breboot 0\r\n";
+        public static readonly string strReboot1 = "\u001B\u001Breboot 1\r\n";
+        public static readonly string strReboot3 = "\u001B\u001Breboot 3\r\n";
+        public static readonly string strResetCommand = "\u001B\u001Bresetcmd\r\n";
+        public static readonly string strSelfTest = "\u001B\u001Bselftest\r\n";
+        public static readonly string strTaskStatus = "\u001B\u001Btaskstatus\r\n";
 
         public static readonly EmulationData[] strEmulation = {
             new EmulationData { Name = "SBPL", Value = (int)Document.Class.SBPL },
@@ -33,9 +33,9 @@ namespace Printer_Utility
         public static readonly string[] strStatusInfo = { "GROUP_STATUS" };
 
         public static readonly CommandDataEx[] strStatusCommandData = {
-            new CommandDataEx { Name = "STATUS_PRINTER", ToolTipText = "TIP_STATUS_PRINTER", Command = "\x1B\x1Bstatus\r\n", IsComPort = false },
-            new CommandDataEx { Name = "STATUS_NVRAM", ToolTipText = "TIP_STATUS_NVRAM", Command = "\x1B\x1Bnvrdump\r\n", IsComPort = false },
-            new CommandDataEx { Name = "STATUS_DEBUG", ToolTipText = "TIP_STATUS_DEBUG", Command = "\x1B\x1Bdebuglog\r\n", IsComPort = true },
+            new CommandDataEx { Name = "STATUS_PRINTER", ToolTipText = "TIP_STATUS_PRINTER", Command = "\u001B\u001Bstatus\r\n", IsComPort = false },
+            new CommandDataEx { Name = "STATUS_NVRAM", ToolTipText = "TIP_STATUS_NVRAM", Command = "\u001B\u001Bnvrdump\r\n", IsComPort = false },
+            new CommandDataEx { Name = "STATUS_DEBUG", ToolTipText = "TIP_STATUS_DEBUG", Command = "\u001B\u001Bdebuglog\r\n", IsComPort = true },
         };
 
         // The unnamed entry comes last: it is the fallback of XML.Init2.

@@ -26,16 +26,16 @@ namespace Printer_Utility
         public FileStream CurrentStream;
         public int MaxBufferSize = 4096;
 
-        internal ComboBox comboBox_Port = new ComboBox();
-        internal ComboBox comboBox_Address = new ComboBox();
-        internal Button button_Browse = new Button();
-        internal Panel panel_COM = new Panel();
-        internal ComboBox comboBox_BaudRate = new ComboBox();
-        internal ComboBox comboBox_DataBits = new ComboBox();
-        internal ComboBox comboBox_Parity = new ComboBox();
-        internal ComboBox comboBox_StopBits = new ComboBox();
-        internal ComboBox comboBox_Handshake = new ComboBox();
-        internal TabControl tabControl_Main = new TabControl();
+        private ComboBox comboBox_Port = new ComboBox();
+        private ComboBox comboBox_Address = new ComboBox();
+        private Button button_Browse = new Button();
+        private Panel panel_COM = new Panel();
+        private ComboBox comboBox_BaudRate = new ComboBox();
+        private ComboBox comboBox_DataBits = new ComboBox();
+        private ComboBox comboBox_Parity = new ComboBox();
+        private ComboBox comboBox_StopBits = new ComboBox();
+        private ComboBox comboBox_Handshake = new ComboBox();
+        private TabControl tabControl_Main = new TabControl();
         private readonly List<PageBase> pages = new List<PageBase>();
         private string[] usbDevices = new string[0];
         private string[] usbHardwareIds = new string[0];

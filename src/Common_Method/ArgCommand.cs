@@ -8,13 +8,13 @@ namespace Common_Method
         // records: "id,len,value;" each, len being the characters of value
         public static string Setnvrs(bool frame, int count, string records)
         {
-            return SendCommand(string.Format("\x1B\x1Bsetnvrs {0} {1}\r\n", count, records), frame);
+            return SendCommand(string.Format("\u001B\u001Bsetnvrs {0} {1}\r\n", count, records), frame);
         }
 
         // ids: "id;" each
         public static string Setnvrr(bool frame, int count, string ids)
         {
-            return SendCommand(string.Format("\x1B\x1Bsetnvrr {0} {1}\r\n", count, ids), frame);
+            return SendCommand(string.Format("\u001B\u001Bsetnvrr {0} {1}\r\n", count, ids), frame);
         }
 
         public static string SendCommand(string cmd, bool frame)

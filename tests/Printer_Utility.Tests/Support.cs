@@ -25,7 +25,7 @@ namespace Printer_Utility.Tests
 
         public StandIn(string args = "")
         {
-            string exe = Path.Combine(Path.GetDirectoryName(typeof(StandIn).Assembly.Location), "PrinterStandIn.exe");
+            string exe = Path.Combine(Path.GetDirectoryName(new Uri(typeof(StandIn).Assembly.CodeBase).LocalPath), "PrinterStandIn.exe");
             process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" --port " + Port + " " + args) {
                 UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardInput = true });
             process.OutputDataReceived += (s, e) => { lock (output) output.AppendLine(e.Data); };
@@ -81,8 +81,8 @@ namespace Printer_Utility.Tests
             if (freshSettings && File.Exists(Setting.FileName)) File.Delete(Setting.FileName);
             FormMain form = new FormMain();
             form.Show();
-            form.comboBox_Port.SelectedItem = port;
-            form.comboBox_Address.Text = address;
+            Get<ComboBox>(form, "comboBox_Port").SelectedItem = port;
+            Get<ComboBox>(form, "comboBox_Address").Text = address;
             Pump();
             return form;
         }
@@ -98,8 +98,9 @@ namespace Printer_Utility.Tests
 
         public static T Page<T>(FormMain form) where T : PageBase
         {
-            foreach (TabPage tab in form.tabControl_Main.TabPages)
-                if (tab.Controls[0] is T) { form.tabControl_Main.SelectedTab = tab; return (T)tab.Controls[0]; }
+            TabControl tabs = Get<TabControl>(form, "tabControl_Main");
+            foreach (TabPage tab in tabs.TabPages)
+                if (tab.Controls[0] is T) { tabs.SelectedTab = tab; return (T)tab.Controls[0]; }
             throw new InvalidOperationException(typeof(T).Name);
         }
 
@@ -135,6 +136,17 @@ namespace Printer_Utility.Tests
             timer.Start();
             try { action(); } finally { timer.Stop(); }
             return seen;
+        }
+
+        /// <summary>Types the file name into a file dialog and accepts it.</summary>
+        public static void ChooseFile(Form dialog, string path)
+        {
+            List<Control> all = new List<Control>();
+            Action<Control> walk = null;
+            walk = c => { all.Add(c); foreach (Control child in c.Controls) walk(child); };
+            walk(dialog);
+            all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            all.OfType<Button>().First(b => b.Text.Contains("Open") || b.Text.Contains("Save")).PerformClick();
         }
 
         /// <summary>The text of a message box window.</summary>
