@@ -38,6 +38,9 @@ namespace Printer_Utility
             new CommandDataEx { Name = "STATUS_DEBUG", ToolTipText = "TIP_STATUS_DEBUG", Command = "\u001B\u001Bdebuglog\r\n", IsComPort = true },
         };
 
+        // Group keys of the file lists; every file goes into the first group.
+        public static readonly string[] strGereralType = { "GROUP_FILE" };
+
         // The unnamed entry comes last: it is the fallback of XML.Init2.
         public static readonly ModelData[] strModel = {
             new ModelData { Name = "", WIFISSID = "PRINTER", BTDeviceName = "PRINTER" },

@@ -92,6 +92,22 @@ namespace Printer_Utility
             combo.DropDownWidth = width;
         }
 
+        /// <summary>
+        /// Asks for the folder of the Atmel system bin files on the UI thread and stores it in
+        /// Download_Firmware_AtmelSystemBinPath; a cancelled dialog leaves the setting as it was.
+        /// </summary>
+        public void AtmelSystemBinFolderSelect(PageBase page)
+        {
+            if (page.InvokeRequired) {
+                page.Invoke(new Action(() => AtmelSystemBinFolderSelect(page)));
+                return;
+            }
+            using (FolderBrowserDialog dialog = new FolderBrowserDialog()) {
+                dialog.SelectedPath = setting.AppInfo.Download_Firmware_AtmelSystemBinPath;
+                if (dialog.ShowDialog(page) == DialogResult.OK) setting.AppInfo.Download_Firmware_AtmelSystemBinPath = dialog.SelectedPath;
+            }
+        }
+
         private PageCallBackFunction Find(string tabPageName)
         {
             foreach (PageCallBackFunction p in pageCallBack)
