@@ -16,6 +16,10 @@ namespace Common_Method
 
         public event DoWorkEventHandler DoWork;
         public object Argument;
+        public string DefaultStatusText;    // shown under the bar until the work sets its own text
+        public string CancellingText;       // shown under the bar once Cancel was pressed
+        public string MessageBoxCaption;    // the caller's caption for message boxes about this work
+        public bool AddDateTimeInfo;        // each line starts with the date and time
 
         private readonly BackgroundWorker worker = new BackgroundWorker();
         private readonly ProgressBar progressBar = new ProgressBar();
@@ -39,11 +43,13 @@ namespace Common_Method
             buttonCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             buttonCancel.Text = "Cancel";
             buttonCancel.Click += (s, e) => { if (worker.IsBusy) worker.CancelAsync(); else Close(); };
+            buttonCancel.Click += (s, e) => { if (worker.IsBusy && CancellingText != null) labelOther.Text = CancellingText; };
             Controls.AddRange(new Control[] { progressBar, labelOther, listBoxSteps, buttonCancel });
 
             worker.WorkerSupportsCancellation = true;
             worker.DoWork += (s, e) => { if (DoWork != null) DoWork(this, e); };
             worker.RunWorkerCompleted += Worker_RunWorkerCompleted;
+            Shown += (s, e) => { if (DefaultStatusText != null) labelOther.Text = DefaultStatusText; };
             Shown += (s, e) => worker.RunWorkerAsync(Argument);
             FormClosing += (s, e) => {
                 if (worker.IsBusy) { worker.CancelAsync(); e.Cancel = true; return; }
@@ -101,6 +107,7 @@ namespace Common_Method
 
         private void AddLine(string message)
         {
+            if (AddDateTimeInfo) message = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss ") + message;
             listBoxSteps.Items.Add(message);
             listBoxSteps.TopIndex = listBoxSteps.Items.Count - 1;
         }
