@@ -38,6 +38,12 @@ namespace Printer_Utility
             new CommandDataEx { Name = "STATUS_DEBUG", ToolTipText = "TIP_STATUS_DEBUG", Command = "\x1B\x1Bdebuglog\r\n", IsComPort = true },
         };
 
+        // Group keys of the file lists; every file goes into the first group.
+        public static readonly string[] strGereralType = { "GROUP_FILE" };
+
+        // Group keys of the image compare list: not an image, different, the same.
+        public static readonly string[] strCompareResult = { "GROUP_COMPARE_FAILED", "GROUP_COMPARE_DIFFERENT", "GROUP_COMPARE_SAME" };
+
         // The unnamed entry comes last: it is the fallback of XML.Init2.
         public static readonly ModelData[] strModel = {
             new ModelData { Name = "", WIFISSID = "PRINTER", BTDeviceName = "PRINTER" },

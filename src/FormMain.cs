@@ -80,6 +80,7 @@ namespace Printer_Utility
             button_Browse.Click += button_Browse_Click;
 
             AddPage("Tool", new PageTool(this));
+            AddPage("Test", new PageTest(this));
 
             int index = Array.IndexOf(PortKinds, x.Main_CurrentPortName);
             comboBox_Port.SelectedIndex = index < 0 ? 0 : index;
@@ -383,6 +384,12 @@ namespace Printer_Utility
                 line.Append((char)one[0]);
             }
             return trim ? line.ToString().TrimEnd('\r', '\n') : line.ToString();
+        }
+
+        /// <summary>Sends the text as ASCII and reads the reply line; with trim, without its CR LF.</summary>
+        public string GetResponse(IPrinterConnection conn, string data, bool trim)
+        {
+            return GetResponse(conn, Encoding.ASCII.GetBytes(data), trim);
         }
 
         #endregion

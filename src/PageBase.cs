@@ -14,6 +14,8 @@ namespace Printer_Utility
         public Setting setting;
         protected PageCallBackFunction[] pageCallBack = new PageCallBackFunction[0];
 
+        public enum SelectType { SelectAll, RejectAll, InvertAll }
+
         protected void InitPage(FormMain parent)
         {
             parentForm = parent;
