@@ -424,6 +424,7 @@ namespace Printer_Utility
                             // it.
                             matchItem = (ListViewItem)lvtemp.Items[i].Clone();
                             matchItem.Name = matchItem.ToolTipText;
+                            matchItem.Selected = false;
                             lv.Items.Add(matchItem);
                         }
                     }
@@ -439,6 +440,7 @@ namespace Printer_Utility
                         {
                             matchItem = (ListViewItem)lvtemp.Items[i].Clone();
                             matchItem.Name = matchItem.ToolTipText;
+                            matchItem.Selected = false;
                             lv.Items.Insert(hoverIndex, matchItem);
                         }
                     }
