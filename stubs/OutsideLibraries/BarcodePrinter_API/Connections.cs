@@ -43,7 +43,7 @@ namespace BarcodePrinter_API.Comm
     {
         private Stream stream;
         private Thread reader;
-        private readonly BlockingCollection<byte[]> received = new BlockingCollection<byte[]>();
+        private BlockingCollection<byte[]> received = new BlockingCollection<byte[]>();
         private byte[] pending;
         private int pendingOffset;
 
@@ -54,9 +54,13 @@ namespace BarcodePrinter_API.Comm
 
         protected virtual bool CanRead { get { return true; } }
 
+        // Each open starts with its own queue and reader, so that a reopened port reads again.
         public void Open()
         {
             stream = OpenStream();
+            received = new BlockingCollection<byte[]>();
+            reader = null;
+            pending = null;
         }
 
         public void Close()
@@ -83,7 +87,8 @@ namespace BarcodePrinter_API.Comm
             if (stream == null) throw new BarcodePrinterConnectionException("The port is not open.");
             if (reader == null) {
                 Stream source = stream;
-                reader = new Thread(() => Pump(source)) { IsBackground = true };
+                BlockingCollection<byte[]> queue = received;
+                reader = new Thread(() => Pump(source, queue)) { IsBackground = true };
                 reader.Start();
             }
             if (pending == null || pendingOffset == pending.Length) {
@@ -100,7 +105,7 @@ namespace BarcodePrinter_API.Comm
             return n;
         }
 
-        private void Pump(Stream source)
+        private static void Pump(Stream source, BlockingCollection<byte[]> received)
         {
             byte[] buf = new byte[4096];
             try {
