@@ -234,8 +234,10 @@ namespace Printer_Utility.Tests
             }
         }
 
-        [Fact]
-        public void SavedPicturesOverUsbArePngPerRound()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void SavedPicturesOverUsbArePngPerRound(bool openClosePerFile)
         {
             string[] files = Files(100, 40);
             string save = NewFolder(), usb = NewFolder();
@@ -249,6 +251,7 @@ namespace Printer_Utility.Tests
                     Ui.Get<CheckBox>(page, "checkBox_Command_GetSavePicture").Checked = true;
                     Ui.Get<TextBox>(page, "textBox_Command_SavePath").Text = save;
                     Ui.Get<NumericUpDown>(page, "numericUpDown_Command_RoundTimes").Value = 2;
+                    Ui.Get<CheckBox>(page, "checkBox_Command_OpenCloseFile").Checked = openClosePerFile;
 
                     ProgressForm progress = RunProgress(page, "button_Command_Send");
                     Assert.True(DialogResult.OK == progress.DialogResult, String.Join("\n", progress.Lines));
