@@ -90,7 +90,8 @@ namespace Printer_Utility.Tests
         }
 
         // Clicks the button, lets the progress form run and returns it once it has closed; a form
-        // left open by an error is closed, so that its lines can be checked.
+        // left open by an error is closed, so that its lines can be checked. Null when the form
+        // closed itself before it was seen.
         static ProgressForm RunProgress(PageTest page, string button)
         {
             ProgressForm progress = null;
@@ -101,6 +102,12 @@ namespace Printer_Utility.Tests
                 timer.Start();
             });
             return progress;
+        }
+
+        // The work ended without an error line: the form closed itself.
+        static void AssertOk(ProgressForm progress)
+        {
+            Assert.True(null == progress || DialogResult.OK == progress.DialogResult, null == progress ? "" : String.Join("\n", progress.Lines));
         }
 
         static string MessageOf(PageTest page, string button)
@@ -221,8 +228,7 @@ namespace Printer_Utility.Tests
                 Ui.Get<NumericUpDown>(page, "numericUpDown_Command_SleepTime_RoundTime").Value = 0.2m;
 
                 ProgressForm progress = RunProgress(page, "button_Command_Send");
-                string lines = String.Join("\n", progress.Lines);
-                Assert.True(DialogResult.OK == progress.DialogResult, lines);
+                AssertOk(progress);
                 Assert.Equal(4, progress.Lines.Count(l => l.EndsWith("Send File End")));
                 Assert.Equal(4, progress.Lines.Count(l => l == "Sleep(100 ms) after each send file"));
                 Assert.Equal(2, progress.Lines.Count(l => l == "Sleep(200 ms) after each round"));
@@ -253,8 +259,7 @@ namespace Printer_Utility.Tests
                     Ui.Get<NumericUpDown>(page, "numericUpDown_Command_RoundTimes").Value = 2;
                     Ui.Get<CheckBox>(page, "checkBox_Command_OpenCloseFile").Checked = openClosePerFile;
 
-                    ProgressForm progress = RunProgress(page, "button_Command_Send");
-                    Assert.True(DialogResult.OK == progress.DialogResult, String.Join("\n", progress.Lines));
+                    AssertOk(RunProgress(page, "button_Command_Send"));
                 }
             }
             // One picture per label, in rows of 16 bytes: 100 bytes give 7 rows, 40 give 3.
@@ -306,8 +311,7 @@ namespace Printer_Utility.Tests
                 Ui.Get<TextBox>(page, "textBox_ImageCompare_Comparison").Text = comparison;
                 Ui.Get<TextBox>(page, "textBox_ImageCompare_Result").Text = result;
 
-                ProgressForm progress = RunProgress(page, "button_ImageCompare_Compare");
-                Assert.True(DialogResult.OK == progress.DialogResult, String.Join("\n", progress.Lines));
+                AssertOk(RunProgress(page, "button_ImageCompare_Compare"));
                 Dictionary<string, string> rows = Ui.Get<ListView>(page, "listView_ImageCompare").Items.Cast<ListViewItem>()
                                                     .ToDictionary(i => i.ToolTipText, i => i.Group.Name);
                 Assert.Equal("GROUP_COMPARE_SAME", rows[Path.Combine(result, "The Same", "same.png")]);
