@@ -444,18 +444,27 @@ namespace Printer_Utility
                         }
                         byte[] chunk = new byte[n];
                         Array.Copy(buf, chunk, n);
-                        BeginInvoke(onData, chunk);
+                        Post(onData, chunk);
                     }
                 } catch (Exception ex) {
-                    BeginInvoke(new Action(() => ShowException.Show(Name, "GetStatusData", ex)));
+                    Post(new Action(() => ShowException.Show(Name, "GetStatusData", ex)));
                 } finally {
                     CloseInterface(conn, false, false);
                     statusReading = false;
-                    BeginInvoke(onDone);
+                    Post(onDone);
                 }
             });
             reader.IsBackground = true;
             reader.Start();
+        }
+
+        // Runs d on the UI thread, unless the window is already gone.
+        private void Post(Delegate d, params object[] args)
+        {
+            try {
+                BeginInvoke(d, args);
+            } catch (InvalidOperationException) {
+            }
         }
 
         public void StopGetStatusData()

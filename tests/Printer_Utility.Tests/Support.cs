@@ -60,8 +60,13 @@ namespace Printer_Utility.Tests
 
         public void Dispose()
         {
-            try { process.Kill(); } catch (InvalidOperationException) { }
-            process.WaitForExit(5000);
+            Kill(process);
+        }
+
+        public static void Kill(Process p)
+        {
+            try { p.Kill(); } catch (InvalidOperationException) { }
+            p.WaitForExit(5000);
         }
     }
 
@@ -82,7 +87,7 @@ namespace Printer_Utility.Tests
             FormMain form = new FormMain();
             form.Show();
             Get<ComboBox>(form, "comboBox_Port").SelectedItem = port;
-            Get<ComboBox>(form, "comboBox_Address").Text = address;
+            if (address != null) Get<ComboBox>(form, "comboBox_Address").Text = address;
             Pump();
             return form;
         }
