@@ -250,7 +250,7 @@ namespace Printer_Utility.Tests
             Environment.SetEnvironmentVariable("PRINTER_USB_DIR", usb);
             using (StandIn printer = new StandIn("--usb-port " + StandIn.FreePort())) {
                 Assert.True(Ui.WaitFor(() => Directory.GetFiles(usb, "*.usb").Length > 0));
-                using (FormMain form = Ui.NewForm("USB", "PRINTER STANDIN")) {
+                using (FormMain form = Ui.NewForm("USB", null)) {
                     PageTest page = CommandTab(form);
                     DropFiles(page, files);
                     Click(page, "selectAllToolStripMenuItem");
