@@ -80,6 +80,7 @@ namespace Printer_Utility
             button_Browse.Click += button_Browse_Click;
 
             AddPage("Tool", new PageTool(this));
+            AddPage("Test", new PageTest(this));
 
             int index = Array.IndexOf(PortKinds, x.Main_CurrentPortName);
             comboBox_Port.SelectedIndex = index < 0 ? 0 : index;
@@ -531,18 +532,27 @@ namespace Printer_Utility
                         }
                         byte[] chunk = new byte[n];
                         Array.Copy(buf, chunk, n);
-                        BeginInvoke(onData, chunk);
+                        Post(onData, chunk);
                     }
                 } catch (Exception ex) {
-                    BeginInvoke(new Action(() => ShowException.Show(Name, "GetStatusData", ex)));
+                    Post(new Action(() => ShowException.Show(Name, "GetStatusData", ex)));
                 } finally {
                     CloseInterface(conn, false, false);
                     statusReading = false;
-                    BeginInvoke(onDone);
+                    Post(onDone);
                 }
             });
             reader.IsBackground = true;
             reader.Start();
+        }
+
+        // Runs d on the UI thread, unless the window is already gone.
+        private void Post(Delegate d, params object[] args)
+        {
+            try {
+                BeginInvoke(d, args);
+            } catch (InvalidOperationException) {
+            }
         }
 
         public void StopGetStatusData()
