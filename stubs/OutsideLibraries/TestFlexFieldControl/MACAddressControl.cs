@@ -6,12 +6,13 @@ using System.Windows.Forms;
 namespace TestFlexFieldControl
 {
     /// <summary>
-    /// A row of FieldCount fields of up to two hex digits with ':' between them. Text gives the
-    /// fields as typed, joined by ':'; setting Text fills the fields from its ':'-separated parts.
+    /// A box holding a row of FieldCount borderless fields of up to two hex digits with ':'
+    /// between them. Text gives the fields as typed, joined by ':'; setting Text fills the fields
+    /// from its ':'-separated parts.
     /// </summary>
     public class MACAddressControl : UserControl
     {
-        private const int SeparatorWidth = 8;
+        private const int SeparatorWidth = 6;
         private TextBox[] fields = new TextBox[0];
         private Label[] separators = new Label[0];
         private bool allowInternalTab;
@@ -31,7 +32,7 @@ namespace TestFlexFieldControl
                 fields = new TextBox[value];
                 separators = new Label[Math.Max(0, value - 1)];
                 for (int i = 0; i < value; i++) {
-                    fields[i] = new TextBox { MaxLength = 2, TextAlign = HorizontalAlignment.Center, ReadOnly = readOnly, TabStop = i == 0 || allowInternalTab };
+                    fields[i] = new TextBox { MaxLength = 2, TextAlign = HorizontalAlignment.Center, BorderStyle = BorderStyle.None, ReadOnly = readOnly, TabStop = i == 0 || allowInternalTab };
                     fields[i].KeyPress += (s, e) => e.Handled = !Char.IsControl(e.KeyChar) && !Uri.IsHexDigit(e.KeyChar);
                     if (i > 0) separators[i - 1] = new Label { Text = ":", TextAlign = System.Drawing.ContentAlignment.MiddleCenter };
                 }
