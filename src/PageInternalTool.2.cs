@@ -635,8 +635,8 @@ namespace Printer_Utility
                     ListViewItem targetItem = (ListViewItem)listview_item;
 
                     targetItem.Text = viewItem.Text;
-                    targetItem.SubItems.Add(viewItem.Folder);
-                    targetItem.SubItems.Add(string.Format("{0:0} B", viewItem.Size));
+                    targetItem.SubItems[1].Text = viewItem.Folder;
+                    targetItem.SubItems[2].Text = string.Format("{0:0} B", viewItem.Size);
                     break;
                 default:
                     MessageBox.Show(GetResourceString.GetString("MSG_NO_THIS_ITEM"), GetResourceString.GetString("MSG_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Error);
