@@ -60,6 +60,6 @@ namespace Printer_Utility
         public enum PC2EEPROM_DefaultStatus { DEVICEID_Default_Adjust_Linear_160mmps }
         public enum InternalTool_StorageOption { Flash_Total }
         public enum InternalTool_StorageNumberSysOption { Decimal }
-        public enum InternalTool_FileSplitOption { Search }
+        public enum InternalTool_FileSplitOption { Search, Range }
     }
 }

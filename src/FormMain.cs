@@ -81,6 +81,7 @@ namespace Printer_Utility
 
             AddPage("Tool", new PageTool(this));
             AddPage("Test", new PageTest(this));
+            AddPage("Internal Tool", new PageInternalTool(this));
 
             int index = Array.IndexOf(PortKinds, x.Main_CurrentPortName);
             comboBox_Port.SelectedIndex = index < 0 ? 0 : index;
