@@ -310,7 +310,7 @@ namespace Printer_Utility
                     {
                         worker.SetProgress(0, CombineString.StartMessageForProgressBar(showText));
                         IPEndPoint endPoint = new IPEndPoint(Dns.GetHostAddresses(address)[0], port);
-                        Messenger.Set(VersionCode.V2, endPoint, new OctetString("public"), variables, source.Menu_WriteTimeout * 1000);
+                        Messenger.Set(VersionCode.V2, endPoint, new OctetString("public"), variables, source.Menu_ReadTimeout * 1000);
                         worker.SetProgress(100, CombineString.FinishedMessageForProgressBar(showText));
                     }
                     catch (Exception exp)
