@@ -1,6 +1,7 @@
 // Stand-in for the hex field controls library (TestFlexFieldControl): the MAC address box, a row of
 // fields of up to two hex digits joined by ':'.
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace TestFlexFieldControl
@@ -12,9 +13,8 @@ namespace TestFlexFieldControl
     /// </summary>
     public class MACAddressControl : UserControl
     {
-        private const int SeparatorWidth = 6;
+        private const int SeparatorWidth = 8;
         private TextBox[] fields = new TextBox[0];
-        private Label[] separators = new Label[0];
         private bool allowInternalTab;
         private bool readOnly;
 
@@ -30,15 +30,13 @@ namespace TestFlexFieldControl
             set {
                 Controls.Clear();
                 fields = new TextBox[value];
-                separators = new Label[Math.Max(0, value - 1)];
                 for (int i = 0; i < value; i++) {
                     fields[i] = new TextBox { MaxLength = 2, TextAlign = HorizontalAlignment.Center, BorderStyle = BorderStyle.None, ReadOnly = readOnly, TabStop = i == 0 || allowInternalTab };
                     fields[i].KeyPress += (s, e) => e.Handled = !Char.IsControl(e.KeyChar) && !Uri.IsHexDigit(e.KeyChar);
-                    if (i > 0) separators[i - 1] = new Label { Text = ":", TextAlign = System.Drawing.ContentAlignment.MiddleCenter };
                 }
                 Controls.AddRange(fields);
-                Controls.AddRange(separators);
                 PerformLayout();
+                Invalidate();
             }
         }
 
@@ -83,12 +81,24 @@ namespace TestFlexFieldControl
             if (fields.Length == 0) return;
             if (AutoHeight && Height != fields[0].PreferredHeight + Height - ClientSize.Height)
                 Height = fields[0].PreferredHeight + Height - ClientSize.Height;
-            int width = Math.Max(1, (ClientSize.Width - SeparatorWidth * separators.Length) / fields.Length);
-            for (int i = 0; i < fields.Length; i++) {
-                int left = i * (width + SeparatorWidth);
-                fields[i].SetBounds(left, 0, width, ClientSize.Height);
-                if (i > 0) separators[i - 1].SetBounds(left - SeparatorWidth, 0, SeparatorWidth, fields[i].Height);
+            for (int i = 0; i < fields.Length; i++)
+                fields[i].SetBounds(i * (FieldWidth + SeparatorWidth), 0, FieldWidth, ClientSize.Height);
+        }
+
+        // The ':' between the fields, drawn unclipped so that it shows in a box as low as a field.
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            for (int i = 1; i < fields.Length; i++) {
+                Rectangle gap = new Rectangle(i * (FieldWidth + SeparatorWidth) - SeparatorWidth, 0, SeparatorWidth, ClientSize.Height);
+                TextRenderer.DrawText(e.Graphics, ":", Font, gap, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding | TextFormatFlags.NoClipping);
             }
+        }
+
+        // The width of each field: the room the separators leave, shared equally.
+        private int FieldWidth
+        {
+            get { return Math.Max(1, (ClientSize.Width - SeparatorWidth * (fields.Length - 1)) / Math.Max(1, fields.Length)); }
         }
     }
 }
