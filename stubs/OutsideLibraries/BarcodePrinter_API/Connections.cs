@@ -144,6 +144,20 @@ namespace BarcodePrinter_API.Comm
             client.NoDelay = true;
             return client.GetStream();
         }
+
+        /// <summary>
+        /// The address as eight IPv6 groups, never with a dotted IPv4 tail (an IPv4 address is
+        /// mapped to IPv6 first). With full every group has four hex digits, 39 characters in all,
+        /// e.g. "2001:0DB8:0000:0000:0000:0000:0000:0001"; else leading zeros are left out.
+        /// </summary>
+        public static string IPAddressNonTransitional(bool full, System.Net.IPAddress address)
+        {
+            byte[] b = address.MapToIPv6().GetAddressBytes();
+            string[] groups = new string[8];
+            for (int i = 0; i < 8; i++)
+                groups[i] = ((b[2 * i] << 8) | b[2 * i + 1]).ToString(full ? "X4" : "X", System.Globalization.CultureInfo.InvariantCulture);
+            return String.Join(":", groups);
+        }
     }
 
     /// <summary>
