@@ -23,12 +23,10 @@ namespace TestFlexFieldControl
             for (int i = 0; i < fieldCount; i++) {
                 fields[i] = new TextBox { MaxLength = 4, TextAlign = HorizontalAlignment.Center };
                 fields[i].KeyPress += (s, e) => e.Handled = !Char.IsControl(e.KeyChar) && !Uri.IsHexDigit(e.KeyChar);
-                Controls.Add(fields[i]);
-                if (i > 0) {
-                    separators[i - 1] = new Label { Text = ":", TextAlign = System.Drawing.ContentAlignment.MiddleCenter };
-                    Controls.Add(separators[i - 1]);
-                }
+                if (i > 0) separators[i - 1] = new Label { Text = ":", TextAlign = System.Drawing.ContentAlignment.MiddleCenter };
             }
+            Controls.AddRange(fields);
+            Controls.AddRange(separators);
         }
 
         public override string Text
