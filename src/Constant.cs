@@ -43,6 +43,32 @@ namespace Printer_Utility
             new ModelData { Name = "", WIFISSID = "PRINTER", BTDeviceName = "PRINTER" },
         };
 
+        // PPLZ calibration modes, in the order of the combo box items after LoadSetting_PPLZGeneral
+        // removed the third one ("Sensor only", code 2); Command is the printer's code of the mode.
+        public static readonly CalibrationModeData[] CalibrationModeList = {
+            new CalibrationModeData { Command = 0 },    // Full
+            new CalibrationModeData { Command = 1 },    // Short
+            new CalibrationModeData { Command = 3 },    // None
+            new CalibrationModeData { Command = 4 },    // Length only
+        };
+
+        // PPLZ print speed, inches per second.
+        public const int PrintSpeedMin = 1;
+        public const int PrintSpeedMax = 14;
+
+        // Ranges of the PPLZ size and position controls, { minimum, maximum }: label sizes, tear
+        // off and cutter in mm, positions in dots.
+        public static readonly decimal[] strLabelWidth = { 10, 120 };
+        public static readonly decimal[] strLabelHeight = { 5, 999 };
+        public static readonly decimal[] strLabelHeightDetect = { 0, 999 };
+        public static readonly decimal[] strPOSPPLZPositionX = { -9999, 9999 };
+        public static readonly decimal[] strPOSPPLZPositionY = { -120, 120 };
+        public static readonly decimal[] strPOSTearOff = { -15, 15 };
+        public static readonly decimal[] strPOSCutter = { -15, 15 };
+
+        // PPLZ sensor type codes: transmissive (gap), reflective, black mark.
+        public enum EnumFORZValue { S_Transmissiv, S_Reflectiv, S_Blackmark }
+
         public enum CodePageOption { Traditional_Chinese, Simplified_Chinese }
         public enum SingleCommandOption { Single_Reboot, Single_ChangeEmulation, Single_MediaCalibration, Single_RibbonCalibration, Single_Reset }
         public enum ModelOption { IDP3300 }

@@ -92,6 +92,31 @@ namespace Printer_Utility
             combo.DropDownWidth = width;
         }
 
+        /// <summary>Sets the range of a control showing unit from a { minimum, maximum } range in mm.</summary>
+        protected void SetNumericUpDownCondition(NumericUpDown nud, Common_Method.UnitType unit, decimal[] range)
+        {
+            SetNumericUpDownCondition(nud, unit, range, Common_Method.UnitType.mm, parentForm.CurrentDPIValue);
+        }
+
+        /// <summary>
+        /// Sets the range of a control showing unit from a { minimum, maximum } range in rangeUnit
+        /// (dots are converted at dpi). The decimal places follow the unit: mm 1, inch 2, dots 0.
+        /// </summary>
+        protected void SetNumericUpDownCondition(NumericUpDown nud, Common_Method.UnitType unit, decimal[] range, Common_Method.UnitType rangeUnit, int dpi)
+        {
+            int places = unit == Common_Method.UnitType.mm ? 1 : (unit == Common_Method.UnitType.inch ? 2 : 0);
+            nud.DecimalPlaces = places;
+            nud.Increment = places == 0 ? 1m : (places == 1 ? 0.1m : 0.01m);
+            nud.Minimum = Math.Round(ConvertUnit(range[0], rangeUnit, unit, dpi), places);
+            nud.Maximum = Math.Round(ConvertUnit(range[1], rangeUnit, unit, dpi), places);
+        }
+
+        private static decimal ConvertUnit(decimal value, Common_Method.UnitType from, Common_Method.UnitType to, int dpi)
+        {
+            decimal inch = from == Common_Method.UnitType.mm ? value / 25.4m : (from == Common_Method.UnitType.dots ? value / dpi : value);
+            return to == Common_Method.UnitType.mm ? inch * 25.4m : (to == Common_Method.UnitType.dots ? inch * dpi : inch);
+        }
+
         private PageCallBackFunction Find(string tabPageName)
         {
             foreach (PageCallBackFunction p in pageCallBack)

@@ -43,6 +43,11 @@ namespace Printer_Utility
         public bool IsComPort;      // readable only over COM
     }
 
+    public class CalibrationModeData
+    {
+        public int Command;         // the printer's code of the mode, one digit
+    }
+
     public class ModelData
     {
         public string Name;

@@ -17,5 +17,11 @@ namespace Common_Method
         {
             return header + "Error: " + message;
         }
+
+        // A value the printer holds that the item cannot show, e.g. "Data error: Print darkness: 99".
+        public static string ErrorDataForProgressBar(string itemName, string value)
+        {
+            return "Data error: " + itemName + " " + value;
+        }
     }
 }
