@@ -80,6 +80,7 @@ namespace Printer_Utility
             button_Browse.Click += button_Browse_Click;
 
             AddPage("Tool", new PageTool(this));
+            AddPage("Parameter", new PageParameter(this));
 
             int index = Array.IndexOf(PortKinds, x.Main_CurrentPortName);
             comboBox_Port.SelectedIndex = index < 0 ? 0 : index;
@@ -417,6 +418,86 @@ namespace Printer_Utility
                 e.Cancel = true;
             };
             progress.ShowDialog(this);
+        }
+
+        /// <summary>
+        /// Sends the setnvrr command cmd, framed, to the first port of the list, reads count reply
+        /// records and hands each to callback with the current page on the UI thread. Every
+        /// non-empty text callback returns is shown as an error line of the progress form.
+        /// </summary>
+        public void GetParameter(string cmd, int count, SetDataToPageObject callback, bool flag)
+        {
+            XML x = setting.AppInfo;
+            byte[] bytes = Encoding.ASCII.GetBytes(ArgCommand.SendCommand(cmd, true));
+            ProgressForm progress = new ProgressForm();
+            progress.Text = GetResourceString.GetString("TITLE_GET_PARAMETER");
+            progress.DoWork += (sender, e) => {
+                int index = 0;
+                string info = "[" + ConverProgressInfo(index) + "], ";
+                IPrinterConnection conn = null;
+                try {
+                    conn = CreateInterface(true, false, false, ref index, x.Menu_ReadTimeout, x.Menu_WriteTimeout, false);
+                    sender.SetProgress(0, CombineString.StartMessageForProgressBar(info));
+                    conn.Write(bytes);
+                    for (int i = 0; i < count; i++) {
+                        if (sender.CancellationPending) {
+                            e.Cancel = true;
+                            return;
+                        }
+                        ReceiveFormat record = ReadParameterRecord(conn);
+                        string error = (string)Invoke(new Func<string>(() => callback(CurrentPage, record)));
+                        if (!String.IsNullOrEmpty(error)) sender.SetErrorProgress(info + error);
+                        sender.SetProgress(i + 1, (long)count);
+                    }
+                    ReadReplyByte(conn, '\r');
+                    ReadReplyByte(conn, '\n');
+                    sender.SetProgress(100, CombineString.FinishedMessageForProgressBar(info));
+                } catch (Exception ex) {
+                    sender.SetErrorProgress(CombineString.ExceptionForProgressBar(info, ShowException.GetExceptionMessage(ex)));
+                } finally {
+                    CloseInterface(conn, false, false);
+                }
+            };
+            progress.ShowDialog(this);
+        }
+
+        // One record of a setnvrr reply: "<id>,<len>,<data>;", the data being len raw bytes.
+        private static ReceiveFormat ReadParameterRecord(IPrinterConnection conn)
+        {
+            ReceiveFormat record = new ReceiveFormat();
+            record.Command = ReadReplyNumber(conn, ',');
+            record.Data = new byte[ReadReplyNumber(conn, ',')];
+            for (int n = 0; n < record.Data.Length; )
+                n += conn.Read(record.Data, n, record.Data.Length - n);
+            ReadReplyByte(conn, ';');
+            return record;
+        }
+
+        // Decimal digits up to the end mark.
+        private static int ReadReplyNumber(IPrinterConnection conn, char end)
+        {
+            int value = 0, digits = 0;
+            while (true) {
+                byte b = ReadReplyByte(conn, null);
+                if (b == end && digits > 0) return value;
+                if (b < '0' || b > '9' || digits == 9) throw new FormatException(BadReplyByte(b));
+                value = value * 10 + (b - '0');
+                digits++;
+            }
+        }
+
+        // The next byte of the reply, which must be expected when that is given.
+        private static byte ReadReplyByte(IPrinterConnection conn, char? expected)
+        {
+            byte[] one = new byte[1];
+            conn.Read(one, 0, 1);
+            if (expected.HasValue && one[0] != expected.Value) throw new FormatException(BadReplyByte(one[0]));
+            return one[0];
+        }
+
+        private static string BadReplyByte(byte b)
+        {
+            return "The printer's reply is not a parameter record: unexpected byte 0x" + b.ToString("X2") + ".";
         }
 
         /// <summary>
