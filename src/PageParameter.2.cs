@@ -6,6 +6,7 @@ using System.Globalization;
 
 using Common_Method;
 using BarcodePrinter_API;
+using BarcodePrinter_API.Setting;
 
 namespace Printer_Utility
 {

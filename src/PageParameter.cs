@@ -601,6 +601,7 @@ namespace Printer_Utility {
             commandCount++;
             if (isGet) {
                 strCommand += String.Format("{0};", BarcodePrinter_API.Setting.Command.ImageSizeY);
+                commandCount++;
                 strCommand += String.Format("{0};", 104);
             }
             else {
