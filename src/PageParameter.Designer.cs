@@ -1176,6 +1176,7 @@ namespace Printer_Utility
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.tabControl_Parameter);
             this.Name = "PageParameter";
+            this.Load += new System.EventHandler(this.PageParameter_Load);
             this.tabControl_Parameter.ResumeLayout(false);
             this.tabPage_LANIPV6.ResumeLayout(false);
             this.splitContainer_LANIPV6.Panel1.ResumeLayout(false);
