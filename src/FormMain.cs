@@ -99,7 +99,8 @@ namespace Printer_Utility
         private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             StopGetStatusData();
-            foreach (PageBase page in pages) page.SaveSetting();
+            // A page that was never shown never loaded the settings into its controls.
+            foreach (PageBase page in pages) if (page.Created) page.SaveSetting();
             setting.AppInfo.Width = Width;
             setting.AppInfo.Height = Height;
             setting.Save();
