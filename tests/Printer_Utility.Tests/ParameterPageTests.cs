@@ -15,7 +15,7 @@ namespace Printer_Utility.Tests
 {
     public class ParameterPageTests
     {
-        // Per tab: the button prefix, then control name, value sent, other value.
+        // Per tab: control name, value sent, other value.
         static readonly object[][] LanIPv6 = {
             new object[] { "comboBox_IPV6_Mode", 1, 0 },
             new object[] { "comboBox_IPV6_Address_Type", 2, 0 },
@@ -94,8 +94,8 @@ namespace Printer_Utility.Tests
                 Assert.True(row[1].Equals(Value(Ui.Get<Control>(page, (string)row[0]))), row[0] + ": " + Value(Ui.Get<Control>(page, (string)row[0])));
         }
 
-        // Clicks a Send or Get button on its tab, answers the update question Yes and returns the lines of
-        // the progress form once its work is done (none when it closed before it was seen).
+        // Clicks a Send or Get button on its tab, answers the update question Yes and returns the
+        // lines of the progress form once its work is done (none when it closed before it was seen).
         static List<string> Click(PageParameter page, string button)
         {
             List<string> lines = new List<string>();
