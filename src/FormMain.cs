@@ -26,16 +26,16 @@ namespace Printer_Utility
         public FileStream CurrentStream;
         public int MaxBufferSize = 4096;
 
-        internal ComboBox comboBox_Port = new ComboBox();
-        internal ComboBox comboBox_Address = new ComboBox();
-        internal Button button_Browse = new Button();
-        internal Panel panel_COM = new Panel();
-        internal ComboBox comboBox_BaudRate = new ComboBox();
-        internal ComboBox comboBox_DataBits = new ComboBox();
-        internal ComboBox comboBox_Parity = new ComboBox();
-        internal ComboBox comboBox_StopBits = new ComboBox();
-        internal ComboBox comboBox_Handshake = new ComboBox();
-        internal TabControl tabControl_Main = new TabControl();
+        private ComboBox comboBox_Port = new ComboBox();
+        private ComboBox comboBox_Address = new ComboBox();
+        private Button button_Browse = new Button();
+        private Panel panel_COM = new Panel();
+        private ComboBox comboBox_BaudRate = new ComboBox();
+        private ComboBox comboBox_DataBits = new ComboBox();
+        private ComboBox comboBox_Parity = new ComboBox();
+        private ComboBox comboBox_StopBits = new ComboBox();
+        private ComboBox comboBox_Handshake = new ComboBox();
+        private TabControl tabControl_Main = new TabControl();
         private readonly List<PageBase> pages = new List<PageBase>();
         private string[] usbDevices = new string[0];
         private string[] usbHardwareIds = new string[0];
@@ -81,6 +81,7 @@ namespace Printer_Utility
 
             AddPage("Tool", new PageTool(this));
             AddPage("Parameter", new PageParameter(this));
+            AddPage("Test", new PageTest(this));
 
             int index = Array.IndexOf(PortKinds, x.Main_CurrentPortName);
             comboBox_Port.SelectedIndex = index < 0 ? 0 : index;
@@ -387,6 +388,12 @@ namespace Printer_Utility
             return trim ? line.ToString().TrimEnd('\r', '\n') : line.ToString();
         }
 
+        /// <summary>Sends the text as ASCII and reads the reply line; with trim, without its CR LF.</summary>
+        public string GetResponse(IPrinterConnection conn, string data, bool trim)
+        {
+            return GetResponse(conn, Encoding.ASCII.GetBytes(data), trim);
+        }
+
         #endregion
 
         #region jobs
@@ -526,18 +533,27 @@ namespace Printer_Utility
                         }
                         byte[] chunk = new byte[n];
                         Array.Copy(buf, chunk, n);
-                        BeginInvoke(onData, chunk);
+                        Post(onData, chunk);
                     }
                 } catch (Exception ex) {
-                    BeginInvoke(new Action(() => ShowException.Show(Name, "GetStatusData", ex)));
+                    Post(new Action(() => ShowException.Show(Name, "GetStatusData", ex)));
                 } finally {
                     CloseInterface(conn, false, false);
                     statusReading = false;
-                    BeginInvoke(onDone);
+                    Post(onDone);
                 }
             });
             reader.IsBackground = true;
             reader.Start();
+        }
+
+        // Runs d on the UI thread, unless the window is already gone.
+        private void Post(Delegate d, params object[] args)
+        {
+            try {
+                BeginInvoke(d, args);
+            } catch (InvalidOperationException) {
+            }
         }
 
         public void StopGetStatusData()
