@@ -80,6 +80,7 @@ namespace Printer_Utility
             button_Browse.Click += button_Browse_Click;
 
             AddPage("Tool", new PageTool(this));
+            AddPage("Parameter", new PageParameter(this));
             AddPage("Test", new PageTest(this));
             AddPage("Internal Tool", new PageInternalTool(this));
 
