@@ -35,6 +35,7 @@ namespace Common_Method
             return String.Join(":", parts);
         }
 
+        // Every character is a hex digit.
         private static bool IsHex(string text)
         {
             foreach (char c in text)

@@ -19,6 +19,7 @@ namespace Printer_Utility.Tests
 {
     public class InternalToolPageTests
     {
+        // A new empty folder.
         static string NewFolder()
         {
             string dir = Path.Combine(Path.GetTempPath(), "internaltool_" + Guid.NewGuid().ToString("N"));
@@ -26,6 +27,7 @@ namespace Printer_Utility.Tests
             return dir;
         }
 
+        // A file holding text (one byte a character) in a new folder.
         static string NewFile(string name, string text)
         {
             string path = Path.Combine(NewFolder(), name);
@@ -42,11 +44,13 @@ namespace Printer_Utility.Tests
             return page;
         }
 
+        // A field of the page.
         static T Get<T>(PageInternalTool page, string name)
         {
             return Ui.Get<T>(page, name);
         }
 
+        // Clicks a button or a menu entry of the page.
         static void Click(PageInternalTool page, string name)
         {
             object control = Ui.Get<object>(page, name);
@@ -85,6 +89,7 @@ namespace Printer_Utility.Tests
             dialog.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
         }
 
+        // The node of the folder among nodes and their children.
         static TreeNode FindFolder(TreeNodeCollection nodes, string folder)
         {
             foreach (TreeNode node in nodes) {
@@ -114,6 +119,7 @@ namespace Printer_Utility.Tests
             return new KeyValuePair<DialogResult, string[]>(progress == null ? DialogResult.OK : progress.DialogResult, lines);
         }
 
+        // The work ended without an error line.
         static void AssertOk(KeyValuePair<DialogResult, string[]> run)
         {
             Assert.True(DialogResult.OK == run.Key, String.Join("\n", run.Value));

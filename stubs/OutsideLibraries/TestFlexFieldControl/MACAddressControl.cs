@@ -18,6 +18,7 @@ namespace TestFlexFieldControl
         private bool allowInternalTab;
         private bool readOnly;
 
+        // Six empty fields.
         public MACAddressControl()
         {
             FieldCount = 6;
@@ -53,6 +54,7 @@ namespace TestFlexFieldControl
         /// <summary>Whether the control takes the height of its fields.</summary>
         public bool AutoHeight { get; set; }
 
+        /// <summary>Whether the fields only show their digits.</summary>
         public bool ReadOnly
         {
             get { return readOnly; }
@@ -62,6 +64,7 @@ namespace TestFlexFieldControl
             }
         }
 
+        /// <summary>The fields joined by ':'.</summary>
         public override string Text
         {
             get {
@@ -75,6 +78,7 @@ namespace TestFlexFieldControl
             }
         }
 
+        // Lays the fields out in a row, the box as high as a field when AutoHeight is set.
         protected override void OnLayout(LayoutEventArgs e)
         {
             base.OnLayout(e);
