@@ -425,6 +425,8 @@ namespace Printer_Utility
                                     while (true)
                                     {
                                         transfer = Math.Min(blocksize, total - current);
+                                        if (transfer == 0)
+                                            break;
 
                                         sender.SetProgress((long)current, (long)myStream.Length);
                                         if (sender.CancellationPending)
