@@ -333,6 +333,7 @@ namespace Printer_Utility
             IPrinterConnection conn = Open(new USBConnection(devicePath), readTimeout, writeTimeout);
             setting.AppInfo.Main_USBDevicePath = devicePath;
             setting.AppInfo.Main_USBModelName = model;
+            if (setting.AppInfo.Main_CurrentPortName == "USB") Post(new Action(ShowPort));   // the address row shows the new model
             return conn;
         }
 
