@@ -453,8 +453,8 @@ namespace Printer_Utility
                                         hInterface.Write(TrashData);
 
                                         read = myStream.Read(ReadDataBuffer, 0, ReadDataBuffer.Length);
-                                        // End of file ends the write job. The loop has no other
-                                        // exit except cancellation.
+                                        // End of file ends the write job, as does the whole file
+                                        // being sent (above) and cancellation.
                                         if (read == 0)
                                             break;
 
