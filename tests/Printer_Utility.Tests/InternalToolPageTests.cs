@@ -19,24 +19,16 @@ namespace Printer_Utility.Tests
 {
     public class InternalToolPageTests
     {
-        // A new empty folder.
-        static string NewFolder()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "internaltool_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            return dir;
-        }
-
         // A file holding text (one byte a character) in a new folder.
         static string NewFile(string name, string text)
         {
-            string path = Path.Combine(NewFolder(), name);
+            string path = Path.Combine(Ui.NewFolder(), name);
             File.WriteAllText(path, text, Encoding.GetEncoding(28591));
             return path;
         }
 
         // The Internal Tool page with one of its tabs shown.
-        static PageInternalTool Tab(FormMain form, string tab)
+        internal static PageInternalTool Tab(FormMain form, string tab)
         {
             PageInternalTool page = Ui.Page<PageInternalTool>(form);
             Ui.Get<TabControl>(page, "tabControl_InternalTool").SelectedTab = Ui.Get<TabPage>(page, tab);
@@ -198,7 +190,7 @@ namespace Printer_Utility.Tests
         [Fact]
         public void EepromSaveFolderIsChosen()
         {
-            string folder = NewFolder();
+            string folder = Ui.NewFolder();
             using (FormMain form = Ui.NewForm("FILE", Path.GetTempFileName())) {
                 PageInternalTool page = Tab(form, "tabPage_EEPROM");
                 Answer(page, "button_EEPROM_Select", d => ChooseFolder(d, folder));
@@ -293,7 +285,7 @@ namespace Printer_Utility.Tests
         [Fact]
         public void AuthenticationWritesTheSerialAndItsValueToAFile()
         {
-            string folder = NewFolder(), first = Path.Combine(folder, "first.txt"), second = Path.Combine(folder, "second.txt");
+            string folder = Ui.NewFolder(), first = Path.Combine(folder, "first.txt"), second = Path.Combine(folder, "second.txt");
             using (FormMain form = Ui.NewForm("FILE", Path.GetTempFileName())) {
                 PageInternalTool page = Tab(form, "tabPage_Authentication");
                 TextBox serial = Get<TextBox>(page, "textBox_Authentication_ProductSerialNumber");
@@ -335,7 +327,7 @@ namespace Printer_Utility.Tests
         [Fact]
         public void FileSplitByStringWithAndWithoutSkipAndByRange()
         {
-            string file = NewFile("labels.prn", "<L>one<L>two<L>three"), folder = NewFolder();
+            string file = NewFile("labels.prn", "<L>one<L>two<L>three"), folder = Ui.NewFolder();
             using (FormMain form = Ui.NewForm("FILE", Path.GetTempFileName())) {
                 PageInternalTool page = Tab(form, "tabPage_FileSplit");
                 Get<TextBox>(page, "textBox_FileSplit_SaveFile_SavePath").Text = folder;
@@ -384,7 +376,7 @@ namespace Printer_Utility.Tests
         [Fact]
         public void EveryTabsSettingsSurviveARestart()
         {
-            string dat = NewFile("eeprom.dat", "E"), folder = NewFolder(), file = NewFile("job.prn", "0123456789");
+            string dat = NewFile("eeprom.dat", "E"), folder = Ui.NewFolder(), file = NewFile("job.prn", "0123456789");
             // Per control: name and the value set before the restart.
             object[][] values = {
                 new object[] { "radioButton_Setting", true }, new object[] { "radioButton_Setting_EFP", true },

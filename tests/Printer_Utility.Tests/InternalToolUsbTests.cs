@@ -13,17 +13,10 @@ namespace Printer_Utility.Tests
     /// <summary>The Internal Tool jobs that work over USB only: EEPROM read and erase, Storage.</summary>
     public class InternalToolUsbTests
     {
-        static string NewFolder()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "internaltool_usb_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            return dir;
-        }
-
         // A printer stand-in serving a USB device in a fresh device folder.
         static StandIn UsbPrinter(string args = "")
         {
-            string usb = NewFolder();
+            string usb = Ui.NewFolder();
             Environment.SetEnvironmentVariable("PRINTER_USB_DIR", usb);
             StandIn printer = new StandIn("--usb-port " + StandIn.FreePort() + " " + args);
             Assert.True(Ui.WaitFor(() => Directory.GetFiles(usb, "*.usb").Length > 0));
@@ -32,10 +25,7 @@ namespace Printer_Utility.Tests
 
         static PageInternalTool Tab(FormMain form, string tab)
         {
-            PageInternalTool page = Ui.Page<PageInternalTool>(form);
-            Ui.Get<TabControl>(page, "tabControl_InternalTool").SelectedTab = Ui.Get<TabPage>(page, tab);
-            Ui.Pump();
-            return page;
+            return InternalToolPageTests.Tab(form, tab);
         }
 
         static void Check(PageInternalTool page, string radio)
@@ -89,7 +79,7 @@ namespace Printer_Utility.Tests
         [InlineData("radioButton_Getting_EFP", "EEPROM Firmware Parameter Value", 0x1000)]
         public void EepromSegmentIsReadIntoADatFile(string radio, string name, int size)
         {
-            string folder = NewFolder();
+            string folder = Ui.NewFolder();
             using (StandIn printer = UsbPrinter())
             using (FormMain form = Ui.NewForm("USB", null)) {
                 PageInternalTool page = Tab(form, "tabPage_EEPROM");
@@ -106,7 +96,7 @@ namespace Printer_Utility.Tests
         [Fact]
         public void EepromEraseFillsItWithFF()
         {
-            string folder = NewFolder();
+            string folder = Ui.NewFolder();
             using (StandIn printer = UsbPrinter())
             using (FormMain form = Ui.NewForm("USB", null)) {
                 PageInternalTool page = Tab(form, "tabPage_EEPROM");
@@ -187,7 +177,7 @@ namespace Printer_Utility.Tests
         [Fact]
         public void StorageSendThenGetReadsTheSameBytesThenEraseLeavesFF()
         {
-            string folder = NewFolder(), file = Path.Combine(folder, "data.bin");
+            string folder = Ui.NewFolder(), file = Path.Combine(folder, "data.bin");
             byte[] data = Enumerable.Range(0, 0x14000).Select(i => (byte)(i * 7)).ToArray();
             File.WriteAllBytes(file, data);
             using (StandIn printer = UsbPrinter())
@@ -209,7 +199,7 @@ namespace Printer_Utility.Tests
         [Fact]
         public void StorageGetAllThenEraseAllOfTheEeprom()
         {
-            string folder = NewFolder();
+            string folder = Ui.NewFolder();
             using (StandIn printer = UsbPrinter())
             using (FormMain form = Ui.NewForm("USB", null)) {
                 PageInternalTool page = Initialize(form);

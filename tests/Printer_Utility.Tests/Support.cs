@@ -92,6 +92,14 @@ namespace Printer_Utility.Tests
             return form;
         }
 
+        /// <summary>A new empty folder.</summary>
+        public static string NewFolder()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "printer_utility_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
         public static T Get<T>(object obj, string name)
         {
             for (Type t = obj.GetType(); t != null; t = t.BaseType) {

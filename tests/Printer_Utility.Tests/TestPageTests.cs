@@ -14,17 +14,10 @@ namespace Printer_Utility.Tests
 {
     public class TestPageTests
     {
-        static string NewFolder()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "pagetest_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            return dir;
-        }
-
         // Files of the given sizes (text, no commands) in a new folder.
         static string[] Files(params int[] sizes)
         {
-            string dir = NewFolder();
+            string dir = Ui.NewFolder();
             return sizes.Select((size, i) => {
                 string path = Path.Combine(dir, "label" + (i + 1) + ".prn");
                 File.WriteAllText(path, new string((char)('A' + i), size));
@@ -197,7 +190,7 @@ namespace Printer_Utility.Tests
         public void ExportThenImportTheList()
         {
             string[] files = Files(1, 2);
-            string list = Path.Combine(NewFolder(), "list.txt");
+            string list = Path.Combine(Ui.NewFolder(), "list.txt");
             using (FormMain form = Ui.NewForm("LAN", "127.0.0.1:9100")) {
                 PageTest page = CommandTab(form);
                 DropFiles(page, files);
@@ -246,7 +239,7 @@ namespace Printer_Utility.Tests
         public void SavedPicturesOverUsbArePngPerRound(bool openClosePerFile)
         {
             string[] files = Files(100, 40);
-            string save = NewFolder(), usb = NewFolder();
+            string save = Ui.NewFolder(), usb = Ui.NewFolder();
             Environment.SetEnvironmentVariable("PRINTER_USB_DIR", usb);
             using (StandIn printer = new StandIn("--usb-port " + StandIn.FreePort())) {
                 Assert.True(Ui.WaitFor(() => Directory.GetFiles(usb, "*.usb").Length > 0));
@@ -298,7 +291,7 @@ namespace Printer_Utility.Tests
         [Fact]
         public void ImageCompareSortsSameAndDifferent()
         {
-            string contrast = NewFolder(), comparison = NewFolder(), result = NewFolder();
+            string contrast = Ui.NewFolder(), comparison = Ui.NewFolder(), result = Ui.NewFolder();
             SaveBitmap(Path.Combine(contrast, "same.png"), new Point(1, 1));
             SaveBitmap(Path.Combine(comparison, "same.png"), new Point(1, 1));
             SaveBitmap(Path.Combine(contrast, "sub", "diff.png"), new Point(2, 2));
@@ -330,9 +323,9 @@ namespace Printer_Utility.Tests
             using (FormMain form = Ui.NewForm("LAN", "127.0.0.1:9100")) {
                 PageTest page = Ui.Page<PageTest>(form);
                 Ui.Get<TabControl>(page, "tabControl_Test").SelectedIndex = 1;
-                string dir = NewFolder();
+                string dir = Ui.NewFolder();
                 Ui.Get<TextBox>(page, "textBox_ImageCompare_Contrast").Text = dir;
-                Ui.Get<TextBox>(page, "textBox_ImageCompare_Comparison").Text = NewFolder();
+                Ui.Get<TextBox>(page, "textBox_ImageCompare_Comparison").Text = Ui.NewFolder();
                 Ui.Get<TextBox>(page, "textBox_ImageCompare_Result").Text = dir;
                 Assert.Equal(GetResourceString.GetString("MSG_THREE_DIRECTORY_CANNOT_THE_SAME"), MessageOf(page, "button_ImageCompare_Compare"));
             }
@@ -342,7 +335,7 @@ namespace Printer_Utility.Tests
         public void BothTabsKeepTheirSettingsOverARestart()
         {
             string[] files = Files(1, 2);
-            string[] folders = { NewFolder(), NewFolder(), NewFolder(), NewFolder() };
+            string[] folders = { Ui.NewFolder(), Ui.NewFolder(), Ui.NewFolder(), Ui.NewFolder() };
             FormMain form = Ui.NewForm("LAN", "127.0.0.1:9100");
             PageTest page = CommandTab(form);
             DropFiles(page, files);
