@@ -45,6 +45,7 @@ namespace Printer_Utility
             this.iPv6AddressControl_IP = new TestFlexFieldControl.IPv6AddressControl();
             this.label_IPV6_Interface_ID = new System.Windows.Forms.Label();
             this.iPv6InterfaceIDControl_InterfaceID = new TestFlexFieldControl.IPv6InterfaceIDControl();
+            this.label_Current_IP_Address = new System.Windows.Forms.Label();
             this.iPv6AddressControl_Current_IP = new TestFlexFieldControl.IPv6AddressControl();
             this.label_Current_LinkLocal_Address = new System.Windows.Forms.Label();
             this.iPv6AddressControl_Current_LinkLocal = new TestFlexFieldControl.IPv6AddressControl();
@@ -209,6 +210,7 @@ namespace Printer_Utility
             this.splitContainer_LANIPV6.Panel2.Controls.Add(this.iPv6AddressControl_IP);
             this.splitContainer_LANIPV6.Panel2.Controls.Add(this.label_IPV6_Interface_ID);
             this.splitContainer_LANIPV6.Panel2.Controls.Add(this.iPv6InterfaceIDControl_InterfaceID);
+            this.splitContainer_LANIPV6.Panel2.Controls.Add(this.label_Current_IP_Address);
             this.splitContainer_LANIPV6.Panel2.Controls.Add(this.iPv6AddressControl_Current_IP);
             this.splitContainer_LANIPV6.Panel2.Controls.Add(this.label_Current_LinkLocal_Address);
             this.splitContainer_LANIPV6.Panel2.Controls.Add(this.iPv6AddressControl_Current_LinkLocal);
@@ -440,6 +442,11 @@ namespace Printer_Utility
             // 
             resources.ApplyResources(this.iPv6InterfaceIDControl_InterfaceID, "iPv6InterfaceIDControl_InterfaceID");
             this.iPv6InterfaceIDControl_InterfaceID.Name = "iPv6InterfaceIDControl_InterfaceID";
+            // 
+            // label_Current_IP_Address
+            // 
+            resources.ApplyResources(this.label_Current_IP_Address, "label_Current_IP_Address");
+            this.label_Current_IP_Address.Name = "label_Current_IP_Address";
             // 
             // iPv6AddressControl_Current_IP
             // 
@@ -1236,6 +1243,7 @@ namespace Printer_Utility
         private TestFlexFieldControl.IPv6AddressControl iPv6AddressControl_IP;
         private System.Windows.Forms.Label label_IPV6_Interface_ID;
         private TestFlexFieldControl.IPv6InterfaceIDControl iPv6InterfaceIDControl_InterfaceID;
+        private System.Windows.Forms.Label label_Current_IP_Address;
         private TestFlexFieldControl.IPv6AddressControl iPv6AddressControl_Current_IP;
         private System.Windows.Forms.Label label_Current_LinkLocal_Address;
         private TestFlexFieldControl.IPv6AddressControl iPv6AddressControl_Current_LinkLocal;
