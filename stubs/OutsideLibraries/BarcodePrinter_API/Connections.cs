@@ -247,35 +247,31 @@ namespace BarcodePrinter_API.Comm
     public class LPTConnection : StreamConnection
     {
         private readonly string path;
+        private readonly FileMode mode;
 
-        public LPTConnection(string path)
+        public LPTConnection(string path) : this(path, FileMode.OpenOrCreate)
+        {
+        }
+
+        protected LPTConnection(string path, FileMode mode)
         {
             this.path = path;
+            this.mode = mode;
         }
 
         protected override bool CanRead { get { return false; } }
 
         protected override Stream OpenStream()
         {
-            return new FileStream(path, FileMode.OpenOrCreate, FileAccess.Write, FileShare.ReadWrite);
+            return new FileStream(path, mode, FileAccess.Write, FileShare.ReadWrite);
         }
     }
 
     /// <summary>Output to a file, which is made anew at each open.</summary>
-    public class FileConnection : StreamConnection
+    public class FileConnection : LPTConnection
     {
-        private readonly string fileName;
-
-        public FileConnection(string fileName)
+        public FileConnection(string fileName) : base(fileName, FileMode.Create)
         {
-            this.fileName = fileName;
-        }
-
-        protected override bool CanRead { get { return false; } }
-
-        protected override Stream OpenStream()
-        {
-            return new FileStream(fileName, FileMode.Create, FileAccess.Write, FileShare.Read);
         }
     }
 }
