@@ -46,6 +46,7 @@ namespace Printer_Utility
         {
             setting.Load();
             XML x = setting.AppInfo;
+            Name = "FormMain";
             Text = appTitle;
             Size = new Size(x.Width, x.Height);
 
@@ -135,11 +136,11 @@ namespace Printer_Utility
                     comboBox_StopBits.SelectedIndex = (int)x.Main_StopBits;
                     comboBox_Handshake.SelectedIndex = (int)x.Main_Handshake;
                     break;
-                case "LAN": comboBox_Address.Text = x.Main_LAN_Address + ":" + x.Main_LAN_PortNumber; break;
+                case "LAN": comboBox_Address.Text = AddressText(x.Main_LAN_Address, x.Main_LAN_PortNumber); break;
                 case "Multi-LAN":
                     List<string> list = new List<string>();
                     foreach (TCPListItem item in x.Main_MultiLAN_AddressList ?? new TCPListItem[0])
-                        list.Add(item.Address + ":" + item.Port);
+                        list.Add(AddressText(item.Address, item.Port));
                     comboBox_Address.Text = String.Join("; ", list);
                     break;
                 case "FILE": comboBox_Address.Text = x.Main_OutputFileName; break;
@@ -174,13 +175,13 @@ namespace Printer_Utility
                     break;
                 case "LAN":
                     TCPListItem lan = ParseAddress(text);
-                    if (lan != null) { x.Main_LAN_Address = lan.Address; x.Main_LAN_PortNumber = lan.Port; }
+                    x.Main_LAN_Address = lan.Address;
+                    x.Main_LAN_PortNumber = lan.Port;
                     break;
                 case "Multi-LAN":
                     List<TCPListItem> items = new List<TCPListItem>();
                     foreach (string part in text.Split(new char[] { ';', ',', ' ' }, StringSplitOptions.RemoveEmptyEntries)) {
-                        TCPListItem item = ParseAddress(part);
-                        if (item != null) items.Add(item);
+                        items.Add(ParseAddress(part));
                     }
                     x.Main_MultiLAN_AddressList = items.ToArray();
                     if (items.Count > 0) { x.Main_MultiLAN_Address = items[0].Address; x.Main_MultiLAN_PortNumber = items[0].Port; }
@@ -189,13 +190,26 @@ namespace Printer_Utility
             }
         }
 
-        // "ip:port", or "ip" for port 9100
+        // "ip:port", or "ip" for port 9100. A text that does not parse is kept whole with port 0,
+        // so that it stands for no other address and opening it fails with a message naming it.
         private static TCPListItem ParseAddress(string text)
         {
             string[] parts = text.Split(':');
             int port = 9100;
-            if (parts[0].Length == 0 || (parts.Length > 1 && !Int32.TryParse(parts[1], out port))) return null;
+            if (parts[0].Length == 0 || parts.Length > 2 || (parts.Length > 1 && !Int32.TryParse(parts[1], out port))) return new TCPListItem { Address = text, Port = 0 };
             return new TCPListItem { Address = parts[0], Port = port };
+        }
+
+        // An address as the row shows it: one that did not parse, as it was typed.
+        private static string AddressText(string address, int port)
+        {
+            return port == 0 ? address : address + ":" + port;
+        }
+
+        private static TCPConnection LanConnection(string address, int port)
+        {
+            if (port == 0) throw new FormatException("Not an address of the form ip:port: " + address);
+            return new TCPConnection(address, port);
         }
 
         private void button_Browse_Click(object sender, EventArgs e)
@@ -280,10 +294,10 @@ namespace Printer_Utility
                 case "USB": list.Add(x.Main_USBModelName); break;
                 case "LPT": list.Add(x.Main_LPTName); break;
                 case "COM": list.Add(x.Main_COMName); break;
-                case "LAN": list.Add(x.Main_LAN_Address + ":" + x.Main_LAN_PortNumber); break;
+                case "LAN": list.Add(AddressText(x.Main_LAN_Address, x.Main_LAN_PortNumber)); break;
                 case "Multi-LAN":
                     foreach (TCPListItem item in x.Main_MultiLAN_AddressList ?? new TCPListItem[0])
-                        list.Add(item.Address + ":" + item.Port);
+                        list.Add(AddressText(item.Address, item.Port));
                     break;
                 case "FILE": list.Add(x.Main_OutputFileName); break;
             }
@@ -321,8 +335,8 @@ namespace Printer_Utility
                 case "USB": conn = new USBConnection(x.Main_USBDevicePath); break;
                 case "LPT": conn = new LPTConnection(x.Main_LPTName); break;
                 case "COM": conn = new SerialConnection(x.Main_COMName, x.Main_BaudRate, x.Main_DataBits, x.Main_Parity, x.Main_StopBits, x.Main_Handshake); break;
-                case "LAN": conn = new TCPConnection(x.Main_LAN_Address, x.Main_LAN_PortNumber); break;
-                case "Multi-LAN": conn = new TCPConnection(x.Main_MultiLAN_AddressList[index].Address, x.Main_MultiLAN_AddressList[index].Port); break;
+                case "LAN": conn = LanConnection(x.Main_LAN_Address, x.Main_LAN_PortNumber); break;
+                case "Multi-LAN": conn = LanConnection(x.Main_MultiLAN_AddressList[index].Address, x.Main_MultiLAN_AddressList[index].Port); break;
                 default: conn = new FileConnection(OutputFileName()); break;
             }
             return Open(conn, readTimeout, writeTimeout);

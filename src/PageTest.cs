@@ -422,9 +422,8 @@ namespace Printer_Utility
                         {
                             // The clone's Name is set again from the path so lookups by key find
                             // it.
-                            matchItem = (ListViewItem)lvtemp.Items[i].Clone();
+                            matchItem = CloneRow(lvtemp.Items[i]);
                             matchItem.Name = matchItem.ToolTipText;
-                            matchItem.Selected = false;
                             lv.Items.Add(matchItem);
                         }
                     }
@@ -438,9 +437,8 @@ namespace Printer_Utility
                         // order.
                         for (int i = lvtemp.Items.Count - 1; i >= 0; i--)
                         {
-                            matchItem = (ListViewItem)lvtemp.Items[i].Clone();
+                            matchItem = CloneRow(lvtemp.Items[i]);
                             matchItem.Name = matchItem.ToolTipText;
-                            matchItem.Selected = false;
                             lv.Items.Insert(hoverIndex, matchItem);
                         }
                     }
@@ -462,7 +460,7 @@ namespace Printer_Utility
                         count = lv.Items.Count - startIndex;
                         while (0 != count)
                         {
-                            ListViewItem item = (ListViewItem)lv.Items[startIndex].Clone();
+                            ListViewItem item = CloneRow(lv.Items[startIndex]);
                             lv.Items.RemoveAt(startIndex);
                             item.Name = item.ToolTipText;
                             lv.Items.Add(item);
@@ -478,6 +476,20 @@ namespace Printer_Utility
                     ShowException.Show(Name, MethodBase.GetCurrentMethod().Name, exp);
                 }
             }
+        }
+
+        /// <summary>
+        /// ## A copy of a row. Mono's Clone leaves the copy's sub-items with the original row,
+        /// where they are not drawn, and the copy in no group, so the copy is made anew from the
+        /// row's texts, check and tool tip, in the group AddItemToListView gives.
+        /// </summary>
+        private ListViewItem CloneRow(ListViewItem row)
+        {
+            ListViewItem copy = new ListViewItem(row.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(subItem => subItem.Text).ToArray(),
+                                                 listView_Command.Groups[Constant.strGereralType[0]]);
+            copy.ToolTipText = row.ToolTipText;
+            copy.Checked = row.Checked;
+            return copy;
         }
         #endregion  ListView Events
 

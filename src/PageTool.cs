@@ -302,8 +302,10 @@ namespace Printer_Utility
 
         private void selectAllToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            richTextBox_Status_Text.SelectAll();
+            // Focus first, as it clears the selection; Select, as mono's SelectAll selects nothing
+            // when the text ends with a line break.
             richTextBox_Status_Text.Focus();
+            richTextBox_Status_Text.Select(0, richTextBox_Status_Text.TextLength);
         }
 
         private void logToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1416,6 +1418,8 @@ namespace Printer_Utility
             {
                 AddItemToListView("tabPage_Status", item);
             }
+            // Send reads the one checked item, so the first is checked from the start.
+            listView_Status.Items[0].Checked = true;
             listView_Status.EndUpdate();
         }
 

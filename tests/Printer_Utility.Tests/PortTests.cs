@@ -86,29 +86,42 @@ namespace Printer_Utility.Tests
             }
         }
 
-        [Fact]
-        public void LptWritesTheFramedBytesToTheDevicePath()
+        // The error line a self test gives.
+        static string SendSelfTestError(FormMain form)
         {
-            string device = Path.GetTempFileName();
-            using (FormMain form = Ui.NewForm("LPT", device)) {
-                SendSelfTest(form);
-            }
-            Assert.Equal(Constant.strSpecial + "\u001B\u001Bselftest\r\n" + Constant.strExit, File.ReadAllText(device));
+            ProgressForm progress = null;
+            Ui.Answer(() => SendSelfTest(form), f => {
+                progress = (ProgressForm)f;
+                Ui.WaitFor(() => progress.Lines.Length > 0);
+                f.Close();
+            });
+            Assert.Contains("Error", progress.Lines.Single());
+            return progress.Lines.Single();
         }
 
+        // Unlike a FILE port, an LPT port is a device that must exist: none is made.
         [Fact]
-        public void APortThatCannotOpenGivesAnErrorLineNamingIt()
+        public void LptRefusesADevicePathThatDoesNotExist()
+        {
+            string device = Path.Combine(Ui.NewFolder(), "lp0");
+            using (FormMain form = Ui.NewForm("LPT", device)) {
+                Assert.Contains(device, SendSelfTestError(form));
+            }
+            Assert.False(File.Exists(device));
+        }
+
+        // A text that does not parse stands for no other address, not even the one typed before it.
+        [Fact]
+        public void AnAddressThatCannotOpenOrDoesNotParseGivesAnErrorLineNamingIt()
         {
             int closed = StandIn.FreePort();
-            using (FormMain form = Ui.NewForm("LAN", "127.0.0.1:" + closed)) {
-                ProgressForm progress = null;
-                Ui.Answer(() => SendSelfTest(form), f => {
-                    progress = (ProgressForm)f;
-                    Ui.WaitFor(() => progress.Lines.Length > 0);
-                    f.Close();
-                });
-                Assert.Contains("127.0.0.1:" + closed, progress.Lines.Single());
-                Assert.Contains("Error", progress.Lines.Single());
+            using (StandIn printer = new StandIn())
+            using (FormMain form = Ui.NewForm("LAN", "127.0.0.1:" + printer.Port)) {
+                foreach (string address in new[] { "127.0.0.1:" + closed, "127.0.0.1:" + printer.Port + "x" }) {
+                    Ui.Get<ComboBox>(form, "comboBox_Address").Text = address;
+                    Assert.Contains(address, SendSelfTestError(form));
+                }
+                Assert.DoesNotContain("selftest", printer.Output);
             }
         }
     }

@@ -57,6 +57,7 @@ namespace Printer_Utility.Tests
         }
     
 
+        // On a fresh start the first status item is the checked one.
         [Fact]
         public void StatusReadsUntilStopWhileSendFileAndLogRun()
         {
@@ -68,7 +69,6 @@ namespace Printer_Utility.Tests
                 PageTool page = Ui.Page<PageTool>(form);
                 Ui.Get<TabControl>(page, "tabControl_Tool").SelectedIndex = 1;
                 RichTextBox text = Ui.Get<RichTextBox>(page, "richTextBox_Status_Text");
-                Ui.Get<ListView>(page, "listView_Status").Items[0].Checked = true;
                 Ui.Answer(() => Ui.Get<Button>(page, "button_Status_Log").PerformClick(), f => Ui.ChooseFile(f, log));
                 Ui.Get<Button>(page, "button_Status_Send").PerformClick();
                 Assert.True(Ui.WaitFor(() => text.Text.Contains("Labels received: 0")), text.Text);

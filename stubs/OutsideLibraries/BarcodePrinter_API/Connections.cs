@@ -249,7 +249,7 @@ namespace BarcodePrinter_API.Comm
         private readonly string path;
         private readonly FileMode mode;
 
-        public LPTConnection(string path) : this(path, FileMode.OpenOrCreate)
+        public LPTConnection(string path) : this(path, FileMode.Open)
         {
         }
 
