@@ -78,9 +78,9 @@ namespace Printer_Utility
         public enum CodePageOption { Traditional_Chinese, Simplified_Chinese }
         public enum SingleCommandOption { Single_Reboot, Single_ChangeEmulation, Single_MediaCalibration, Single_RibbonCalibration, Single_Reset }
         public enum ModelOption { IDP3300 }
-        public enum ClearStatus { ClearAll, ClearFont, ClearGraphic, ClearFormat }
-        public enum OnOffStatus { OnOff_Off, OnOff_On }
-        public enum AGCLevelStatus { A0, A1, A2, A3, A4, A5, A6, A7 }
+        public enum ClearStatus { ClearAll }
+        public enum OnOffStatus { OnOff_Off }
+        public enum AGCLevelStatus { A0, A1 }
         public enum RibbonMaxLengthStatus { L_68p6 = 686 }
         public enum PC2EEPROMOption { DEVICEID }
         public enum PC2EEPROM_DefaultStatus { DEVICEID_Default_Adjust_Linear_160mmps }

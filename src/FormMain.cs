@@ -45,10 +45,10 @@ namespace Printer_Utility
         public FormMain()
         {
             setting.Load();
-            XML x = setting.AppInfo;
+            XML tmpXML = setting.AppInfo;
             Name = "FormMain";
             Text = appTitle;
-            Size = new Size(x.Width, x.Height);
+            Size = new Size(tmpXML.Width, tmpXML.Height);
 
             comboBox_Port.DropDownStyle = ComboBoxStyle.DropDownList;
             comboBox_Port.Items.AddRange(PortKinds);
@@ -63,7 +63,8 @@ namespace Printer_Utility
             comboBox_StopBits.Items.AddRange(Enum.GetNames(typeof(SerialStopBits)));
             comboBox_Handshake.Items.AddRange(Enum.GetNames(typeof(SerialHandshake)));
             int left = 0;
-            foreach (ComboBox c in new ComboBox[] { comboBox_BaudRate, comboBox_DataBits, comboBox_Parity, comboBox_StopBits, comboBox_Handshake }) {
+            foreach (ComboBox c in new ComboBox[] { comboBox_BaudRate, comboBox_DataBits, comboBox_Parity, comboBox_StopBits, comboBox_Handshake })
+            {
                 if (c != comboBox_BaudRate) c.DropDownStyle = ComboBoxStyle.DropDownList;
                 c.SetBounds(left, 4, c == comboBox_Handshake ? 110 : 70, 24);
                 left += c.Width + 5;
@@ -85,7 +86,7 @@ namespace Printer_Utility
             AddPage("Test", new PageTest(this));
             AddPage("Internal Tool", new PageInternalTool(this));
 
-            int index = Array.IndexOf(PortKinds, x.Main_CurrentPortName);
+            int index = Array.IndexOf(PortKinds, tmpXML.Main_CurrentPortName);
             comboBox_Port.SelectedIndex = index < 0 ? 0 : index;
             FormClosing += FormMain_FormClosing;
         }
@@ -114,36 +115,37 @@ namespace Printer_Utility
         /// <summary>Fills the address row with the stored address of the chosen port kind.</summary>
         private void ShowPort()
         {
-            XML x = setting.AppInfo;
+            XML tmpXML = setting.AppInfo;
             filling = true;
-            x.Main_CurrentPortName = CurrentPortName;
+            tmpXML.Main_CurrentPortName = CurrentPortName;
             panel_COM.Visible = CurrentPortName == "COM";
             comboBox_Address.Items.Clear();
-            switch (CurrentPortName) {
+            switch (CurrentPortName)
+            {
                 case "USB":
                     string[] models = null;
                     usbDevices = USBConnection.GetDevicePaths(ref usbHardwareIds, ref models);
                     comboBox_Address.Items.AddRange(models);
-                    comboBox_Address.SelectedIndex = Math.Max(Array.IndexOf(usbDevices, x.Main_USBDevicePath), usbDevices.Length > 0 ? 0 : -1);
+                    comboBox_Address.SelectedIndex = Math.Max(Array.IndexOf(usbDevices, tmpXML.Main_USBDevicePath), usbDevices.Length > 0 ? 0 : -1);
                     if (usbDevices.Length == 0) comboBox_Address.Text = "";
                     break;
-                case "LPT": comboBox_Address.Text = x.Main_LPTName; break;
+                case "LPT": comboBox_Address.Text = tmpXML.Main_LPTName; break;
                 case "COM":
-                    comboBox_Address.Text = x.Main_COMName;
-                    comboBox_BaudRate.Text = x.Main_BaudRate.ToString();
-                    comboBox_DataBits.SelectedItem = x.Main_DataBits.ToString();
-                    comboBox_Parity.SelectedIndex = (int)x.Main_Parity;
-                    comboBox_StopBits.SelectedIndex = (int)x.Main_StopBits;
-                    comboBox_Handshake.SelectedIndex = (int)x.Main_Handshake;
+                    comboBox_Address.Text = tmpXML.Main_COMName;
+                    comboBox_BaudRate.Text = tmpXML.Main_BaudRate.ToString();
+                    comboBox_DataBits.SelectedItem = tmpXML.Main_DataBits.ToString();
+                    comboBox_Parity.SelectedIndex = (int)tmpXML.Main_Parity;
+                    comboBox_StopBits.SelectedIndex = (int)tmpXML.Main_StopBits;
+                    comboBox_Handshake.SelectedIndex = (int)tmpXML.Main_Handshake;
                     break;
-                case "LAN": comboBox_Address.Text = AddressText(x.Main_LAN_Address, x.Main_LAN_PortNumber); break;
+                case "LAN": comboBox_Address.Text = AddressText(tmpXML.Main_LAN_Address, tmpXML.Main_LAN_PortNumber); break;
                 case "Multi-LAN":
                     List<string> list = new List<string>();
-                    foreach (TCPListItem item in x.Main_MultiLAN_AddressList ?? new TCPListItem[0])
+                    foreach (TCPListItem item in tmpXML.Main_MultiLAN_AddressList ?? new TCPListItem[0])
                         list.Add(AddressText(item.Address, item.Port));
                     comboBox_Address.Text = String.Join("; ", list);
                     break;
-                case "FILE": comboBox_Address.Text = x.Main_OutputFileName; break;
+                case "FILE": comboBox_Address.Text = tmpXML.Main_OutputFileName; break;
             }
             filling = false;
             StoreAddress();
@@ -153,40 +155,47 @@ namespace Printer_Utility
         private void StoreAddress()
         {
             if (filling) return;
-            XML x = setting.AppInfo;
+            XML tmpXML = setting.AppInfo;
             string text = comboBox_Address.Text.Trim();
-            switch (CurrentPortName) {
+            switch (CurrentPortName)
+            {
                 case "USB":
                     int i = comboBox_Address.SelectedIndex;
-                    if (i >= 0 && i < usbDevices.Length) {
-                        x.Main_USBDevicePath = usbDevices[i];
-                        x.Main_USBModelName = comboBox_Address.Items[i].ToString();
+                    if (i >= 0 && i < usbDevices.Length)
+                    {
+                        tmpXML.Main_USBDevicePath = usbDevices[i];
+                        tmpXML.Main_USBModelName = comboBox_Address.Items[i].ToString();
                     }
                     break;
-                case "LPT": x.Main_LPTName = text; break;
+                case "LPT": tmpXML.Main_LPTName = text; break;
                 case "COM":
-                    x.Main_COMName = text;
+                    tmpXML.Main_COMName = text;
                     int baud;
-                    if (Int32.TryParse(comboBox_BaudRate.Text, out baud)) x.Main_BaudRate = baud;
-                    if (comboBox_DataBits.SelectedItem != null) x.Main_DataBits = Int32.Parse(comboBox_DataBits.SelectedItem.ToString());
-                    if (comboBox_Parity.SelectedIndex >= 0) x.Main_Parity = (SerialParity)comboBox_Parity.SelectedIndex;
-                    if (comboBox_StopBits.SelectedIndex >= 0) x.Main_StopBits = (SerialStopBits)comboBox_StopBits.SelectedIndex;
-                    if (comboBox_Handshake.SelectedIndex >= 0) x.Main_Handshake = (SerialHandshake)comboBox_Handshake.SelectedIndex;
+                    if (Int32.TryParse(comboBox_BaudRate.Text, out baud)) tmpXML.Main_BaudRate = baud;
+                    if (comboBox_DataBits.SelectedItem != null) tmpXML.Main_DataBits = Int32.Parse(comboBox_DataBits.SelectedItem.ToString());
+                    if (comboBox_Parity.SelectedIndex >= 0) tmpXML.Main_Parity = (SerialParity)comboBox_Parity.SelectedIndex;
+                    if (comboBox_StopBits.SelectedIndex >= 0) tmpXML.Main_StopBits = (SerialStopBits)comboBox_StopBits.SelectedIndex;
+                    if (comboBox_Handshake.SelectedIndex >= 0) tmpXML.Main_Handshake = (SerialHandshake)comboBox_Handshake.SelectedIndex;
                     break;
                 case "LAN":
                     TCPListItem lan = ParseAddress(text);
-                    x.Main_LAN_Address = lan.Address;
-                    x.Main_LAN_PortNumber = lan.Port;
+                    tmpXML.Main_LAN_Address = lan.Address;
+                    tmpXML.Main_LAN_PortNumber = lan.Port;
                     break;
                 case "Multi-LAN":
                     List<TCPListItem> items = new List<TCPListItem>();
-                    foreach (string part in text.Split(new char[] { ';', ',', ' ' }, StringSplitOptions.RemoveEmptyEntries)) {
+                    foreach (string part in text.Split(new char[] { ';', ',', ' ' }, StringSplitOptions.RemoveEmptyEntries))
+                    {
                         items.Add(ParseAddress(part));
                     }
-                    x.Main_MultiLAN_AddressList = items.ToArray();
-                    if (items.Count > 0) { x.Main_MultiLAN_Address = items[0].Address; x.Main_MultiLAN_PortNumber = items[0].Port; }
+                    tmpXML.Main_MultiLAN_AddressList = items.ToArray();
+                    if (items.Count > 0)
+                    {
+                        tmpXML.Main_MultiLAN_Address = items[0].Address;
+                        tmpXML.Main_MultiLAN_PortNumber = items[0].Port;
+                    }
                     break;
-                case "FILE": x.Main_OutputFileName = text; break;
+                case "FILE": tmpXML.Main_OutputFileName = text; break;
             }
         }
 
@@ -214,12 +223,15 @@ namespace Printer_Utility
 
         private void button_Browse_Click(object sender, EventArgs e)
         {
-            if (CurrentPortName == "FILE") {
+            if (CurrentPortName == "FILE")
+            {
                 SaveFileDialog dialog = new SaveFileDialog();
                 dialog.Filter = GetResourceString.GetString("FILTER_ALL");
                 dialog.FileName = comboBox_Address.Text;
                 if (dialog.ShowDialog() == DialogResult.OK) comboBox_Address.Text = dialog.FileName;
-            } else {
+            }
+            else
+            {
                 ShowPort();
             }
         }
@@ -262,7 +274,8 @@ namespace Printer_Utility
         /// <summary>The hardware id of the current USB printer.</summary>
         public string PortInfo
         {
-            get {
+            get
+            {
                 string[] hwID = null, models = null;
                 string[] devices = USBConnection.GetDevicePaths(ref hwID, ref models);
                 int i = Array.IndexOf(devices, setting.AppInfo.Main_USBDevicePath);
@@ -288,18 +301,19 @@ namespace Printer_Utility
         /// <summary>One entry per printer the current port reaches: the Multi-LAN list, or the one address.</summary>
         private List<string> PortList()
         {
-            XML x = setting.AppInfo;
+            XML tmpXML = setting.AppInfo;
             List<string> list = new List<string>();
-            switch (x.Main_CurrentPortName) {
-                case "USB": list.Add(x.Main_USBModelName); break;
-                case "LPT": list.Add(x.Main_LPTName); break;
-                case "COM": list.Add(x.Main_COMName); break;
-                case "LAN": list.Add(AddressText(x.Main_LAN_Address, x.Main_LAN_PortNumber)); break;
+            switch (tmpXML.Main_CurrentPortName)
+            {
+                case "USB": list.Add(tmpXML.Main_USBModelName); break;
+                case "LPT": list.Add(tmpXML.Main_LPTName); break;
+                case "COM": list.Add(tmpXML.Main_COMName); break;
+                case "LAN": list.Add(AddressText(tmpXML.Main_LAN_Address, tmpXML.Main_LAN_PortNumber)); break;
                 case "Multi-LAN":
-                    foreach (TCPListItem item in x.Main_MultiLAN_AddressList ?? new TCPListItem[0])
+                    foreach (TCPListItem item in tmpXML.Main_MultiLAN_AddressList ?? new TCPListItem[0])
                         list.Add(AddressText(item.Address, item.Port));
                     break;
-                case "FILE": list.Add(x.Main_OutputFileName); break;
+                case "FILE": list.Add(tmpXML.Main_OutputFileName); break;
             }
             return list;
         }
@@ -325,18 +339,20 @@ namespace Printer_Utility
         /// </summary>
         public IPrinterConnection CreateInterface(bool tryToCutTurn, bool b2, bool b3, ref int index, int readTimeout, int writeTimeout, bool b4)
         {
-            XML x = setting.AppInfo;
-            if (index < 0 || index >= PortList().Count || (tryToCutTurn && index > 0)) {
+            XML tmpXML = setting.AppInfo;
+            if (index < 0 || index >= PortList().Count || (tryToCutTurn && index > 0))
+            {
                 index = -1;
                 return null;
             }
             IPrinterConnection conn;
-            switch (x.Main_CurrentPortName) {
-                case "USB": conn = new USBConnection(x.Main_USBDevicePath); break;
-                case "LPT": conn = new LPTConnection(x.Main_LPTName); break;
-                case "COM": conn = new SerialConnection(x.Main_COMName, x.Main_BaudRate, x.Main_DataBits, x.Main_Parity, x.Main_StopBits, x.Main_Handshake); break;
-                case "LAN": conn = LanConnection(x.Main_LAN_Address, x.Main_LAN_PortNumber); break;
-                case "Multi-LAN": conn = LanConnection(x.Main_MultiLAN_AddressList[index].Address, x.Main_MultiLAN_AddressList[index].Port); break;
+            switch (tmpXML.Main_CurrentPortName)
+            {
+                case "USB": conn = new USBConnection(tmpXML.Main_USBDevicePath); break;
+                case "LPT": conn = new LPTConnection(tmpXML.Main_LPTName); break;
+                case "COM": conn = new SerialConnection(tmpXML.Main_COMName, tmpXML.Main_BaudRate, tmpXML.Main_DataBits, tmpXML.Main_Parity, tmpXML.Main_StopBits, tmpXML.Main_Handshake); break;
+                case "LAN": conn = LanConnection(tmpXML.Main_LAN_Address, tmpXML.Main_LAN_PortNumber); break;
+                case "Multi-LAN": conn = LanConnection(tmpXML.Main_MultiLAN_AddressList[index].Address, tmpXML.Main_MultiLAN_AddressList[index].Port); break;
                 default: conn = new FileConnection(OutputFileName()); break;
             }
             return Open(conn, readTimeout, writeTimeout);
@@ -383,10 +399,15 @@ namespace Printer_Utility
             int timeout = conn.ReadTimeout;
             conn.ReadTimeout = 0;
             byte[] buf = new byte[MaxBufferSize];
-            try {
+            try
+            {
                 while (true) conn.Read(buf, 0, buf.Length);
-            } catch (TimeoutException) {
-            } finally {
+            }
+            catch (TimeoutException)
+            {
+            }
+            finally
+            {
                 conn.ReadTimeout = timeout;
             }
         }
@@ -397,7 +418,8 @@ namespace Printer_Utility
             conn.Write(data);
             StringBuilder line = new StringBuilder();
             byte[] one = new byte[1];
-            while (!line.ToString().EndsWith("\r\n")) {
+            while (!line.ToString().EndsWith("\r\n"))
+            {
                 conn.Read(one, 0, 1);
                 line.Append((char)one[0]);
             }
@@ -417,25 +439,32 @@ namespace Printer_Utility
         /// <summary>Sends the text to every port of the current port list, in a progress form.</summary>
         public void SendData(string data, bool isParameter, string actionName = null)
         {
-            XML x = setting.AppInfo;
+            XML tmpXML = setting.AppInfo;
             byte[] bytes = Encoding.ASCII.GetBytes(data);
             ProgressForm progress = new ProgressForm();
             progress.Text = GetResourceString.GetString(isParameter ? "TITLE_SEND_PARAMETER" : "TITLE_SEND_COMMAND");
-            progress.DoWork += (sender, e) => {
+            progress.DoWork += (sender, e) =>
+            {
                 int index = -1;
-                while (!sender.CancellationPending) {
+                while (!sender.CancellationPending)
+                {
                     index++;
                     string info = "[" + ConverProgressInfo(index) + "], " + (actionName == null ? "" : actionName + ", ");
                     IPrinterConnection conn = null;
-                    try {
-                        conn = CreateInterface(false, false, false, ref index, x.Menu_ReadTimeout, x.Menu_WriteTimeout, false);
+                    try
+                    {
+                        conn = CreateInterface(false, false, false, ref index, tmpXML.Menu_ReadTimeout, tmpXML.Menu_WriteTimeout, false);
                         if (index == -1) return;
                         sender.SetProgress(0, CombineString.StartMessageForProgressBar(info));
                         conn.Write(bytes);
                         sender.SetProgress(100, CombineString.FinishedMessageForProgressBar(info));
-                    } catch (Exception ex) {
+                    }
+                    catch (Exception ex)
+                    {
                         sender.SetErrorProgress(CombineString.ExceptionForProgressBar(info, ShowException.GetExceptionMessage(ex)));
-                    } finally {
+                    }
+                    finally
+                    {
                         CloseInterface(conn, false, false);
                     }
                 }
@@ -451,20 +480,24 @@ namespace Printer_Utility
         /// </summary>
         public void GetParameter(string cmd, int count, SetDataToPageObject callback, bool flag)
         {
-            XML x = setting.AppInfo;
+            XML tmpXML = setting.AppInfo;
             byte[] bytes = Encoding.ASCII.GetBytes(ArgCommand.SendCommand(cmd, true));
             ProgressForm progress = new ProgressForm();
             progress.Text = GetResourceString.GetString("TITLE_GET_PARAMETER");
-            progress.DoWork += (sender, e) => {
+            progress.DoWork += (sender, e) =>
+            {
                 int index = 0;
                 string info = "[" + ConverProgressInfo(index) + "], ";
                 IPrinterConnection conn = null;
-                try {
-                    conn = CreateInterface(true, false, false, ref index, x.Menu_ReadTimeout, x.Menu_WriteTimeout, false);
+                try
+                {
+                    conn = CreateInterface(true, false, false, ref index, tmpXML.Menu_ReadTimeout, tmpXML.Menu_WriteTimeout, false);
                     sender.SetProgress(0, CombineString.StartMessageForProgressBar(info));
                     conn.Write(bytes);
-                    for (int i = 0; i < count; i++) {
-                        if (sender.CancellationPending) {
+                    for (int i = 0; i < count; i++)
+                    {
+                        if (sender.CancellationPending)
+                        {
                             e.Cancel = true;
                             return;
                         }
@@ -476,9 +509,13 @@ namespace Printer_Utility
                     ReadReplyByte(conn, '\r');
                     ReadReplyByte(conn, '\n');
                     sender.SetProgress(100, CombineString.FinishedMessageForProgressBar(info));
-                } catch (Exception ex) {
+                }
+                catch (Exception ex)
+                {
                     sender.SetErrorProgress(CombineString.ExceptionForProgressBar(info, ShowException.GetExceptionMessage(ex)));
-                } finally {
+                }
+                finally
+                {
                     CloseInterface(conn, false, false);
                 }
             };
@@ -501,7 +538,8 @@ namespace Printer_Utility
         private static int ReadReplyNumber(IPrinterConnection conn, char end)
         {
             int value = 0, digits = 0;
-            while (true) {
+            while (true)
+            {
                 byte b = ReadReplyByte(conn, null);
                 if (b == end && digits > 0) return value;
                 if (b < '0' || b > '9' || digits == 9) throw new FormatException(BadReplyByte(b));
@@ -530,30 +568,40 @@ namespace Printer_Utility
         /// </summary>
         public void GetStatusData(string cmd, ProcessDataFunction onData, VoidFunction onDone)
         {
-            XML x = setting.AppInfo;
+            XML tmpXML = setting.AppInfo;
             statusReading = true;
-            Thread reader = new Thread(() => {
+            Thread reader = new Thread(() =>
+            {
                 IPrinterConnection conn = null;
-                try {
+                try
+                {
                     int index = 0;
-                    conn = CreateInterface(true, false, false, ref index, 1, x.Menu_WriteTimeout, false);
+                    conn = CreateInterface(true, false, false, ref index, 1, tmpXML.Menu_WriteTimeout, false);
                     if (cmd.Length > 0) conn.Write(Encoding.ASCII.GetBytes(cmd));
-                    if (x.Main_CurrentPortName == "FILE" || x.Main_CurrentPortName == "LPT") statusReading = false;
+                    if (tmpXML.Main_CurrentPortName == "FILE" || tmpXML.Main_CurrentPortName == "LPT") statusReading = false;
                     byte[] buf = new byte[MaxBufferSize];
-                    while (statusReading) {
+                    while (statusReading)
+                    {
                         int n;
-                        try {
+                        try
+                        {
                             n = conn.Read(buf, 0, buf.Length);
-                        } catch (TimeoutException) {
+                        }
+                        catch (TimeoutException)
+                        {
                             continue;
                         }
                         byte[] chunk = new byte[n];
                         Array.Copy(buf, chunk, n);
                         Post(onData, chunk);
                     }
-                } catch (Exception ex) {
+                }
+                catch (Exception ex)
+                {
                     Post(new Action(() => ShowException.Show(Name, "GetStatusData", ex)));
-                } finally {
+                }
+                finally
+                {
                     CloseInterface(conn, false, false);
                     statusReading = false;
                     Post(onDone);
@@ -566,9 +614,12 @@ namespace Printer_Utility
         // Runs d on the UI thread, unless the window is already gone.
         private void Post(Delegate d, params object[] args)
         {
-            try {
+            try
+            {
                 BeginInvoke(d, args);
-            } catch (InvalidOperationException) {
+            }
+            catch (InvalidOperationException)
+            {
             }
         }
 

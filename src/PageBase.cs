@@ -78,7 +78,8 @@ namespace Printer_Utility
         /// <summary>Keeps the button bar of each tab at its designed size when the page grows.</summary>
         protected void SetTabPageSize(TabControl tabControl)
         {
-            foreach (PageCallBackFunction p in pageCallBack) {
+            foreach (PageCallBackFunction p in pageCallBack)
+            {
                 if (p.SplitUpDown != null) p.SplitUpDown.FixedPanel = FixedPanel.Panel1;
                 if (p.SplitLeftRight != null) p.SplitLeftRight.FixedPanel = FixedPanel.Panel1;
             }
@@ -125,11 +126,13 @@ namespace Printer_Utility
         /// </summary>
         public void AtmelSystemBinFolderSelect(PageBase page)
         {
-            if (page.InvokeRequired) {
+            if (page.InvokeRequired)
+            {
                 page.Invoke(new Action(() => AtmelSystemBinFolderSelect(page)));
                 return;
             }
-            using (FolderBrowserDialog dialog = new FolderBrowserDialog()) {
+            using (FolderBrowserDialog dialog = new FolderBrowserDialog())
+            {
                 dialog.SelectedPath = setting.AppInfo.Download_Firmware_AtmelSystemBinPath;
                 if (dialog.ShowDialog(page) == DialogResult.OK) setting.AppInfo.Download_Firmware_AtmelSystemBinPath = dialog.SelectedPath;
             }

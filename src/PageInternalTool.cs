@@ -27,7 +27,6 @@ namespace Printer_Utility {
     private Button button_Storage_Init;
     private ComboBox comboBox_Storage_NumberSystem;
 
-
     /// <summary>
     /// Returns false and records the new values when the given sizes differ from the last ones read
     /// from the printer for that storage type. An unknown type shows an error and returns false.
@@ -206,7 +205,6 @@ namespace Printer_Utility {
         numericUpDown_Storage_Size.Value = Math.Truncate(numericUpDown_Storage_Size.Value / block) * block;
       }
     }
-
 
     private void button_Storage_Init_Click(object sender, EventArgs e) {
       XML xml = setting.AppInfo;

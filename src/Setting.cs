@@ -11,7 +11,8 @@ namespace Printer_Utility
 
         public static string FileName
         {
-            get {
+            get
+            {
                 return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),
                                     "Printer_Utility", "Setting.xml");
             }
@@ -20,10 +21,13 @@ namespace Printer_Utility
         /// <summary>Reads the file; a missing or unreadable one gives the defaults.</summary>
         public void Load()
         {
-            try {
+            try
+            {
                 using (FileStream fs = File.OpenRead(FileName))
                     AppInfo = (XML)new XmlSerializer(typeof(XML)).Deserialize(fs);
-            } catch (Exception) {
+            }
+            catch (Exception)
+            {
                 AppInfo = new XML();
             }
         }

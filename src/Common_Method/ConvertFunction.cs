@@ -17,9 +17,12 @@ namespace Common_Method
         public static object ByteArrayToStructure(byte[] data, Type t, int offset)
         {
             GCHandle handle = GCHandle.Alloc(data, GCHandleType.Pinned);
-            try {
+            try
+            {
                 return Marshal.PtrToStructure(handle.AddrOfPinnedObject() + offset, t);
-            } finally {
+            }
+            finally
+            {
                 handle.Free();
             }
         }

@@ -6,14 +6,14 @@ namespace Common_Method
     /// <summary>MAC address texts: "00:11:22:AA:BB:CC" with colons, "001122AABBCC" without.</summary>
     public static class MACAddressConverter
     {
-        // Six hex fields of one or two digits, separated by ':' or '-', or twelve hex digits, give
-        // the address with colons, two upper-case digits a field; anything else throws.
+        // Six hex fields of one or two digits, separated by ':', give the address with two
+        // upper-case digits a field; anything else throws.
         public static string Normalization(string text)
         {
-            string[] parts = (text ?? "").Trim().Split(':', '-');
-            if (parts.Length == 1) return AddColon(parts[0]);
+            string[] parts = (text ?? "").Trim().Split(':');
             if (parts.Length != 6) throw new FormatException("Not a MAC address: " + text);
-            for (int i = 0; i < parts.Length; i++) {
+            for (int i = 0; i < parts.Length; i++)
+            {
                 if (parts[i].Length < 1 || parts[i].Length > 2 || !IsHex(parts[i])) throw new FormatException("Not a MAC address: " + text);
                 parts[i] = parts[i].PadLeft(2, '0').ToUpper(CultureInfo.InvariantCulture);
             }

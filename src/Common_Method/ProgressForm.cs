@@ -22,10 +22,10 @@ namespace Common_Method
         public bool AddDateTimeInfo;        // each line starts with the date and time
 
         private readonly BackgroundWorker worker = new BackgroundWorker();
-        private readonly ProgressBar progressBar = new ProgressBar();
-        private readonly Label labelOther = new Label();
-        private readonly ListBox listBoxSteps = new ListBox();
-        private readonly Button buttonCancel = new Button();
+        private readonly ProgressBar progressBar_Progress = new ProgressBar();
+        private readonly Label label_Other = new Label();
+        private readonly ListBox listBox_Steps = new ListBox();
+        private readonly Button button_Cancel = new Button();
         private bool hasError;
         private DialogResult result = DialogResult.Cancel;
 
@@ -33,26 +33,32 @@ namespace Common_Method
         {
             Size = new Size(600, 360);
             StartPosition = FormStartPosition.CenterParent;
-            progressBar.SetBounds(10, 10, 565, 20);
-            progressBar.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            labelOther.SetBounds(10, 35, 565, 20);
-            listBoxSteps.SetBounds(10, 60, 565, 220);
-            listBoxSteps.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            listBoxSteps.HorizontalScrollbar = true;
-            buttonCancel.SetBounds(495, 290, 80, 25);
-            buttonCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            buttonCancel.Text = "Cancel";
-            buttonCancel.Click += (s, e) => { if (worker.IsBusy) worker.CancelAsync(); else Close(); };
-            buttonCancel.Click += (s, e) => { if (worker.IsBusy && CancellingText != null) labelOther.Text = CancellingText; };
-            Controls.AddRange(new Control[] { progressBar, labelOther, listBoxSteps, buttonCancel });
+            progressBar_Progress.SetBounds(10, 10, 565, 20);
+            progressBar_Progress.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            label_Other.SetBounds(10, 35, 565, 20);
+            listBox_Steps.SetBounds(10, 60, 565, 220);
+            listBox_Steps.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            listBox_Steps.HorizontalScrollbar = true;
+            button_Cancel.SetBounds(495, 290, 80, 25);
+            button_Cancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            button_Cancel.Text = "Cancel";
+            button_Cancel.Click += (s, e) => { if (worker.IsBusy) worker.CancelAsync(); else Close(); };
+            button_Cancel.Click += (s, e) => { if (worker.IsBusy && CancellingText != null) label_Other.Text = CancellingText; };
+            Controls.AddRange(new Control[] { progressBar_Progress, label_Other, listBox_Steps, button_Cancel });
 
             worker.WorkerSupportsCancellation = true;
             worker.DoWork += (s, e) => { if (DoWork != null) DoWork(this, e); };
             worker.RunWorkerCompleted += Worker_RunWorkerCompleted;
-            Shown += (s, e) => { if (DefaultStatusText != null) labelOther.Text = DefaultStatusText; };
+            Shown += (s, e) => { if (DefaultStatusText != null) label_Other.Text = DefaultStatusText; };
             Shown += (s, e) => worker.RunWorkerAsync(Argument);
-            FormClosing += (s, e) => {
-                if (worker.IsBusy) { worker.CancelAsync(); e.Cancel = true; return; }
+            FormClosing += (s, e) =>
+            {
+                if (worker.IsBusy)
+                {
+                    worker.CancelAsync();
+                    e.Cancel = true;
+                    return;
+                }
                 DialogResult = result;
             };
         }
@@ -62,20 +68,14 @@ namespace Common_Method
             get { return worker.CancellationPending; }
         }
 
-        /// <summary>The lines shown so far, errors included.</summary>
-        public string[] Lines
-        {
-            get { string[] lines = new string[listBoxSteps.Items.Count]; listBoxSteps.Items.CopyTo(lines, 0); return lines; }
-        }
-
         public void SetProgress(int percent, string message)
         {
-            OnUI(() => { progressBar.Value = Math.Max(0, Math.Min(100, percent)); AddLine(message); });
+            OnUI(() => { progressBar_Progress.Value = Math.Max(0, Math.Min(100, percent)); AddLine(message); });
         }
 
         public void SetProgress(long current, long total)
         {
-            OnUI(() => progressBar.Value = total <= 0 ? 100 : (int)Math.Max(0, Math.Min(100, current * 100 / total)));
+            OnUI(() => progressBar_Progress.Value = total <= 0 ? 100 : (int)Math.Max(0, Math.Min(100, current * 100 / total)));
         }
 
         public void SetProgress(string message)
@@ -97,19 +97,19 @@ namespace Common_Method
 
         public void SetStyleMarquee(bool on)
         {
-            OnUI(() => progressBar.Style = on ? ProgressBarStyle.Marquee : ProgressBarStyle.Blocks);
+            OnUI(() => progressBar_Progress.Style = on ? ProgressBarStyle.Marquee : ProgressBarStyle.Blocks);
         }
 
         public void SetOtherMessage(string message)
         {
-            OnUI(() => labelOther.Text = message);
+            OnUI(() => label_Other.Text = message);
         }
 
         private void AddLine(string message)
         {
             if (AddDateTimeInfo) message = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss ") + message;
-            listBoxSteps.Items.Add(message);
-            listBoxSteps.TopIndex = listBoxSteps.Items.Count - 1;
+            listBox_Steps.Items.Add(message);
+            listBox_Steps.TopIndex = listBox_Steps.Items.Count - 1;
         }
 
         private void OnUI(Action action)
@@ -119,17 +119,23 @@ namespace Common_Method
 
         private void Worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (e.Error != null) {
+            if (e.Error != null)
+            {
                 hasError = true;
                 AddLine(CombineString.ExceptionForProgressBar("", ShowException.GetExceptionMessage(e.Error)));
             }
-            buttonCancel.Text = "Close";
-            if (e.Cancelled) {
+            button_Cancel.Text = "Close";
+            if (e.Cancelled)
+            {
                 result = DialogResult.Cancel;
                 Close();
-            } else if (hasError) {
+            }
+            else if (hasError)
+            {
                 result = DialogResult.Abort;
-            } else {
+            }
+            else
+            {
                 result = DialogResult.OK;
                 Close();
             }

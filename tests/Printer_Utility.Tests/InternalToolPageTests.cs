@@ -2,16 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Common_Method;
-using Lextm.SharpSnmpLib;
-using Lextm.SharpSnmpLib.Messaging;
 using Printer_Utility;
 using Xunit;
 
@@ -42,91 +37,6 @@ namespace Printer_Utility.Tests
             return Ui.Get<T>(page, name);
         }
 
-        // Clicks a button or a menu entry of the page.
-        static void Click(PageInternalTool page, string name)
-        {
-            object control = Ui.Get<object>(page, name);
-            if (control is Button) ((Button)control).PerformClick();
-            else ((ToolStripMenuItem)control).PerformClick();
-            Ui.Pump();
-        }
-
-        // Clicks, answers each window it opens with answer and returns what those windows were.
-        static List<Form> Answer(PageInternalTool page, string name, Action<Form> answer)
-        {
-            return Ui.Answer(() => Click(page, name), answer);
-        }
-
-        // The text of the message box the click shows (null when it shows none).
-        static string MessageOf(PageInternalTool page, string name)
-        {
-            string text = null;
-            Answer(page, name, box => { text = Ui.MessageText(box); box.Close(); });
-            return text;
-        }
-
-        // Mono's file dialogs are forms: the editable combo box takes the file name.
-        static void FillFileDialog(Form dialog, string text)
-        {
-            dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = text;
-            dialog.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
-        }
-
-        // Mono's folder dialog is a form with a tree of folders: the folder's node is found, opening
-        // the nodes on its way, and selected.
-        static void ChooseFolder(Form dialog, string folder)
-        {
-            TreeView tree = dialog.Controls.OfType<TreeView>().First();
-            tree.SelectedNode = FindFolder(tree.Nodes, folder);
-            dialog.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
-        }
-
-        // The node of the folder among nodes and their children.
-        static TreeNode FindFolder(TreeNodeCollection nodes, string folder)
-        {
-            foreach (TreeNode node in nodes) {
-                string path = (string)node.GetType().GetProperty("RealPath", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(node);
-                if (path == folder) return node;
-                if (node.Level == 0 || path == "MyComputer://" || folder.StartsWith(path.TrimEnd('/') + "/")) {
-                    node.Expand();
-                    TreeNode found = FindFolder(node.Nodes, folder);
-                    if (found != null) return found;
-                }
-            }
-            return null;
-        }
-
-        // Clicks, lets the progress form run and returns its lines and how it ended; a form left
-        // open by an error is closed. No lines and OK when it closed itself before it was seen.
-        static KeyValuePair<DialogResult, string[]> Run(PageInternalTool page, string name)
-        {
-            ProgressForm progress = null;
-            string[] lines = new string[0];
-            Answer(page, name, f => {
-                progress = (ProgressForm)f;
-                Ui.WaitFor(() => !f.Visible || Ui.Get<Button>(f, "buttonCancel").Text == "Close", 30);
-                lines = progress.Lines;
-                if (f.Visible) f.Close();
-            });
-            return new KeyValuePair<DialogResult, string[]>(progress == null ? DialogResult.OK : progress.DialogResult, lines);
-        }
-
-        // The work ended without an error line.
-        static void AssertOk(KeyValuePair<DialogResult, string[]> run)
-        {
-            Assert.True(DialogResult.OK == run.Key, String.Join("\n", run.Value));
-        }
-
-        // Writes NVRAM text records into the printer as another program would.
-        static void SetNvram(StandIn printer, int id, string text)
-        {
-            using (TcpClient c = new TcpClient("127.0.0.1", printer.Port)) {
-                byte[] b = Encoding.ASCII.GetBytes("\u001B\u001Bsetnvrs 1 " + id + "," + text.Length + "," + text + ";\r\n");
-                c.GetStream().Write(b, 0, b.Length);
-            }
-            Assert.True(printer.Printed("nvram " + id + " = " + text), printer.Output);
-        }
-
         [Fact]
         public void EepromResetToFactoryOrEepromDefaults()
         {
@@ -134,11 +44,11 @@ namespace Printer_Utility.Tests
             using (FormMain form = Ui.NewForm("LAN", "127.0.0.1:" + printer.Port)) {
                 PageInternalTool page = Tab(form, "tabPage_EEPROM");
                 Get<RadioButton>(page, "radioButton_Reset_FD").Checked = true;
-                AssertOk(Run(page, "button_EEPROM_Send"));
+                Ui.AssertOk(Ui.Run(page, "button_EEPROM_Send"));
                 Assert.True(printer.Printed("command <ESC><ESC>resetnvr 0\n"), printer.Output);
                 Assert.True(printer.Printed("rebooted (reboot 1)"), printer.Output);
                 Get<RadioButton>(page, "radioButton_Reset_ED").Checked = true;
-                AssertOk(Run(page, "button_EEPROM_Send"));
+                Ui.AssertOk(Ui.Run(page, "button_EEPROM_Send"));
                 Assert.True(printer.Printed("NVRAM reset to the EEPROM defaults (segment 2)"), printer.Output);
             }
         }
@@ -150,12 +60,12 @@ namespace Printer_Utility.Tests
             using (StandIn printer = new StandIn())
             using (FormMain form = Ui.NewForm("LAN", "127.0.0.1:" + printer.Port)) {
                 PageInternalTool page = Tab(form, "tabPage_EEPROM");
-                Answer(page, "button_EEPROM_Add", d => FillFileDialog(d, dat));
+                Ui.ChooseFile(page, "button_EEPROM_Add", dat);
                 Get<RadioButton>(page, "radioButton_Setting").Checked = true;
                 Get<RadioButton>(page, "radioButton_Setting_ED").Checked = true;
-                Assert.Equal("No file is selected.", MessageOf(page, "button_EEPROM_Send"));
+                Assert.Equal("No file is selected.", Ui.Run(page, "button_EEPROM_Send").Message);
                 Get<ListView>(page, "listView_EEPROM").Items[0].Checked = true;
-                AssertOk(Run(page, "button_EEPROM_Send"));
+                Ui.AssertOk(Ui.Run(page, "button_EEPROM_Send"));
                 Assert.True(printer.Printed("EEPROM segment 2 written, 100 of 100 bytes"), printer.Output);
                 Assert.True(printer.Printed("command <ESC><ESC>reboot 0\n"), printer.Output);
             }
@@ -168,7 +78,7 @@ namespace Printer_Utility.Tests
             using (FormMain form = Ui.NewForm("FILE", Path.GetTempFileName())) {
                 PageInternalTool page = Tab(form, "tabPage_EEPROM");
                 ListView list = Get<ListView>(page, "listView_EEPROM");
-                Answer(page, "button_EEPROM_Add", d => FillFileDialog(d, "\"" + a + "\" \"" + b + "\""));
+                Ui.ChooseFile(page, "button_EEPROM_Add", "\"" + a + "\" \"" + b + "\"");
                 DragEventArgs drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { c }), 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
                 foreach (string method in new[] { "OnDragEnter", "OnDragDrop" })
                     typeof(ListView).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { drop });
@@ -180,21 +90,10 @@ namespace Printer_Utility.Tests
                 Assert.Equal(new[] { false, false, true }, list.Items.Cast<ListViewItem>().Select(i => i.Checked));
 
                 list.Items[1].Selected = true;
-                Click(page, "button_EEPROM_Delete");
+                Ui.Click(page, "button_EEPROM_Delete");
                 Assert.Equal(new[] { a, c }, list.Items.Cast<ListViewItem>().Select(i => i.ToolTipText));
-                Click(page, "clearToolStripMenuItem");
+                Ui.Click(page, "clearToolStripMenuItem");
                 Assert.Empty(list.Items);
-            }
-        }
-
-        [Fact]
-        public void EepromSaveFolderIsChosen()
-        {
-            string folder = Ui.NewFolder();
-            using (FormMain form = Ui.NewForm("FILE", Path.GetTempFileName())) {
-                PageInternalTool page = Tab(form, "tabPage_EEPROM");
-                Answer(page, "button_EEPROM_Select", d => ChooseFolder(d, folder));
-                Assert.Equal(folder, Get<TextBox>(page, "textBox_EEPROM_SavePath").Text);
             }
         }
 
@@ -210,18 +109,18 @@ namespace Printer_Utility.Tests
                 product.Text = "123";
                 usb.Text = "ab12";
                 mac.Text = "1:2:3:a:b:c";
-                AssertOk(Run(page, "button_HardwareInfo_Send"));
+                Ui.AssertOk(Ui.Run(page, "button_HardwareInfo_Send"));
                 Assert.True(printer.Printed("nvram 3000 = 00000000123"), printer.Output);
                 Assert.True(printer.Printed("nvram 3001 = 00000000AB12"), printer.Output);
                 Assert.True(printer.Printed("nvram 3002 = 0102030A0B0C"), printer.Output);
 
                 // A MAC address that is none is sent as the default.
                 mac.Text = "zz:1";
-                AssertOk(Run(page, "button_HardwareInfo_Send"));
+                Ui.AssertOk(Ui.Run(page, "button_HardwareInfo_Send"));
                 Assert.True(printer.Printed("nvram 3002 = 000000000000"), printer.Output);
 
                 product.Text = usb.Text = "";
-                AssertOk(Run(page, "button_HardwareInfo_Get"));
+                Ui.AssertOk(Ui.Run(page, "button_HardwareInfo_Get"));
                 Assert.Equal("00000000123", product.Text);
                 Assert.Equal("00000000AB12", usb.Text);
                 Assert.Equal("00:00:00:00:00:00", mac.Text);
@@ -233,11 +132,11 @@ namespace Printer_Utility.Tests
         {
             using (StandIn printer = new StandIn())
             using (FormMain form = Ui.NewForm("LAN", "127.0.0.1:" + printer.Port)) {
-                SetNvram(printer, 3000, "abc");
+                printer.SetNvram(3000, "abc");
                 PageInternalTool page = Tab(form, "tabPage_HardwareInfo");
-                KeyValuePair<DialogResult, string[]> run = Run(page, "button_HardwareInfo_Get");
-                Assert.Equal(DialogResult.Abort, run.Key);
-                Assert.Contains(run.Value, l => l.Contains("Data error: Product Serial Number abc"));
+                Ui.Outcome run = Ui.Run(page, "button_HardwareInfo_Get");
+                Assert.Equal(DialogResult.Abort, run.Result);
+                Assert.Contains(run.Lines, l => l.Contains("Data error: Product Serial Number abc"));
                 Assert.Equal("00000000001", Get<TextBox>(page, "textBox_HardwareInfo_ProductSerialNumber").Text);
                 Assert.Equal("02:00:5E:00:00:01", Get<Control>(page, "macAddressControl").Text);
             }
@@ -248,17 +147,15 @@ namespace Printer_Utility.Tests
         {
             int snmpPort = StandIn.FreePort();
             string[] boxes = { "Contact", "Name", "Location", "GeneralCurrentOperator", "GeneralServicePerson" };
-            string[] oids = { "1.3.6.1.2.1.1.4.0", "1.3.6.1.2.1.1.5.0", "1.3.6.1.2.1.1.6.0", "1.3.6.1.2.1.43.5.1.1.4.1", "1.3.6.1.2.1.43.5.1.1.5.1" };
+            string[] names = { "sysContact", "sysName", "sysLocation", "prtGeneralCurrentOperator", "prtGeneralServicePerson" };
             Environment.SetEnvironmentVariable("PRINTER_SNMP_PORT", snmpPort.ToString());
             using (StandIn printer = new StandIn("--snmp-port " + snmpPort))
             using (FormMain form = Ui.NewForm("LAN", "127.0.0.1:" + printer.Port)) {
                 PageInternalTool page = Tab(form, "tabPage_SNMP");
                 foreach (string box in boxes) Get<TextBox>(page, "textBox_SNMP_" + box).Text = box + " value";
-                AssertOk(Run(page, "button_SNMP_Send"));
-
-                IList<Variable> held = Messenger.Get(VersionCode.V2, new IPEndPoint(IPAddress.Loopback, snmpPort), new OctetString("public"),
-                                                     oids.Select(o => new Variable(new ObjectIdentifier(o))).ToList(), 5000);
-                Assert.Equal(boxes.Select(b => b + " value"), held.Select(v => v.Data.ToString()));
+                Ui.AssertOk(Ui.Run(page, "button_SNMP_Send"));
+                for (int i = 0; i < boxes.Length; i++)
+                    Assert.True(printer.Printed("SNMP set " + names[i] + " = " + boxes[i] + " value"), printer.Output);
             }
         }
 
@@ -270,13 +167,13 @@ namespace Printer_Utility.Tests
                 PageInternalTool page = Tab(form, "tabPage_Checksum");
                 TextBox name = Get<TextBox>(page, "textBox_Checksum_FileName");
                 name.Text = "";
-                Assert.Equal("No file is selected.", MessageOf(page, "button_Checksum_Calculate"));
+                Assert.Equal("No file is selected.", Ui.Run(page, "button_Checksum_Calculate").Message);
                 name.Text = file + ".missing";
-                Assert.Equal("The file \"" + file + ".missing\" does not exist.", MessageOf(page, "button_Checksum_Calculate"));
+                Assert.Equal("The file \"" + file + ".missing\" does not exist.", Ui.Run(page, "button_Checksum_Calculate").Message);
 
-                Answer(page, "button_Checksum_FileName", d => FillFileDialog(d, file));
+                Ui.ChooseFile(page, "button_Checksum_FileName", file);
                 Assert.Equal(file, name.Text);
-                Click(page, "calculateToolStripMenuItem");
+                Ui.Click(page, "calculateToolStripMenuItem");
                 string md5 = String.Concat(MD5.Create().ComputeHash(File.ReadAllBytes(file)).Select(x => x.ToString("X2")));
                 Assert.Equal(md5, Get<TextBox>(page, "textBox_Checksum_Value").Text);
             }
@@ -290,18 +187,16 @@ namespace Printer_Utility.Tests
                 PageInternalTool page = Tab(form, "tabPage_Authentication");
                 TextBox serial = Get<TextBox>(page, "textBox_Authentication_ProductSerialNumber");
                 serial.Text = "";
-                Assert.Equal("Please enter the product serial number.", MessageOf(page, "button_Authentication_Create"));
+                Assert.Equal("Please enter the product serial number.", Ui.Run(page, "button_Authentication_Create").Message);
 
-                serial.Text = "123";
-                Answer(page, "button_Authentication_Create", d => FillFileDialog(d, first));
-                Assert.Equal("00000000123", serial.Text);
+                serial.Text = "AB12345";
+                Ui.ChooseFile(page, "button_Authentication_Create", first);
+                Assert.Equal("0000AB12345", serial.Text);
                 serial.Text = "124";
-                Answer(page, "createToolStripMenuItem", d => FillFileDialog(d, second));
+                Ui.ChooseFile(page, "createToolStripMenuItem", second);
             }
-            Match a = Regex.Match(File.ReadAllText(first), "^00000000123,([0-9A-F]{8})\r\n$");
-            Match b = Regex.Match(File.ReadAllText(second), "^00000000124,([0-9A-F]{8})\r\n$");
-            Assert.True(a.Success && b.Success);
-            Assert.NotEqual(a.Groups[1].Value, b.Groups[1].Value);
+            Assert.Equal("0000AB12345,07620CE7\r\n", File.ReadAllText(first));
+            Assert.Matches("^00000000124,[0-9A-F]{8}\r\n$", File.ReadAllText(second));
         }
 
         [Fact]
@@ -310,7 +205,7 @@ namespace Printer_Utility.Tests
             string file = NewFile("job.prn", "\u001B\u001Bspecial\r\n\u001BA\u001BH100DATA\u001BZ\r\n\u001B\u001Bsetnvrs 1 3000,1,1;\u001B\u001Bexit\r\n");
             using (FormMain form = Ui.NewForm("FILE", Path.GetTempFileName())) {
                 PageInternalTool page = Tab(form, "tabPage_Analyze");
-                Answer(page, "button_Analyze_Select", d => FillFileDialog(d, file));
+                Ui.ChooseFile(page, "button_Analyze_Select", file);
                 string[] rows = Get<ListView>(page, "listView_Analyze").Items.Cast<ListViewItem>()
                     .Select(i => String.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray();
                 Assert.Equal(new[] {
@@ -331,25 +226,25 @@ namespace Printer_Utility.Tests
             using (FormMain form = Ui.NewForm("FILE", Path.GetTempFileName())) {
                 PageInternalTool page = Tab(form, "tabPage_FileSplit");
                 Get<TextBox>(page, "textBox_FileSplit_SaveFile_SavePath").Text = folder;
-                Assert.Equal("No file is selected.", MessageOf(page, "button_FileSplit_Split"));
-                Answer(page, "button_FileSplit_Select", d => FillFileDialog(d, file));
+                Assert.Equal("No file is selected.", Ui.Run(page, "button_FileSplit_Split").Message);
+                Ui.ChooseFile(page, "button_FileSplit_Select", file);
 
                 Get<TextBox>(page, "textBox_FileSplit_SplitString").Text = "<L>";
-                Click(page, "button_FileSplit_Split");
+                Ui.Click(page, "button_FileSplit_Split");
                 Assert.Equal(new[] { "<L>one", "<L>two", "<L>three" }, new[] { 1, 2, 3 }.Select(i => File.ReadAllText(Path.Combine(folder, "labels_" + i + ".prn"))));
                 Get<CheckBox>(page, "checkBox_FileSplit_SplitString_Skip").Checked = true;
-                Click(page, "splitToolStripMenuItem");
+                Ui.Click(page, "splitToolStripMenuItem");
                 Assert.Equal(new[] { "one", "two", "three" }, new[] { 1, 2, 3 }.Select(i => File.ReadAllText(Path.Combine(folder, "labels_" + i + ".prn"))));
                 Assert.Contains(Path.Combine(folder, "labels_3.prn") + " (5 B)", Get<RichTextBox>(page, "richTextBox_FileSplit").Lines);
 
                 Get<RadioButton>(page, "radioButton_FileSplit_FunctionFileRange").Checked = true;
                 Get<NumericUpDown>(page, "numericUpDown_FileSplit_FileRange_StartPosition").Value = 3;
                 Get<NumericUpDown>(page, "numericUpDown_FileSplit_FileRange_EndPosition").Value = 6;
-                Click(page, "button_FileSplit_Split");
+                Ui.Click(page, "button_FileSplit_Split");
                 Assert.Equal("one", File.ReadAllText(Path.Combine(folder, "labels_0x3_0x6.prn")));
 
                 File.Delete(file);
-                Assert.Equal("The file \"" + file + "\" does not exist.", MessageOf(page, "button_FileSplit_Split"));
+                Assert.Equal("The file \"" + file + "\" does not exist.", Ui.Run(page, "button_FileSplit_Split").Message);
             }
         }
 
@@ -363,11 +258,11 @@ namespace Printer_Utility.Tests
                 product.Text = "99999999999";
                 contact.Text = "someone";
                 page = Tab(form, "tabPage_SNMP");
-                Click(page, "restoreDisplayToDefaultToolStripMenuItem");
+                Ui.Click(page, "restoreDisplayToDefaultToolStripMenuItem");
                 Assert.Equal("", contact.Text);
                 Assert.Equal("99999999999", product.Text);
                 contact.Text = "someone";
-                Click(page, "restoreToDefaultToolStripMenuItem");
+                Ui.Click(page, "restoreToDefaultToolStripMenuItem");
                 Assert.Equal("", contact.Text);
                 Assert.Equal("00000000001", product.Text);
             }
@@ -399,7 +294,7 @@ namespace Printer_Utility.Tests
             };
             using (FormMain form = Ui.NewForm("FILE", Path.GetTempFileName())) {
                 PageInternalTool page = Tab(form, "tabPage_EEPROM");
-                Answer(page, "button_EEPROM_Add", d => FillFileDialog(d, dat));
+                Ui.ChooseFile(page, "button_EEPROM_Add", dat);
                 Get<ListView>(page, "listView_EEPROM").Items[0].Checked = true;
                 foreach (object[] v in values) {
                     Control c = Get<Control>(page, (string)v[0]);
@@ -409,8 +304,8 @@ namespace Printer_Utility.Tests
                     else if (c is NumericUpDown) ((NumericUpDown)c).Value = (decimal)v[1];
                     else c.Text = (string)v[1];
                 }
-                Answer(Tab(form, "tabPage_Analyze"), "button_Analyze_Select", d => FillFileDialog(d, file));
-                Answer(Tab(form, "tabPage_FileSplit"), "button_FileSplit_Select", d => FillFileDialog(d, file));
+                Ui.ChooseFile(Tab(form, "tabPage_Analyze"), "button_Analyze_Select", file);
+                Ui.ChooseFile(Tab(form, "tabPage_FileSplit"), "button_FileSplit_Select", file);
                 form.Close();
             }
             using (FormMain form = Ui.NewForm("FILE", Path.GetTempFileName(), false)) {

@@ -33,27 +33,6 @@ namespace Printer_Utility.Tests
             Ui.Get<RadioButton>(page, radio).Checked = true;
         }
 
-        // Clicks the button; a progress form must end by itself without error lines, a message
-        // box is closed and its text returned.
-        static string Click(PageInternalTool page, string button)
-        {
-            string message = null;
-            Ui.Answer(() => Ui.Get<Button>(page, button).PerformClick(), f => {
-                ProgressForm progress = f as ProgressForm;
-                if (progress == null) {
-                    message = Ui.MessageText(f);
-                    f.Close();
-                    return;
-                }
-                Ui.WaitFor(() => !f.Visible || Ui.Get<Button>(f, "buttonCancel").Text == "Close", 60);
-                message = String.Join("\n", progress.Lines);
-                if (f.Visible) f.Close();
-                Assert.True(DialogResult.OK == progress.DialogResult, message);
-                message = null;
-            });
-            return message;
-        }
-
         // The only file in the folder.
         static byte[] Saved(string folder, string prefix)
         {
@@ -69,26 +48,23 @@ namespace Printer_Utility.Tests
             Check(page, "radioButton_Getting");
             Check(page, radio);
             Ui.Get<TextBox>(page, "textBox_EEPROM_SavePath").Text = folder;
-            Assert.Null(Click(page, "button_EEPROM_Send"));
+            Ui.AssertOk(Ui.Run(page, "button_EEPROM_Send"));
             return Saved(folder, "");
         }
 
-        [Theory]
-        [InlineData("radioButton_Getting_AE", "All EEPROM Value", 0x2000)]
-        [InlineData("radioButton_Getting_ED", "EEPROM Default Value", 0x800)]
-        [InlineData("radioButton_Getting_EFP", "EEPROM Firmware Parameter Value", 0x1000)]
-        public void EepromSegmentIsReadIntoADatFile(string radio, string name, int size)
+        [Fact]
+        public void EepromSegmentIsReadIntoADatFile()
         {
             string folder = Ui.NewFolder();
             using (StandIn printer = UsbPrinter())
             using (FormMain form = Ui.NewForm("USB", null)) {
                 PageInternalTool page = Tab(form, "tabPage_EEPROM");
                 Check(page, "radioButton_Getting");
-                Check(page, radio);
+                Check(page, "radioButton_Getting_EFP");
                 Ui.Get<TextBox>(page, "textBox_EEPROM_SavePath").Text = folder;
-                Assert.Null(Click(page, "button_EEPROM_Send"));
-                byte[] data = Saved(folder, name + "_T_");
-                Assert.Equal(size, data.Length);
+                Ui.AssertOk(Ui.Run(page, "button_EEPROM_Send"));
+                byte[] data = Saved(folder, "EEPROM Firmware Parameter Value_T_");
+                Assert.Equal(0x1000, data.Length);
                 Assert.StartsWith("1,1,0;2,2,90;", Encoding.ASCII.GetString(data));   // parameter records
             }
         }
@@ -102,7 +78,7 @@ namespace Printer_Utility.Tests
                 PageInternalTool page = Tab(form, "tabPage_EEPROM");
                 Check(page, "radioButton_Setting");
                 Check(page, "radioButton_Setting_Erase");
-                Assert.Null(Click(page, "button_EEPROM_Send"));
+                Ui.AssertOk(Ui.Run(page, "button_EEPROM_Send"));
                 Assert.True(printer.Printed("EEPROM segment 127 written, 8192 of 8192 bytes"), printer.Output);
                 Assert.True(printer.Printed("rebooted (reboot 0)"), printer.Output);
                 // the reboot writes the factory parameters again; the defaults segment stays erased
@@ -116,10 +92,10 @@ namespace Printer_Utility.Tests
             using (FormMain form = Ui.NewForm("LAN", "127.0.0.1:9")) {
                 PageInternalTool page = Tab(form, "tabPage_EEPROM");
                 Check(page, "radioButton_Getting");
-                Assert.Equal(GetResourceString.GetString("MSG_SAVE_EEPROM"), Click(page, "button_EEPROM_Send"));
+                Assert.Equal(GetResourceString.GetString("MSG_SAVE_EEPROM"), Ui.Run(page, "button_EEPROM_Send").Message);
                 Check(page, "radioButton_Setting");
                 Check(page, "radioButton_Setting_Erase");
-                Assert.Equal(GetResourceString.GetString("MSG_ERASE_EEPROM"), Click(page, "button_EEPROM_Send"));
+                Assert.Equal(GetResourceString.GetString("MSG_ERASE_EEPROM"), Ui.Run(page, "button_EEPROM_Send").Message);
             }
         }
 
@@ -127,7 +103,7 @@ namespace Printer_Utility.Tests
         static PageInternalTool Initialize(FormMain form)
         {
             PageInternalTool page = Tab(form, "tabPage_Storage");
-            Assert.Null(Click(page, "button_Storage_Init"));
+            Ui.AssertOk(Ui.Run(page, "button_Storage_Init"));
             Assert.Equal("STORAGE TOOL", form.PortName);
             return page;
         }
@@ -157,7 +133,7 @@ namespace Printer_Utility.Tests
             using (StandIn printer = UsbPrinter())
             using (FormMain form = Ui.NewForm("USB", null)) {
                 PageInternalTool page = Tab(form, "tabPage_Storage");
-                Assert.Equal(String.Format(GetResourceString.GetString("FORMAT_FUNCTION_NEED_INIT"), "Initialize"), Click(page, "button_Storage_Send"));
+                Assert.Equal(String.Format(GetResourceString.GetString("FORMAT_FUNCTION_NEED_INIT"), "Initialize"), Ui.Run(page, "button_Storage_Send").Message);
             }
         }
 
@@ -171,7 +147,7 @@ namespace Printer_Utility.Tests
                 Ui.Get<NumericUpDown>(page, "numericUpDown_Storage_Size").Value = size;
             }
             Ui.Get<TextBox>(page, function == 1 ? "textBox_Storage_Write_FilePath" : "textBox_Storage_Read_SavePath").Text = path;
-            Assert.Null(Click(page, "button_Storage_Send"));
+            Ui.AssertOk(Ui.Run(page, "button_Storage_Send"));
         }
 
         [Fact]

@@ -96,36 +96,12 @@ namespace Printer_Utility.Tests
 
         // Clicks a Send or Get button on its tab, answers the update question Yes and returns the
         // lines of the progress form once its work is done (none when it closed before it was seen).
-        static List<string> Click(PageParameter page, string button)
+        static string[] Click(PageParameter page, string button)
         {
-            List<string> lines = new List<string>();
             Control tab = Ui.Get<Button>(page, button);
             while (!(tab is TabPage)) tab = tab.Parent;
             Ui.Get<TabControl>(page, "tabControl_Parameter").SelectedTab = (TabPage)tab;
-            Ui.Answer(() => Ui.Get<Button>(page, button).PerformClick(), f => {
-                ProgressForm progress = f as ProgressForm;
-                if (progress == null) {
-                    Ui.Get<Button[]>(f, "buttons").First(b => b != null && b.Text.Contains("Yes")).PerformClick();
-                    return;
-                }
-                Ui.WaitFor(() => !progress.Visible || Ui.Get<Button>(progress, "buttonCancel").Text == "Close", 30);
-                lines.AddRange(progress.Lines);
-                if (progress.Visible) progress.Close();
-            });
-            return lines;
-        }
-
-        // Writes NVRAM records (id, text, id, text, ...) into the printer as another program would.
-        static void SetNvram(StandIn printer, params object[] records)
-        {
-            string text = "";
-            for (int i = 0; i < records.Length; i += 2)
-                text += records[i] + "," + ((string)records[i + 1]).Length + "," + records[i + 1] + ";";
-            using (TcpClient c = new TcpClient("127.0.0.1", printer.Port)) {
-                byte[] b = Encoding.ASCII.GetBytes("\u001B\u001Bsetnvrs " + records.Length / 2 + " " + text + "\r\n");
-                c.GetStream().Write(b, 0, b.Length);
-            }
-            Assert.True(printer.Printed("nvram " + records[records.Length - 2] + " = " + records[records.Length - 1]), printer.Output);
+            return Ui.Run(page, button).Lines;
         }
 
         // Sends the table's values, changes them, gets them back from the printer.
@@ -146,7 +122,7 @@ namespace Printer_Utility.Tests
             using (StandIn printer = new StandIn())
             using (FormMain form = Ui.NewForm("LAN", "127.0.0.1:" + printer.Port)) {
                 // The current addresses are the printer's own; they are read, never sent.
-                SetNvram(printer, 3012, "2001:db8::1234:5678", 3013, "fe80::9");
+                printer.SetNvram(3012, "2001:db8::1234:5678", 3013, "fe80::9");
                 PageParameter page = RoundTrip(form, "LANIPV6", LanIPv6);
                 Assert.Equal("2001:0DB8:0000:0000:0000:0000:1234:5678", Ui.Get<Control>(page, "iPv6AddressControl_Current_IP").Text);
                 Assert.Equal("FE80:0000:0000:0000:0000:0000:0000:0009", Ui.Get<Control>(page, "iPv6AddressControl_Current_LinkLocal").Text);
@@ -178,7 +154,7 @@ namespace Printer_Utility.Tests
             using (StandIn printer = new StandIn())
             using (FormMain form = Ui.NewForm("LAN", "127.0.0.1:" + printer.Port)) {
                 PageParameter page = Ui.Page<PageParameter>(form);
-                SetNvram(printer, 40, "7", 112, "999", 20, "99");
+                printer.SetNvram(40, "7", 112, "999", 20, "99");
                 string[][] cases = {
                     new[] { "LANIPV6", "comboBox_IPV6_Mode", "IPv6 mode: 7" },
                     new[] { "PPLZ_General", "numericUpDown_PPLZ_PrintDarkness", "Print darkness: 999" },

@@ -89,14 +89,11 @@ namespace Printer_Utility.Tests
         // The error line a self test gives.
         static string SendSelfTestError(FormMain form)
         {
-            ProgressForm progress = null;
-            Ui.Answer(() => SendSelfTest(form), f => {
-                progress = (ProgressForm)f;
-                Ui.WaitFor(() => progress.Lines.Length > 0);
-                f.Close();
-            });
-            Assert.Contains("Error", progress.Lines.Single());
-            return progress.Lines.Single();
+            PageTool page = Ui.Page<PageTool>(form);
+            Ui.Get<RadioButton>(page, "radioButton_SelfTest").Checked = true;
+            Ui.Outcome run = Ui.Run(page, "button_SingleCommand_Send");
+            Assert.Equal(DialogResult.Abort, run.Result);
+            return run.Lines.Single();
         }
 
         // Unlike a FILE port, an LPT port is a device that must exist: none is made.

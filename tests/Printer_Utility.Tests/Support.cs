@@ -9,6 +9,7 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using Common_Method;
 using Printer_Utility;
 using Xunit;
 
@@ -56,6 +57,19 @@ namespace Printer_Utility.Tests
         public bool Printed(string text)
         {
             return Ui.WaitFor(() => Output.Contains(text), 10);
+        }
+
+        /// <summary>Writes NVRAM records (id, text, id, text, ...) into the printer as another program would.</summary>
+        public void SetNvram(params object[] records)
+        {
+            string text = "";
+            for (int i = 0; i < records.Length; i += 2)
+                text += records[i] + "," + ((string)records[i + 1]).Length + "," + records[i + 1] + ";";
+            using (TcpClient c = new TcpClient("127.0.0.1", Port)) {
+                byte[] b = Encoding.ASCII.GetBytes("\u001B\u001Bsetnvrs " + records.Length / 2 + " " + text + "\r\n");
+                c.GetStream().Write(b, 0, b.Length);
+            }
+            Assert.True(Printed("nvram " + records[records.Length - 2] + " = " + records[records.Length - 1]), Output);
         }
 
         public void Dispose()
@@ -149,6 +163,60 @@ namespace Printer_Utility.Tests
             timer.Start();
             try { action(); } finally { timer.Stop(); }
             return seen;
+        }
+
+        /// <summary>Clicks a button or a menu entry of owner by its field name.</summary>
+        public static void Click(object owner, string name)
+        {
+            object control = Get<object>(owner, name);
+            if (control is Button) ((Button)control).PerformClick();
+            else ((ToolStripMenuItem)control).PerformClick();
+            Pump();
+        }
+
+        /// <summary>
+        /// What a click showed: how its progress form ended (OK, with no lines, when it closed itself
+        /// before it was seen), the form's lines, and the text of the last message box.
+        /// </summary>
+        public sealed class Outcome
+        {
+            public DialogResult Result = DialogResult.OK;
+            public string[] Lines = new string[0];
+            public string Message;
+        }
+
+        /// <summary>
+        /// Clicks; a progress form the click opens is left to finish its work, and closed when an
+        /// error left it open; a message box is answered Yes when it asks, else closed.
+        /// </summary>
+        public static Outcome Run(object owner, string name)
+        {
+            Outcome outcome = new Outcome();
+            Answer(() => Click(owner, name), f => {
+                if (!(f is ProgressForm)) {
+                    outcome.Message = MessageText(f);
+                    Button yes = Get<Button[]>(f, "buttons").FirstOrDefault(b => b != null && b.Text.Contains("Yes"));
+                    if (yes != null) yes.PerformClick(); else f.Close();
+                    return;
+                }
+                WaitFor(() => !f.Visible || Get<Button>(f, "button_Cancel").Text == "Close", 60);
+                outcome.Lines = Get<ListBox>(f, "listBox_Steps").Items.Cast<string>().ToArray();
+                if (f.Visible) f.Close();
+                outcome.Result = f.DialogResult;
+            });
+            return outcome;
+        }
+
+        /// <summary>The work ended without an error line and showed no message box.</summary>
+        public static void AssertOk(Outcome outcome)
+        {
+            Assert.True(DialogResult.OK == outcome.Result && null == outcome.Message, outcome.Message ?? String.Join("\n", outcome.Lines));
+        }
+
+        /// <summary>Clicks, then types the file name into the file dialog the click opens.</summary>
+        public static void ChooseFile(object owner, string name, string path)
+        {
+            Answer(() => Click(owner, name), dialog => ChooseFile(dialog, path));
         }
 
         /// <summary>Types the file name into a file dialog and accepts it.</summary>

@@ -48,14 +48,6 @@ namespace Printer_Utility.Tests
             return List(page).Items.Cast<ListViewItem>().Select(i => i.Checked).ToArray();
         }
 
-        static void Click(object obj, string name)
-        {
-            object control = Ui.Get<object>(obj, name);
-            if (control is Button) ((Button)control).PerformClick();
-            else ((ToolStripMenuItem)control).PerformClick();
-            Ui.Pump();
-        }
-
         static void Call(Control control, string method, params object[] args)
         {
             control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, args);
@@ -75,49 +67,13 @@ namespace Printer_Utility.Tests
             Drop(List(page), new DataObject(DataFormats.FileDrop, files), Point.Empty);
         }
 
-        // Mono's file dialogs are forms: the editable combo box takes the file name.
-        static void FillFileDialog(Form dialog, string text)
-        {
-            dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = text;
-            dialog.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
-        }
-
-        // Clicks the button, lets the progress form run and returns it once it has closed; a form
-        // left open by an error is closed, so that its lines can be checked. Null when the form
-        // closed itself before it was seen.
-        static ProgressForm RunProgress(PageTest page, string button)
-        {
-            ProgressForm progress = null;
-            Ui.Answer(() => Click(page, button), f => {
-                progress = (ProgressForm)f;
-                Timer timer = new Timer { Interval = 200 };
-                timer.Tick += (s, e) => { if (Ui.Get<Button>(f, "buttonCancel").Text == "Close") { timer.Stop(); f.Close(); } };
-                timer.Start();
-            });
-            return progress;
-        }
-
-        // The work ended without an error line: the form closed itself.
-        static void AssertOk(ProgressForm progress)
-        {
-            Assert.True(null == progress || DialogResult.OK == progress.DialogResult, null == progress ? "" : String.Join("\n", progress.Lines));
-        }
-
-        static string MessageOf(PageTest page, string button)
-        {
-            string text = null;
-            Ui.Answer(() => Click(page, button), box => { text = Ui.MessageText(box); box.Close(); });
-            return text;
-        }
-
         [Fact]
         public void AddTakesSeveralFilesFromTheDialog()
         {
             string[] files = Files(10, 20, 30);
             using (FormMain form = Ui.NewForm("LAN", "127.0.0.1:9100")) {
                 PageTest page = CommandTab(form);
-                Ui.Answer(() => Click(page, "button_Command_Add"),
-                          d => FillFileDialog(d, String.Join(" ", files.Select(f => "\"" + f + "\""))));
+                Ui.ChooseFile(page, "button_Command_Add", String.Join(" ", files.Select(f => "\"" + f + "\"")));
                 Assert.Equal(files, Rows(page));
                 Assert.Equal("20 B", List(page).Items[1].SubItems[3].Text);
             }
@@ -132,9 +88,9 @@ namespace Printer_Utility.Tests
                 ListView lv = List(page);
                 DropFiles(page, files);
                 lv.Items[0].Selected = true;
-                Click(page, "button_Command_Delete");
+                Ui.Click(page, "button_Command_Delete");
                 lv.Items[1].Selected = true;
-                Click(page, "deleteToolStripMenuItem");
+                Ui.Click(page, "deleteToolStripMenuItem");
                 lv.Items[0].Selected = true;
                 Message key = Message.Create(lv.Handle, 0x100, (IntPtr)Keys.Delete, IntPtr.Zero);
                 lv.PreProcessMessage(ref key);
@@ -150,17 +106,17 @@ namespace Printer_Utility.Tests
                 ListView lv = List(page);
                 DropFiles(page, Files(1, 2, 3));
                 Assert.Equal(new[] { false, false, false }, Checks(page));
-                Click(page, "selectAllToolStripMenuItem");
+                Ui.Click(page, "selectAllToolStripMenuItem");
                 Assert.Equal(new[] { true, true, true }, Checks(page));
-                Click(page, "rejectAllToolStripMenuItem");
+                Ui.Click(page, "rejectAllToolStripMenuItem");
                 lv.Items[1].Checked = true;
-                Click(page, "invertAllToolStripMenuItem");
+                Ui.Click(page, "invertAllToolStripMenuItem");
                 Assert.Equal(new[] { true, false, true }, Checks(page));
                 Call(lv, "OnColumnClick", new ColumnClickEventArgs(0));
                 Assert.Equal(new[] { true, true, true }, Checks(page));
                 Call(lv, "OnColumnClick", new ColumnClickEventArgs(0));
                 Assert.Equal(new[] { false, false, false }, Checks(page));
-                Click(page, "clearToolStripMenuItem");
+                Ui.Click(page, "clearToolStripMenuItem");
                 Assert.Empty(Rows(page));
             }
         }
@@ -194,11 +150,11 @@ namespace Printer_Utility.Tests
             using (FormMain form = Ui.NewForm("LAN", "127.0.0.1:9100")) {
                 PageTest page = CommandTab(form);
                 DropFiles(page, files);
-                Ui.Answer(() => Click(page, "button_Command_Export"), d => FillFileDialog(d, list));
+                Ui.ChooseFile(page, "button_Command_Export", list);
                 Assert.Equal(files, File.ReadAllLines(list));
 
-                Click(page, "clearToolStripMenuItem");
-                Ui.Answer(() => Click(page, "button_Command_Import"), d => FillFileDialog(d, list));
+                Ui.Click(page, "clearToolStripMenuItem");
+                Ui.ChooseFile(page, "button_Command_Import", list);
                 Assert.Equal(files, Rows(page));
                 Assert.Equal(new[] { true, true }, Checks(page));
             }
@@ -212,7 +168,7 @@ namespace Printer_Utility.Tests
             using (FormMain form = Ui.NewForm("LAN", "127.0.0.1:" + printer.Port)) {
                 PageTest page = CommandTab(form);
                 DropFiles(page, files);
-                Click(page, "selectAllToolStripMenuItem");
+                Ui.Click(page, "selectAllToolStripMenuItem");
                 Ui.Get<NumericUpDown>(page, "numericUpDown_Command_Blocksize").Value = 4;
                 Ui.Get<NumericUpDown>(page, "numericUpDown_Command_SleepTime_Blocksize").Value = 1;
                 Ui.Get<CheckBox>(page, "checkBox_Command_OpenCloseFile").Checked = true;
@@ -220,11 +176,11 @@ namespace Printer_Utility.Tests
                 Ui.Get<NumericUpDown>(page, "numericUpDown_Command_RoundTimes").Value = 2;
                 Ui.Get<NumericUpDown>(page, "numericUpDown_Command_SleepTime_RoundTime").Value = 0.2m;
 
-                ProgressForm progress = RunProgress(page, "button_Command_Send");
-                AssertOk(progress);
-                Assert.Equal(4, progress.Lines.Count(l => l.EndsWith("Send File End")));
-                Assert.Equal(4, progress.Lines.Count(l => l == "Sleep(100 ms) after each send file"));
-                Assert.Equal(2, progress.Lines.Count(l => l == "Sleep(200 ms) after each round"));
+                Ui.Outcome run = Ui.Run(page, "button_Command_Send");
+                Ui.AssertOk(run);
+                Assert.Equal(4, run.Lines.Count(l => l.EndsWith("Send File End")));
+                Assert.Equal(4, run.Lines.Count(l => l == "Sleep(100 ms) after each send file"));
+                Assert.Equal(2, run.Lines.Count(l => l == "Sleep(200 ms) after each round"));
                 // The port is closed after each file, so each file is one label.
                 Assert.True(printer.Printed("label #4:"), printer.Output);
                 int[] sizes = { 9000, 5000, 9000, 5000 };
@@ -246,13 +202,13 @@ namespace Printer_Utility.Tests
                 using (FormMain form = Ui.NewForm("USB", null)) {
                     PageTest page = CommandTab(form);
                     DropFiles(page, files);
-                    Click(page, "selectAllToolStripMenuItem");
+                    Ui.Click(page, "selectAllToolStripMenuItem");
                     Ui.Get<CheckBox>(page, "checkBox_Command_GetSavePicture").Checked = true;
                     Ui.Get<TextBox>(page, "textBox_Command_SavePath").Text = save;
                     Ui.Get<NumericUpDown>(page, "numericUpDown_Command_RoundTimes").Value = 2;
                     Ui.Get<CheckBox>(page, "checkBox_Command_OpenCloseFile").Checked = openClosePerFile;
 
-                    AssertOk(RunProgress(page, "button_Command_Send"));
+                    Ui.AssertOk(Ui.Run(page, "button_Command_Send"));
                 }
             }
             // One picture per label, in rows of 16 bytes: 100 bytes give 7 rows, 40 give 3.
@@ -272,9 +228,9 @@ namespace Printer_Utility.Tests
             using (FormMain form = Ui.NewForm("LAN", "127.0.0.1:9100")) {
                 PageTest page = CommandTab(form);
                 DropFiles(page, Files(10));
-                Click(page, "selectAllToolStripMenuItem");
+                Ui.Click(page, "selectAllToolStripMenuItem");
                 Ui.Get<CheckBox>(page, "checkBox_Command_GetSavePicture").Checked = true;
-                Assert.Equal(GetResourceString.GetString("MSG_SAVE_PICTURE_MODE"), MessageOf(page, "button_Command_Send"));
+                Assert.Equal(GetResourceString.GetString("MSG_SAVE_PICTURE_MODE"), Ui.Run(page, "button_Command_Send").Message);
             }
         }
 
@@ -304,7 +260,7 @@ namespace Printer_Utility.Tests
                 Ui.Get<TextBox>(page, "textBox_ImageCompare_Comparison").Text = comparison;
                 Ui.Get<TextBox>(page, "textBox_ImageCompare_Result").Text = result;
 
-                AssertOk(RunProgress(page, "button_ImageCompare_Compare"));
+                Ui.AssertOk(Ui.Run(page, "button_ImageCompare_Compare"));
                 Dictionary<string, string> rows = Ui.Get<ListView>(page, "listView_ImageCompare").Items.Cast<ListViewItem>()
                                                     .ToDictionary(i => i.ToolTipText, i => i.Group.Name);
                 Assert.Equal("GROUP_COMPARE_SAME", rows[Path.Combine(result, "The Same", "same.png")]);
@@ -327,7 +283,7 @@ namespace Printer_Utility.Tests
                 Ui.Get<TextBox>(page, "textBox_ImageCompare_Contrast").Text = dir;
                 Ui.Get<TextBox>(page, "textBox_ImageCompare_Comparison").Text = Ui.NewFolder();
                 Ui.Get<TextBox>(page, "textBox_ImageCompare_Result").Text = dir;
-                Assert.Equal(GetResourceString.GetString("MSG_THREE_DIRECTORY_CANNOT_THE_SAME"), MessageOf(page, "button_ImageCompare_Compare"));
+                Assert.Equal(GetResourceString.GetString("MSG_THREE_DIRECTORY_CANNOT_THE_SAME"), Ui.Run(page, "button_ImageCompare_Compare").Message);
             }
         }
 

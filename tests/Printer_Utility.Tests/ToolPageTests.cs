@@ -69,11 +69,11 @@ namespace Printer_Utility.Tests
                 PageTool page = Ui.Page<PageTool>(form);
                 Ui.Get<TabControl>(page, "tabControl_Tool").SelectedIndex = 1;
                 RichTextBox text = Ui.Get<RichTextBox>(page, "richTextBox_Status_Text");
-                Ui.Answer(() => Ui.Get<Button>(page, "button_Status_Log").PerformClick(), f => Ui.ChooseFile(f, log));
+                Ui.ChooseFile(page, "button_Status_Log", log);
                 Ui.Get<Button>(page, "button_Status_Send").PerformClick();
                 Assert.True(Ui.WaitFor(() => text.Text.Contains("Labels received: 0")), text.Text);
 
-                Ui.Answer(() => Ui.Get<Button>(page, "button_Status_SendFile").PerformClick(), f => Ui.ChooseFile(f, sent));
+                Ui.ChooseFile(page, "button_Status_SendFile", sent);
                 Ui.Get<Button>(page, "button_Status_StopLogging").PerformClick();
                 Ui.Get<Button>(page, "button_Status_Stop").PerformClick();
                 Assert.True(Ui.WaitFor(() => Ui.Get<Button>(page, "button_Status_Send").Enabled));

@@ -152,15 +152,15 @@ namespace BarcodePrinter_API.Comm
 
         /// <summary>
         /// The address as eight IPv6 groups, never with a dotted IPv4 tail (an IPv4 address is
-        /// mapped to IPv6 first). With full every group has four hex digits, 39 characters in all,
-        /// e.g. "2001:0DB8:0000:0000:0000:0000:0000:0001"; else leading zeros are left out.
+        /// mapped to IPv6 first), every group with four hex digits, 39 characters in all, e.g.
+        /// "2001:0DB8:0000:0000:0000:0000:0000:0001". The program always asks for full.
         /// </summary>
         public static string IPAddressNonTransitional(bool full, System.Net.IPAddress address)
         {
             byte[] b = address.MapToIPv6().GetAddressBytes();
             string[] groups = new string[8];
             for (int i = 0; i < 8; i++)
-                groups[i] = ((b[2 * i] << 8) | b[2 * i + 1]).ToString(full ? "X4" : "X", System.Globalization.CultureInfo.InvariantCulture);
+                groups[i] = ((b[2 * i] << 8) | b[2 * i + 1]).ToString("X4", System.Globalization.CultureInfo.InvariantCulture);
             return String.Join(":", groups);
         }
     }

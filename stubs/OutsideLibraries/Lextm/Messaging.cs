@@ -1,5 +1,5 @@
 // Stand-in for the SNMP library Lextm.SharpSnmpLib.Messaging: SNMP v1/v2c messages (BER over
-// UDP) and the Get / Set calls a manager makes. SnmpMessage is also used by the printer
+// UDP) and the Set call a manager makes. SnmpMessage is also used by the printer
 // stand-in's SNMP agent, so both ends share one codec.
 using System;
 using System.Collections.Generic;
@@ -12,7 +12,6 @@ namespace Lextm.SharpSnmpLib.Messaging
     public sealed class SnmpMessage
     {
         public const byte GetRequestPdu = 0xA0;
-        public const byte GetNextRequestPdu = 0xA1;
         public const byte ResponsePdu = 0xA2;
         public const byte SetRequestPdu = 0xA3;
 
@@ -77,15 +76,9 @@ namespace Lextm.SharpSnmpLib.Messaging
     {
         private static readonly Random random = new Random();
 
-        /// <summary>Reads the variables; timeout in milliseconds. Throws TimeoutException when no
-        /// answer came, InvalidOperationException when the agent answered with an error.</summary>
-        public static IList<Variable> Get(VersionCode version, IPEndPoint endpoint, OctetString community, IList<Variable> variables, int timeout)
-        {
-            return Request(SnmpMessage.GetRequestPdu, version, endpoint, community, variables, timeout);
-        }
-
         /// <summary>Writes the variables and returns them as the agent answered; timeout in
-        /// milliseconds. Throws as Get does.</summary>
+        /// milliseconds. Throws TimeoutException when no answer came, InvalidOperationException
+        /// when the agent answered with an error.</summary>
         public static IList<Variable> Set(VersionCode version, IPEndPoint endpoint, OctetString community, IList<Variable> variables, int timeout)
         {
             return Request(SnmpMessage.SetRequestPdu, version, endpoint, community, variables, timeout);

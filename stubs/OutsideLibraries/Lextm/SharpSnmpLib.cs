@@ -36,11 +36,6 @@ namespace Lextm.SharpSnmpLib
             this.raw = (byte[])raw.Clone();
         }
 
-        public byte[] GetRaw()
-        {
-            return (byte[])raw.Clone();
-        }
-
         public byte[] ToBytes()
         {
             return Ber.Encode(Ber.OctetStringTag, raw);
@@ -52,19 +47,6 @@ namespace Lextm.SharpSnmpLib
         }
     }
 
-    public sealed class Null : ISnmpData
-    {
-        public byte[] ToBytes()
-        {
-            return Ber.Encode(Ber.NullTag, new byte[0]);
-        }
-
-        public override string ToString()
-        {
-            return "Null";
-        }
-    }
-
     public sealed class Integer32 : ISnmpData
     {
         private readonly int value;
@@ -72,11 +54,6 @@ namespace Lextm.SharpSnmpLib
         public Integer32(int value)
         {
             this.value = value;
-        }
-
-        public int ToInt32()
-        {
-            return value;
         }
 
         public byte[] ToBytes()
@@ -155,26 +132,11 @@ namespace Lextm.SharpSnmpLib
             }
             return sb.ToString();
         }
-
-        public override bool Equals(object obj)
-        {
-            ObjectIdentifier other = obj as ObjectIdentifier;
-            return other != null && other.ToString() == ToString();
-        }
-
-        public override int GetHashCode()
-        {
-            return ToString().GetHashCode();
-        }
     }
 
     /// <summary>A variable binding: an object identifier and its value.</summary>
     public sealed class Variable
     {
-        public Variable(ObjectIdentifier id) : this(id, new Null())
-        {
-        }
-
         public Variable(ObjectIdentifier id, ISnmpData data)
         {
             Id = id;
@@ -184,11 +146,6 @@ namespace Lextm.SharpSnmpLib
         public ObjectIdentifier Id { get; private set; }
 
         public ISnmpData Data { get; private set; }
-
-        public override string ToString()
-        {
-            return Id + " = " + Data;
-        }
     }
 
     /// <summary>BER (X.690) encoding and decoding of the few types SNMP messages use.</summary>
@@ -196,7 +153,6 @@ namespace Lextm.SharpSnmpLib
     {
         public const byte IntegerTag = 0x02;
         public const byte OctetStringTag = 0x04;
-        public const byte NullTag = 0x05;
         public const byte ObjectIdentifierTag = 0x06;
         public const byte SequenceTag = 0x30;
 
@@ -275,7 +231,6 @@ namespace Lextm.SharpSnmpLib
             switch (tag) {
                 case IntegerTag: return new Integer32(DecodeInteger(contents));
                 case OctetStringTag: return new OctetString(contents);
-                case NullTag: return new Null();
                 case ObjectIdentifierTag: return ObjectIdentifier.Decode(contents);
                 default: throw new FormatException(String.Format("Unsupported SNMP value type 0x{0:X2}.", tag));
             }
