@@ -138,13 +138,8 @@ namespace Printer_Utility
                     comboBox_StopBits.SelectedIndex = (int)tmpXML.Main_StopBits;
                     comboBox_Handshake.SelectedIndex = (int)tmpXML.Main_Handshake;
                     break;
-                case "LAN": comboBox_Address.Text = AddressText(tmpXML.Main_LAN_Address, tmpXML.Main_LAN_PortNumber); break;
-                case "Multi-LAN":
-                    List<string> list = new List<string>();
-                    foreach (TCPListItem item in tmpXML.Main_MultiLAN_AddressList ?? new TCPListItem[0])
-                        list.Add(AddressText(item.Address, item.Port));
-                    comboBox_Address.Text = String.Join("; ", list);
-                    break;
+                case "LAN":
+                case "Multi-LAN": comboBox_Address.Text = String.Join("; ", PortList()); break;
                 case "FILE": comboBox_Address.Text = tmpXML.Main_OutputFileName; break;
             }
             filling = false;
