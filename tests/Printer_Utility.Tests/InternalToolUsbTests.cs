@@ -43,13 +43,14 @@ namespace Printer_Utility.Tests
             return data;
         }
 
-        static byte[] ReadEeprom(PageInternalTool page, string radio, string folder)
+        // Reads a segment into the folder; the file saved, whose name starts with prefix.
+        static byte[] ReadEeprom(PageInternalTool page, string radio, string folder, string prefix)
         {
             Check(page, "radioButton_Getting");
             Check(page, radio);
             Ui.Get<TextBox>(page, "textBox_EEPROM_SavePath").Text = folder;
             Ui.AssertOk(Ui.Run(page, "button_EEPROM_Send"));
-            return Saved(folder, "");
+            return Saved(folder, prefix);
         }
 
         [Fact]
@@ -58,12 +59,7 @@ namespace Printer_Utility.Tests
             string folder = Ui.NewFolder();
             using (StandIn printer = UsbPrinter())
             using (FormMain form = Ui.NewForm("USB", null)) {
-                PageInternalTool page = Tab(form, "tabPage_EEPROM");
-                Check(page, "radioButton_Getting");
-                Check(page, "radioButton_Getting_EFP");
-                Ui.Get<TextBox>(page, "textBox_EEPROM_SavePath").Text = folder;
-                Ui.AssertOk(Ui.Run(page, "button_EEPROM_Send"));
-                byte[] data = Saved(folder, "EEPROM Firmware Parameter Value_T_");
+                byte[] data = ReadEeprom(Tab(form, "tabPage_EEPROM"), "radioButton_Getting_EFP", folder, "EEPROM Firmware Parameter Value_T_");
                 Assert.Equal(0x1000, data.Length);
                 Assert.StartsWith("1,1,0;2,2,90;", Encoding.ASCII.GetString(data));   // parameter records
             }
@@ -82,7 +78,7 @@ namespace Printer_Utility.Tests
                 Assert.True(printer.Printed("EEPROM segment 127 written, 8192 of 8192 bytes"), printer.Output);
                 Assert.True(printer.Printed("rebooted (reboot 0)"), printer.Output);
                 // the reboot writes the factory parameters again; the defaults segment stays erased
-                Assert.All(ReadEeprom(page, "radioButton_Getting_ED", folder), b => Assert.Equal(0xFF, b));
+                Assert.All(ReadEeprom(page, "radioButton_Getting_ED", folder, ""), b => Assert.Equal(0xFF, b));
             }
         }
 
