@@ -194,13 +194,14 @@ namespace Printer_Utility
             }
         }
 
-        // "ip:port", or "ip" for port 9100. A text that does not parse is kept whole with port 0,
-        // so that it stands for no other address and opening it fails with a message naming it.
+        // "ip:port" with a port from 1 to 65535, or "ip" for port 9100. A text that does not parse
+        // is kept whole with port 0, so that it stands for no other address and opening it fails
+        // with a message naming it.
         private static TCPListItem ParseAddress(string text)
         {
             string[] parts = text.Split(':');
             int port = 9100;
-            if (parts[0].Length == 0 || parts.Length > 2 || (parts.Length > 1 && !Int32.TryParse(parts[1], out port))) return new TCPListItem { Address = text, Port = 0 };
+            if (parts[0].Length == 0 || parts.Length > 2 || (parts.Length > 1 && (!Int32.TryParse(parts[1], out port) || port < 1 || port > 65535))) return new TCPListItem { Address = text, Port = 0 };
             return new TCPListItem { Address = parts[0], Port = port };
         }
 
@@ -335,6 +336,7 @@ namespace Printer_Utility
         public IPrinterConnection CreateInterface(bool tryToCutTurn, bool b2, bool b3, ref int index, int readTimeout, int writeTimeout, bool b4)
         {
             XML tmpXML = setting.AppInfo;
+            if (index == 0 && tmpXML.Main_CurrentPortName == "Multi-LAN" && PortList().Count == 0) LanConnection("", 0);   // an empty list fails as an empty LAN text does
             if (index < 0 || index >= PortList().Count || (tryToCutTurn && index > 0))
             {
                 index = -1;
@@ -391,6 +393,7 @@ namespace Printer_Utility
         /// <summary>Reads and drops whatever the printer has sent and nobody read.</summary>
         public void GetTrashData(IPrinterConnection conn)
         {
+            if (conn is LPTConnection) return;   // LPT and FILE are only written to
             int timeout = conn.ReadTimeout;
             conn.ReadTimeout = 0;
             byte[] buf = new byte[MaxBufferSize];

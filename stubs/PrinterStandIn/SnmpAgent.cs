@@ -1,5 +1,5 @@
-// Stand-in for the barcode label printer: its SNMP agent. It answers SNMP v1/v2c GetRequest and
-// SetRequest messages on UDP 127.0.0.1 for the five objects the printer keeps (see Printer.Snmp).
+// Stand-in for the barcode label printer: its SNMP agent. It answers SNMP v1/v2c SetRequest
+// messages on UDP 127.0.0.1 for the five objects the printer keeps (see Printer.Snmp).
 using System;
 using System.Net;
 using System.Net.Sockets;

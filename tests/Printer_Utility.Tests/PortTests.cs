@@ -107,17 +107,21 @@ namespace Printer_Utility.Tests
             Assert.False(File.Exists(device));
         }
 
-        // A text that does not parse stands for no other address, not even the one typed before it.
+        // A text that does not parse (a port that is no number or not from 1 to 65535, or an empty
+        // Multi-LAN list) stands for no other address, not even the one typed before it.
         [Fact]
         public void AnAddressThatCannotOpenOrDoesNotParseGivesAnErrorLineNamingIt()
         {
             int closed = StandIn.FreePort();
             using (StandIn printer = new StandIn())
             using (FormMain form = Ui.NewForm("LAN", "127.0.0.1:" + printer.Port)) {
-                foreach (string address in new[] { "127.0.0.1:" + closed, "127.0.0.1:" + printer.Port + "x" }) {
+                foreach (string address in new[] { "127.0.0.1:" + closed, "127.0.0.1:" + printer.Port + "x", "127.0.0.1:0", "127.0.0.1:99999" }) {
                     Ui.Get<ComboBox>(form, "comboBox_Address").Text = address;
                     Assert.Contains(address, SendSelfTestError(form));
                 }
+                Ui.Get<ComboBox>(form, "comboBox_Port").SelectedItem = "Multi-LAN";
+                Ui.Get<ComboBox>(form, "comboBox_Address").Text = "";
+                Assert.EndsWith("Not an address of the form ip:port: ", SendSelfTestError(form));
                 Assert.DoesNotContain("selftest", printer.Output);
             }
         }

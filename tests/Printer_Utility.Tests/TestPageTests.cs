@@ -189,6 +189,22 @@ namespace Printer_Utility.Tests
             }
         }
 
+        // FILE cannot be read, so there is nothing to drop before a file.
+        [Fact]
+        public void SendOverFileWritesTheCheckedFilesInListOrder()
+        {
+            string[] files = Files(300, 20, 50);
+            string output = Path.Combine(Ui.NewFolder(), "out.prn");
+            using (FormMain form = Ui.NewForm("FILE", output)) {
+                PageTest page = CommandTab(form);
+                DropFiles(page, files);
+                List(page).Items[0].Checked = true;
+                List(page).Items[2].Checked = true;
+                Ui.AssertOk(Ui.Run(page, "button_Command_Send"));
+            }
+            Assert.Equal(File.ReadAllText(files[0]) + File.ReadAllText(files[2]), File.ReadAllText(output));
+        }
+
         [Theory]
         [InlineData(false)]
         [InlineData(true)]
