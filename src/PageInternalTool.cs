@@ -182,15 +182,15 @@ namespace Printer_Utility {
     /// <summary>
     /// Erase, and writes to flash, need a block-aligned start, so the value is rounded down to a
     /// block multiple. For example, with block 0x1000, 0x1234 becomes 0x1000. A block size of 0
-    /// throws DivideByZeroException.
+    /// (the box's down button reaches it) is taken as 1, which leaves the value as it is.
     /// </summary>
     private void numericUpDown_Storage_StartAddress_Leave(object sender, EventArgs e) {
       if (2 == comboBox_Storage_Function.SelectedIndex) {
-        decimal block = numericUpDown_Storage_BlockSize.Value;
+        decimal block = Math.Max(1, numericUpDown_Storage_BlockSize.Value);
         numericUpDown_Storage_StartAddress.Value = Math.Truncate(numericUpDown_Storage_StartAddress.Value / block) * block;
       } else if ((1 == comboBox_Storage_Function.SelectedIndex) &&
                   (comboBox_Storage_Type.SelectedIndex == 0)) {
-        decimal block = numericUpDown_Storage_BlockSize.Value;
+        decimal block = Math.Max(1, numericUpDown_Storage_BlockSize.Value);
         numericUpDown_Storage_StartAddress.Value = Math.Truncate(numericUpDown_Storage_StartAddress.Value / block) * block;
       }
     }
@@ -201,7 +201,7 @@ namespace Printer_Utility {
     /// </summary>
     private void numericUpDown_Storage_Size_Leave(object sender, EventArgs e) {
       if (2 == comboBox_Storage_Function.SelectedIndex) {
-        decimal block = numericUpDown_Storage_BlockSize.Value;
+        decimal block = Math.Max(1, numericUpDown_Storage_BlockSize.Value);
         numericUpDown_Storage_Size.Value = Math.Truncate(numericUpDown_Storage_Size.Value / block) * block;
       }
     }

@@ -248,6 +248,30 @@ namespace Printer_Utility.Tests
             }
         }
 
+        // Erase takes whole blocks; a block size of 0, one click below the EEPROM's 1, leaves the range.
+        [Fact]
+        public void EraseRoundsTheRangeDownToWholeBlocksUnlessTheBlockIsZero()
+        {
+            using (FormMain form = Ui.NewForm("FILE", Path.GetTempFileName())) {
+                PageInternalTool page = Tab(form, "tabPage_Storage");
+                NumericUpDown start = Get<NumericUpDown>(page, "numericUpDown_Storage_StartAddress");
+                NumericUpDown size = Get<NumericUpDown>(page, "numericUpDown_Storage_Size");
+                ComboBox function = Get<ComboBox>(page, "comboBox_Storage_Function");
+                start.Value = 0x30000;
+                size.Value = 0x50000;
+                function.SelectedIndex = 2;
+                Assert.Equal(new decimal[] { 0x20000, 0x40000 }, new[] { start.Value, size.Value });
+
+                Get<ComboBox>(page, "comboBox_Storage_Type").SelectedIndex = 1;
+                Get<NumericUpDown>(page, "numericUpDown_Storage_BlockSize").DownButton();
+                function.SelectedIndex = 0;
+                start.Value = 5;
+                size.Value = 7;
+                function.SelectedIndex = 2;
+                Assert.Equal(new[] { 5m, 7m }, new[] { start.Value, size.Value });
+            }
+        }
+
         [Fact]
         public void RestoreToDefaultReloadsEveryTabAndRestoreDisplayOnlyTheShownOne()
         {
