@@ -1258,6 +1258,11 @@ namespace Printer_Utility
                                 pconn.Write(Constant.byteSpecial);
                                 while (true)
                                 {
+                                    if (sender.CancellationPending)
+                                    {
+                                        e.Cancel = true;
+                                        return;
+                                    }
                                     mainform.GetTrashData(pconn);
                                     Console.WriteLine("Send: <ESC><ESC>taskstatus");
                                     response = mainform.GetResponse(pconn, Constant.strTaskStatus, true);
@@ -1280,8 +1285,8 @@ namespace Printer_Utility
                                     // checkBox_Command_GetLonger, else 1). Once the retries are
                                     // used up, the loop leaves only when the task-status reply is
                                     // exactly "00,00,00"; otherwise it keeps polling with no
-                                    // pause. Reading a batch resets retryCount, so the next batch
-                                    // gets a fresh wait.
+                                    // pause until the user cancels. Reading a batch resets
+                                    // retryCount, so the next batch gets a fresh wait.
                                     if (0 == imgCount)
                                     {
                                         if (retryCount < retryLimit)

@@ -14,7 +14,7 @@ namespace Printer_Utility.Tests
     public class InternalToolUsbTests
     {
         // A printer stand-in serving a USB device in a fresh device folder.
-        static StandIn UsbPrinter(string args = "")
+        internal static StandIn UsbPrinter(string args = "")
         {
             string usb = Ui.NewFolder();
             Environment.SetEnvironmentVariable("PRINTER_USB_DIR", usb);

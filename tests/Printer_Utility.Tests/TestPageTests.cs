@@ -67,6 +67,17 @@ namespace Printer_Utility.Tests
             Drop(List(page), new DataObject(DataFormats.FileDrop, files), Point.Empty);
         }
 
+        // The Command tab with the files checked and their pictures to be saved under save.
+        static PageTest PicturesOf(FormMain form, string save, params string[] files)
+        {
+            PageTest page = CommandTab(form);
+            DropFiles(page, files);
+            Ui.Click(page, "selectAllToolStripMenuItem");
+            Ui.Get<CheckBox>(page, "checkBox_Command_GetSavePicture").Checked = true;
+            Ui.Get<TextBox>(page, "textBox_Command_SavePath").Text = save;
+            return page;
+        }
+
         [Fact]
         public void AddTakesSeveralFilesFromTheDialog()
         {
@@ -211,16 +222,10 @@ namespace Printer_Utility.Tests
         public void SavedPicturesOverUsbArePngPerRound(bool openClosePerFile)
         {
             string[] files = Files(100, 40);
-            string save = Ui.NewFolder(), usb = Ui.NewFolder();
-            Environment.SetEnvironmentVariable("PRINTER_USB_DIR", usb);
-            using (StandIn printer = new StandIn("--usb-port " + StandIn.FreePort())) {
-                Assert.True(Ui.WaitFor(() => Directory.GetFiles(usb, "*.usb").Length > 0));
+            string save = Ui.NewFolder();
+            using (StandIn printer = InternalToolUsbTests.UsbPrinter()) {
                 using (FormMain form = Ui.NewForm("USB", null)) {
-                    PageTest page = CommandTab(form);
-                    DropFiles(page, files);
-                    Ui.Click(page, "selectAllToolStripMenuItem");
-                    Ui.Get<CheckBox>(page, "checkBox_Command_GetSavePicture").Checked = true;
-                    Ui.Get<TextBox>(page, "textBox_Command_SavePath").Text = save;
+                    PageTest page = PicturesOf(form, save, files);
                     Ui.Get<NumericUpDown>(page, "numericUpDown_Command_RoundTimes").Value = 2;
                     Ui.Get<CheckBox>(page, "checkBox_Command_OpenCloseFile").Checked = openClosePerFile;
 
@@ -238,14 +243,36 @@ namespace Printer_Utility.Tests
             }
         }
 
+        // A printer in error never reports "00,00,00", so the wait for its pictures ends by Cancel.
+        [Fact]
+        public void CancelEndsTheWaitForPicturesOfAPrinterInError()
+        {
+            string file = Path.Combine(Ui.NewFolder(), "bad.prn");
+            File.WriteAllText(file, "\u001B\u001Bnosuchcommand\r\n");
+            using (StandIn printer = InternalToolUsbTests.UsbPrinter())
+            using (FormMain form = Ui.NewForm("USB", null)) {
+                PageTest page = PicturesOf(form, Ui.NewFolder(), file);
+                bool cancelled = false;
+                Ui.Answer(() => Ui.Click(page, "button_Command_Send"), f => {
+                    Ui.WaitFor(() => printer.Output.Split('\n').Count(l => l.EndsWith("taskstatus")) > 3, 20);
+                    Ui.Get<Button>(f, "button_Cancel").PerformClick();
+                    cancelled = Ui.WaitFor(() => !f.Visible, 10);
+                    if (!cancelled) {
+                        printer.Dispose();   // the read then fails and the form can close
+                        Ui.WaitFor(() => Ui.Get<Button>(f, "button_Cancel").Text == "Close", 20);
+                        f.Close();
+                    }
+                });
+                Assert.True(cancelled);
+                Assert.True(printer.Printed("unknown command"), printer.Output);
+            }
+        }
+
         [Fact]
         public void SavedPicturesAreRefusedOffUsb()
         {
             using (FormMain form = Ui.NewForm("LAN", "127.0.0.1:9100")) {
-                PageTest page = CommandTab(form);
-                DropFiles(page, Files(10));
-                Ui.Click(page, "selectAllToolStripMenuItem");
-                Ui.Get<CheckBox>(page, "checkBox_Command_GetSavePicture").Checked = true;
+                PageTest page = PicturesOf(form, Ui.NewFolder(), Files(10));
                 Assert.Equal(GetResourceString.GetString("MSG_SAVE_PICTURE_MODE"), Ui.Run(page, "button_Command_Send").Message);
             }
         }
