@@ -766,6 +766,10 @@ namespace Printer_Utility
             numericUpDown_Command_RoundTimes.Value = (decimal)paraValue.Test_Command_RoundTimes;
             #endregion numericUpDown_Command_RoundTimes
             #region numericUpDown_Command_SleepTime_RoundTime
+            if (numericUpDown_Command_SleepTime_RoundTime.Minimum > paraValue.Test_Command_SleepTime_RoundTime || paraValue.Test_Command_SleepTime_RoundTime > numericUpDown_Command_SleepTime_RoundTime.Maximum)
+            {
+                paraValue.Test_Command_SleepTime_RoundTime = defaultXML.Test_Command_SleepTime_RoundTime;
+            }
             numericUpDown_Command_SleepTime_RoundTime.Value = (decimal)paraValue.Test_Command_SleepTime_RoundTime;
             #endregion numericUpDown_Command_SleepTime_RoundTime
             #endregion NumericUpDown Setting
@@ -773,10 +777,6 @@ namespace Printer_Utility
             #region TextBox Setting
             checkBox_Command_GetSavePicture.Checked = paraValue.Test_Command_CheckedGetSavePicture;
             textBox_Command_SavePath.Text = paraValue.Test_Command_SavePath;
-            if (numericUpDown_Command_SleepTime_RoundTime.Minimum > paraValue.Test_Command_SleepTime_RoundTime || paraValue.Test_Command_SleepTime_RoundTime > numericUpDown_Command_SleepTime_RoundTime.Maximum)
-            {
-                paraValue.Test_Command_SleepTime_RoundTime = defaultXML.Test_Command_SleepTime_RoundTime;
-            }
 
             #endregion TextBox Setting
 
