@@ -1163,7 +1163,7 @@ namespace Printer_Utility
                                 // unchecking the box.
                                 if (false == command.Equals(response))
                                 {
-                                    pageTest.checkBox_Command_GetSavePicture.Checked = false;
+                                    pageTest.Invoke(new Action(() => pageTest.checkBox_Command_GetSavePicture.Checked = false));
                                 }
                                 // False marks a started session. Every path that sends the end
                                 // command sets it back to true.
