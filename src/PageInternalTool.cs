@@ -251,6 +251,7 @@ namespace Printer_Utility {
         progress.AddDateTimeInfo = this.parentForm.AddDataTimeInfo;
 
         DialogResult result = progress.ShowDialog();
+        progress.Dispose();
 
         if (DialogResult.Cancel == result) {
         } else if (DialogResult.Abort == result) {
@@ -639,6 +640,7 @@ namespace Printer_Utility {
         progress.AddDateTimeInfo = parentForm.AddDataTimeInfo;
 
         DialogResult result = progress.ShowDialog();
+        progress.Dispose();
 
         if (DialogResult.Cancel == result) {
         } else if ((DialogResult.Abort == result)) {

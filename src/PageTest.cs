@@ -961,6 +961,7 @@ namespace Printer_Utility
                 fm.MessageBoxCaption    = FormMain.appTitle;
                 fm.AddDateTimeInfo      = parentForm.AddDataTimeInfo;
                 DialogResult result     = fm.ShowDialog();
+                fm.Dispose();
                 if (DialogResult.Cancel == result)
                 {
                     return;
@@ -1849,6 +1850,7 @@ namespace Printer_Utility
                     // Subfolders below the result folders are created on demand.
                     Directory.CreateDirectory(Path.GetDirectoryName(saveToDirectory));
                     diff.Save(saveToDirectory);
+                    diff.Dispose();
 
                     type = Constant.strCompareResult[result ? 1 : 2];
                     pageTest.AddData(mainform, pageTest.listView_ImageCompare, saveToDirectory, type);

@@ -361,6 +361,11 @@ namespace Printer_Utility
             {
                 components.Dispose();
             }
+            if (disposing && fs != null)
+            {
+                fs.Close();
+                fs = null;
+            }
             base.Dispose(disposing);
         }
 
