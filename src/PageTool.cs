@@ -1150,24 +1150,24 @@ namespace Printer_Utility
                     value = 1;
                     // Each record is "id,length,value;", where length is the character count of
                     // the value text. A value of 12 gives "id,2,12;".
-                    string setup_0x21 = string.Format("{0},{1},{2};",
+                    string records = string.Format("{0},{1},{2};",
                                                         (int)SetNvRamStatus.StatusNvrBase.NVRS_EXPERT_MODE,
                                                         value.ToString().Length,
                                                         value.ToString());
-                    cmd += ArgCommand.Setnvrs(false, 1, setup_0x21);
+                    cmd += ArgCommand.Setnvrs(false, 1, records);
                 }
                 else
                 {
-                    int status = 0;
-                    string setup_0x21 = string.Format("{0},{1},{2};",
+                    int expertMode = 0;
+                    string records = string.Format("{0},{1},{2};",
                                                         (int)SetNvRamStatus.StatusNvrBase.NVRS_EXPERT_CONTROL,
                                                         value.ToString().Length,
                                                         value.ToString());
-                    setup_0x21 += string.Format("{0},{1},{2};",
+                    records += string.Format("{0},{1},{2};",
                                                 (int)SetNvRamStatus.StatusNvrBase.NVRS_EXPERT_MODE,
-                                                status.ToString().Length,
-                                                status.ToString());
-                    cmd += ArgCommand.Setnvrs(false, 2, setup_0x21);
+                                                expertMode.ToString().Length,
+                                                expertMode.ToString());
+                    cmd += ArgCommand.Setnvrs(false, 2, records);
                 }
 
                 // reboot printer
@@ -1217,11 +1217,11 @@ namespace Printer_Utility
                 // tracking
                 int value = comboBox_Tracking.SelectedIndex;
 
-                string tmp = string.Format("{0},{1},{2};",
+                string records = string.Format("{0},{1},{2};",
                                     (int)SetNvRamStatus.StatusNvrBase.NVRS_TRACKING_MODE,
                                     value.ToString().Length,
                                     value.ToString());
-                cmd += ArgCommand.Setnvrs(false, 1, tmp);
+                cmd += ArgCommand.Setnvrs(false, 1, records);
 
                 // reboot printer
                 cmd += Constant.strReboot3;
@@ -1231,11 +1231,11 @@ namespace Printer_Utility
                 // sleep time
                 int value = (int)numericUpDown_SleepTime.Value;
 
-                string tmp = string.Format("{0},{1},{2};",
+                string records = string.Format("{0},{1},{2};",
                                     (int)SetNvRamStatus.StatusNvrBase.NVRS_PRINTER_SLEEP_TIME,
                                     value.ToString().Length,
                                     value.ToString());
-                cmd += ArgCommand.Setnvrs(false, 1, tmp);
+                cmd += ArgCommand.Setnvrs(false, 1, records);
 
                 // reboot printer
                 cmd += Constant.strReboot3;
@@ -1500,7 +1500,7 @@ namespace Printer_Utility
 
                     if (DialogResult.OK == openFileDialog.ShowDialog())
                     {
-                        Byte[] readUSBBuffer = parentForm.ReadDataBuffer;
+                        Byte[] readBuffer = parentForm.ReadDataBuffer;
                         IPrinterConnection port = parentForm.CurrentConnection;
                         using (FileStream fSrc = new FileStream(openFileDialog.FileName, FileMode.Open, FileAccess.Read, FileShare.Read, 2048, false))
                         {
@@ -1512,9 +1512,9 @@ namespace Printer_Utility
                                 // The file is streamed in chunks the size of the main form's read
                                 // buffer. An exception partway leaves the chunks already written
                                 // sent to the printer.
-                                realyRead = fSrc.Read(readUSBBuffer, 0, readUSBBuffer.Length);
+                                realyRead = fSrc.Read(readBuffer, 0, readBuffer.Length);
                                 if (0 == realyRead) break;
-                                port.Write(readUSBBuffer, 0, realyRead);
+                                port.Write(readBuffer, 0, realyRead);
                                 totalRead += realyRead;
                             }
                         }
@@ -1533,7 +1533,7 @@ namespace Printer_Utility
         {
             string statusName;
             string cmd;
-            CommandDataEx tmpCommandDataEx = null;
+            CommandDataEx commandData = null;
 
             // LoadSetting_Status built the item names from strStatusCommandData, so the lookup
             // below finds the matching entry.
@@ -1545,7 +1545,7 @@ namespace Printer_Utility
             {
                 if (statusName == item.Name)
                 {
-                    tmpCommandDataEx = item;
+                    commandData = item;
                     break;
                 }
             }
@@ -1553,7 +1553,7 @@ namespace Printer_Utility
             // check connection port
             if ("FILE" != parentForm.CurrentPortName)
             {
-                if (tmpCommandDataEx.IsComPort)
+                if (commandData.IsComPort)
                 {
                     if ("COM" != parentForm.CurrentPortName)
                     {
@@ -1566,7 +1566,7 @@ namespace Printer_Utility
                 }
             }
 
-            cmd = tmpCommandDataEx.Command;
+            cmd = commandData.Command;
             // An empty command is passed on as is, without the framing markers.
             if (!string.IsNullOrEmpty(cmd))
             {

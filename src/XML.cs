@@ -347,7 +347,7 @@ namespace Printer_Utility
             Main_CurrentPortName = "USB";
             // Init leaves the model empty, and Init2 later writes the chosen model name here.
             Main_CurrentModel = "";
-            Main_CurrentEmulationValue = 90;
+            Main_CurrentEmulationValue = (int)Document.Class.SBPL;
             Main_CurrentDPI = "";
             Main_USBDevicePath = "";
             Main_USBModelName = "";
@@ -388,8 +388,8 @@ namespace Printer_Utility
                 }
                 else
                 {
-                    DirectoryInfo _obj = System.IO.Directory.GetParent(Download_Firmware_AtmelSystemBinPath);
-                    if (_obj == null)
+                    DirectoryInfo parent = System.IO.Directory.GetParent(Download_Firmware_AtmelSystemBinPath);
+                    if (parent == null)
                     {
                         // No match up to the root leaves the path empty, not pointing at a folder
                         // that does not exist, so code that uses it must handle the empty value.
@@ -398,7 +398,7 @@ namespace Printer_Utility
                     }
                     else
                     {
-                        Download_Firmware_AtmelSystemBinPath = _obj.FullName;
+                        Download_Firmware_AtmelSystemBinPath = parent.FullName;
                         continue;
                     }
                 }
@@ -689,16 +689,16 @@ namespace Printer_Utility
             // Bluetooth name keep what they held before, which after Init is the empty string.
             Main_CurrentModel = modelname;
 
-            foreach (ModelData _obj in Constant.strModel)
+            foreach (ModelData model in Constant.strModel)
             {
                 // The first entry that either equals the model name or has no name wins, so the
                 // order of Constant.strModel matters. An unnamed entry acts as a fallback only
                 // when it comes after every named one, since it stops the search wherever it sits.
                 // String.Equals here is ordinal and case-sensitive.
-                if (_obj.Name.Equals(modelname) || String.IsNullOrEmpty(_obj.Name))
+                if (model.Name.Equals(modelname) || String.IsNullOrEmpty(model.Name))
                 {
-                    Parameter_WLAN_SSID = _obj.WIFISSID;
-                    Parameter_Bluetooth_DeviceName = _obj.BTDeviceName;
+                    Parameter_WLAN_SSID = model.WIFISSID;
+                    Parameter_Bluetooth_DeviceName = model.BTDeviceName;
                     break;
                 }
             }
