@@ -244,9 +244,9 @@ namespace Printer_Utility
         /// </summary>
         private ListViewItem CheckItemFromListView(string tabPageName, string str)
         {
-            ListView obj = GetListViewObject(tabPageName);
+            ListView currentListView = GetListViewObject(tabPageName);
             // The string indexer returns null when no item has that key.
-            return obj == null ? null : obj.Items[str];
+            return currentListView == null ? null : currentListView.Items[str];
         }
 
         /// <summary>
@@ -257,10 +257,10 @@ namespace Printer_Utility
             ListViewItem matchItemObj = CheckItemFromListView(tabPageName, str);
             if (null == matchItemObj) return;
 
-            ListView obj = GetListViewObject(tabPageName);
-            if (null != obj)
+            ListView currentListView = GetListViewObject(tabPageName);
+            if (null != currentListView)
             {
-                obj.Items.Remove(matchItemObj);
+                currentListView.Items.Remove(matchItemObj);
             }
         }
 
@@ -269,10 +269,10 @@ namespace Printer_Utility
         /// </summary>
         private void RemoveItemFromListView(string tabPageName, int index)
         {
-            ListView obj = GetListViewObject(tabPageName);
-            if (null != obj)
+            ListView currentListView = GetListViewObject(tabPageName);
+            if (null != currentListView)
             {
-                obj.Items.RemoveAt(index);
+                currentListView.Items.RemoveAt(index);
             }
         }
 
@@ -411,7 +411,7 @@ namespace Printer_Utility
                     lv.BeginUpdate();
                     Point point = lv.PointToClient(new Point(e.X, e.Y));
                     ListViewItem hoverItem = lv.GetItemAt(point.X, point.Y); // Get Hover Item
-                    ListViewItem matchItem = null;
+                    ListViewItem insertedItem = null;
                     int startIndex;
                     int count;
 
@@ -422,9 +422,9 @@ namespace Printer_Utility
                         {
                             // The clone's Name is set again from the path so lookups by key find
                             // it.
-                            matchItem = CloneRow(lvtemp.Items[i]);
-                            matchItem.Name = matchItem.ToolTipText;
-                            lv.Items.Add(matchItem);
+                            insertedItem = CloneRow(lvtemp.Items[i]);
+                            insertedItem.Name = insertedItem.ToolTipText;
+                            lv.Items.Add(insertedItem);
                         }
                     }
                     else
@@ -437,9 +437,9 @@ namespace Printer_Utility
                         // order.
                         for (int i = lvtemp.Items.Count - 1; i >= 0; i--)
                         {
-                            matchItem = CloneRow(lvtemp.Items[i]);
-                            matchItem.Name = matchItem.ToolTipText;
-                            lv.Items.Insert(hoverIndex, matchItem);
+                            insertedItem = CloneRow(lvtemp.Items[i]);
+                            insertedItem.Name = insertedItem.ToolTipText;
+                            lv.Items.Insert(hoverIndex, insertedItem);
                         }
                     }
                     #endregion Insert Items
@@ -456,7 +456,7 @@ namespace Printer_Utility
                     {
                         // Every row after the last inserted copy is cloned, removed and appended
                         // again in the same order, so the final order does not change.
-                        startIndex = lv.Items.IndexOf(matchItem) + 1;
+                        startIndex = lv.Items.IndexOf(insertedItem) + 1;
                         count = lv.Items.Count - startIndex;
                         while (0 != count)
                         {
@@ -554,14 +554,14 @@ namespace Printer_Utility
 
             lv.BeginUpdate();
             int count = lv.SelectedItems.Count;
-            ListView.SelectedIndexCollection items = lv.SelectedIndices;
+            ListView.SelectedIndexCollection selectedIndices = lv.SelectedIndices;
             string tabPageName = tabControl_Test.SelectedTab.Name;
             // This always removes index 0 of the live SelectedIndices. Each removal shifts the
             // next selected row to the front, so count removals take every row that was selected.
             while (0 != count)
             {
                 #region Remove Selected Items
-                RemoveItemFromListView(tabPageName, items[0]);
+                RemoveItemFromListView(tabPageName, selectedIndices[0]);
                 #endregion Remove Selected Items
                 count--;
             }
@@ -684,7 +684,7 @@ namespace Printer_Utility
                 Width = 200,
             };
 
-            ColumnHeader columnHeader_File = new ColumnHeader
+            ColumnHeader columnHeader_Folder = new ColumnHeader
             {
                 Text = GetResourceString.GetString("TITLE_IN_FOLDER"),
                 TextAlign = HorizontalAlignment.Left,
@@ -698,7 +698,7 @@ namespace Printer_Utility
                 Width = 80,
             };
 
-            listView_Command.Columns.AddRange(new ColumnHeader[] { columnHeader_Status, columnHeader_Name, columnHeader_File, columnHeader_Size });
+            listView_Command.Columns.AddRange(new ColumnHeader[] { columnHeader_Status, columnHeader_Name, columnHeader_Folder, columnHeader_Size });
 
             #region Groups
             listView_Command.Groups.Clear();
@@ -742,14 +742,14 @@ namespace Printer_Utility
             {
                 paraValue.Test_Command_Blocksize = defaultXML.Test_Command_Blocksize;
             }
-            numericUpDown_Command_Blocksize.Value = (decimal)paraValue.Test_Command_Blocksize;
+            numericUpDown_Command_Blocksize.Value = paraValue.Test_Command_Blocksize;
             #endregion numericUpDown_Command_Blocksize
             #region numericUpDown_Command_SleepTime_Blocksize
             if (numericUpDown_Command_SleepTime_Blocksize.Minimum > paraValue.Test_Command_SleepTime_Blocksize || paraValue.Test_Command_SleepTime_Blocksize > numericUpDown_Command_SleepTime_Blocksize.Maximum)
             {
                 paraValue.Test_Command_SleepTime_Blocksize = defaultXML.Test_Command_SleepTime_Blocksize;
             }
-            numericUpDown_Command_SleepTime_Blocksize.Value = (decimal)paraValue.Test_Command_SleepTime_Blocksize;
+            numericUpDown_Command_SleepTime_Blocksize.Value = paraValue.Test_Command_SleepTime_Blocksize;
             #endregion numericUpDown_Command_SleepTime_Blocksize
             #region numericUpDown_Command_SleepTime_SendFile
             if (numericUpDown_Command_SleepTime_SendFile.Minimum > paraValue.Test_Command_SleepTime_SendFile || paraValue.Test_Command_SleepTime_SendFile > numericUpDown_Command_SleepTime_SendFile.Maximum)
@@ -763,14 +763,14 @@ namespace Printer_Utility
             {
                 paraValue.Test_Command_RoundTimes = defaultXML.Test_Command_RoundTimes;
             }
-            numericUpDown_Command_RoundTimes.Value = (decimal)paraValue.Test_Command_RoundTimes;
+            numericUpDown_Command_RoundTimes.Value = paraValue.Test_Command_RoundTimes;
             #endregion numericUpDown_Command_RoundTimes
             #region numericUpDown_Command_SleepTime_RoundTime
             if (numericUpDown_Command_SleepTime_RoundTime.Minimum > paraValue.Test_Command_SleepTime_RoundTime || paraValue.Test_Command_SleepTime_RoundTime > numericUpDown_Command_SleepTime_RoundTime.Maximum)
             {
                 paraValue.Test_Command_SleepTime_RoundTime = defaultXML.Test_Command_SleepTime_RoundTime;
             }
-            numericUpDown_Command_SleepTime_RoundTime.Value = (decimal)paraValue.Test_Command_SleepTime_RoundTime;
+            numericUpDown_Command_SleepTime_RoundTime.Value = paraValue.Test_Command_SleepTime_RoundTime;
             #endregion numericUpDown_Command_SleepTime_RoundTime
             #endregion NumericUpDown Setting
 
@@ -1023,7 +1023,7 @@ namespace Printer_Utility
             string HeaderMessage = "";
 
             string HeaderMessagFormat = "";
-            DateTime sDateFormat;
+            DateTime elapsedTime;
             Stopwatch sWatch = new Stopwatch();
             
             int headerIndex = -1;
@@ -1034,9 +1034,9 @@ namespace Printer_Utility
             // For Get Image
             string command;
             string outData;
-            string[] imageCount;
+            string[] replyFields;
             string response;
-            string strcheck;
+            string countResponse;
             int roundIndex, fileIndex, imgIndex, imgNumber;
             int retryCount, retryLimit;
             int width, height, imageSize;
@@ -1208,7 +1208,7 @@ namespace Printer_Utility
                             while (true)
                             {
                                 #region Write File Data
-                                sender.SetProgress((long)readCount, fileStream.Length);
+                                sender.SetProgress(readCount, fileStream.Length);
                                 if (sender.CancellationPending)
                                 {
                                     e.Cancel = true;
@@ -1270,15 +1270,15 @@ namespace Printer_Utility
 
                                     Console.WriteLine("Send: <ESC><ESC>img C");
                                     command = "\x1B\x1Bimg C";
-                                    strcheck = mainform.GetResponse(pconn, command + Environment.NewLine, true);
-                                    imageCount = strcheck.Split(',');
+                                    countResponse = mainform.GetResponse(pconn, command + Environment.NewLine, true);
+                                    replyFields = countResponse.Split(',');
                                     // The reply is split on commas. The first field must echo the
                                     // command, and the second is the image count in hex, so "0A"
                                     // gives 10. On a reply that does not match, imgCount is left
                                     // as it was.
-                                    if (imageCount[0].Equals(command))
+                                    if (replyFields[0].Equals(command))
                                     {
-                                        imgCount = Convert.ToInt32(imageCount[1], 16);
+                                        imgCount = Convert.ToInt32(replyFields[1], 16);
                                     }
 
                                     // With no images yet, this waits 1 s and polls again, up to
@@ -1328,9 +1328,9 @@ namespace Printer_Utility
                                             outData = command + Constant.strExit;
                                             response = mainform.GetResponse(pconn, outData, true);
 
-                                            imageCount = response.Split(',');
+                                            replyFields = response.Split(',');
                                             imageSize = 0;
-                                            if (imageCount[0].Equals(command))
+                                            if (replyFields[0].Equals(command))
                                             {
                                                 // Same reply layout as the count query: the echo,
                                                 // then width and height in hex. Width counts bytes
@@ -1338,8 +1338,8 @@ namespace Printer_Utility
                                                 // For example, "32" and "C8" give 50 bytes by 200
                                                 // rows: imageSize 10000 bytes, a 400 x 200 pixel
                                                 // 1-bit image.
-                                                width = Convert.ToInt32(imageCount[1], 16);
-                                                height = Convert.ToInt32(imageCount[2], 16);
+                                                width = Convert.ToInt32(replyFields[1], 16);
+                                                height = Convert.ToInt32(replyFields[2], 16);
                                                 imageSize = width * height;
                                             }
 
@@ -1443,8 +1443,8 @@ namespace Printer_Utility
                         sWatch.Stop();
                         // Elapsed ticks are wrapped in a DateTime only to use the HH:mm:ss.fff
                         // format. A round of 24 hours or more shows only the part past whole days.
-                        sDateFormat = new System.DateTime(sWatch.Elapsed.Ticks);
-                        sender.SetProgress("Cost => " + sDateFormat.ToString("HH:mm:ss.fff", CultureInfo.InvariantCulture));
+                        elapsedTime = new System.DateTime(sWatch.Elapsed.Ticks);
+                        sender.SetProgress("Cost => " + elapsedTime.ToString("HH:mm:ss.fff", CultureInfo.InvariantCulture));
                         #endregion counter
 
                         #region Sleep and Delay
@@ -1498,8 +1498,8 @@ namespace Printer_Utility
             catch (Exception exp)
             {
                 sWatch.Stop();
-                sDateFormat = new System.DateTime(sWatch.Elapsed.Ticks);
-                sender.SetProgress("Cost => " + sDateFormat.ToString("HH:mm:ss.fff", CultureInfo.InvariantCulture));
+                elapsedTime = new System.DateTime(sWatch.Elapsed.Ticks);
+                sender.SetProgress("Cost => " + elapsedTime.ToString("HH:mm:ss.fff", CultureInfo.InvariantCulture));
 
                 sender.SetErrorProgress(CombineString.ExceptionForProgressBar(HeaderMessage, ShowException.GetExceptionMessage(exp)));
                 return;
@@ -1758,8 +1758,8 @@ namespace Printer_Utility
                 }
 
                 sWatch.Stop();
-                DateTime sDateFormat = new System.DateTime(sWatch.Elapsed.Ticks);
-                sender.SetProgress("Cost => " + sDateFormat.ToString("HH:mm:ss.fff", CultureInfo.InvariantCulture));
+                DateTime elapsedTime = new System.DateTime(sWatch.Elapsed.Ticks);
+                sender.SetProgress("Cost => " + elapsedTime.ToString("HH:mm:ss.fff", CultureInfo.InvariantCulture));
 
                 sender.SetProgress(0, CombineString.FinishedMessageForProgressBar(HeaderMessage));
 
@@ -1780,10 +1780,10 @@ namespace Printer_Utility
                 long cntLong = 0;
                 long totalCntLong = ContrasFileList.Count;
                 string ComparisonFile;
-                string saveToDirectory;
+                string saveFilePath;
                 Bitmap diff;
                 bool result;
-                bool isSameDir;
+                bool comparisonExists;
                 string type = Constant.strCompareResult[0];
                 foreach (string item in ContrasFileList)
                 {
@@ -1826,8 +1826,8 @@ namespace Printer_Utility
 
                     // Without a counterpart file, Comparison is null and BitmapEx.Compare receives
                     // null as its second image.
-                    isSameDir = File.Exists(ComparisonFile);
-                    if (isSameDir)
+                    comparisonExists = File.Exists(ComparisonFile);
+                    if (comparisonExists)
                     {
                         Comparison = new Bitmap(ComparisonFile);
                     }
@@ -1846,14 +1846,14 @@ namespace Printer_Utility
                     // folders. A true result from BitmapEx.Compare goes under "Difference" with
                     // group index 1; false goes under "The Same" with index 2. The file keeps its
                     // name.
-                    saveToDirectory = item.Replace(pageTest.textBox_ImageCompare_Contrast.Text, result ? DiffFolder : SameFolder);
+                    saveFilePath = item.Replace(pageTest.textBox_ImageCompare_Contrast.Text, result ? DiffFolder : SameFolder);
                     // Subfolders below the result folders are created on demand.
-                    Directory.CreateDirectory(Path.GetDirectoryName(saveToDirectory));
-                    diff.Save(saveToDirectory);
+                    Directory.CreateDirectory(Path.GetDirectoryName(saveFilePath));
+                    diff.Save(saveFilePath);
                     diff.Dispose();
 
                     type = Constant.strCompareResult[result ? 1 : 2];
-                    pageTest.AddData(mainform, pageTest.listView_ImageCompare, saveToDirectory, type);
+                    pageTest.AddData(mainform, pageTest.listView_ImageCompare, saveFilePath, type);
                     #endregion Save
 
                     // Update ProgressBar
@@ -1874,8 +1874,8 @@ namespace Printer_Utility
                 if (null != Comparison) { Comparison.Dispose(); Comparison = null; }
 
                 sWatch.Stop();
-                DateTime sDateFormat = new System.DateTime(sWatch.Elapsed.Ticks);
-                sender.SetProgress("Cost => " + sDateFormat.ToString("HH:mm:ss.fff", CultureInfo.InvariantCulture));
+                DateTime elapsedTime = new System.DateTime(sWatch.Elapsed.Ticks);
+                sender.SetProgress("Cost => " + elapsedTime.ToString("HH:mm:ss.fff", CultureInfo.InvariantCulture));
             }
         }
         #endregion ImageCompare
