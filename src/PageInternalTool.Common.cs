@@ -213,24 +213,22 @@ namespace Printer_Utility
 
             PageInternalTool myPage = parent.CurrentPage as PageInternalTool;
 
-            byte[] SendDataBuffer = parent.SendDataBuffer;
             byte[] ReadDataBuffer = parent.ReadDataBuffer;
 
             FileStream myStream = null;
             List<string> sendFileList = myPage.sendFileList;
 
-            byte[] TrashData = null;
+            byte[] cmdBytes = null;
             string cmd_s = null;
 
             int read = 0;
             int current;
             int total;
-            int remainsize;
             int blocksize;
             int transfer;
             int writesize;
 
-            string progressStr_eeprom_file = "";
+            string progressStr = "";
 
             XML localset = myPage.setting.AppInfo;
 
@@ -265,23 +263,23 @@ namespace Printer_Utility
                         {
                             case 0:
                             case 3:
-                                progressStr_eeprom_file = GetResourceString.GetString("FORMAT_DATA_GET_FILE") + ", ";
+                                progressStr = GetResourceString.GetString("FORMAT_DATA_GET_FILE") + ", ";
                                 // The first Format puts the retry text into slot {0} and writes
                                 // the literal "{0}" back into slot {1}. The next Format then fills
                                 // that slot with the file name or the address range.
-                                progressStr_eeprom_file = string.Format(progressStr_eeprom_file, parent.ConverProgressInfo(retryinit), "{0}");
-                                progressStr_eeprom_file = string.Format(progressStr_eeprom_file, Path.GetFileName(sendFileList[0]));
+                                progressStr = string.Format(progressStr, parent.ConverProgressInfo(retryinit), "{0}");
+                                progressStr = string.Format(progressStr, Path.GetFileName(sendFileList[0]));
                                 break;
                             case 1:
-                                progressStr_eeprom_file = GetResourceString.GetString("FORMAT_DATA_SEND_FILE") + ", ";
-                                progressStr_eeprom_file = string.Format(progressStr_eeprom_file, parent.ConverProgressInfo(retryinit), "{0}");
-                                progressStr_eeprom_file = string.Format(progressStr_eeprom_file, Path.GetFileName(sendFileList[0]));
+                                progressStr = GetResourceString.GetString("FORMAT_DATA_SEND_FILE") + ", ";
+                                progressStr = string.Format(progressStr, parent.ConverProgressInfo(retryinit), "{0}");
+                                progressStr = string.Format(progressStr, Path.GetFileName(sendFileList[0]));
                                 break;
                             case 2:
                             case 4:
-                                progressStr_eeprom_file = GetResourceString.GetString("FORMAT_ERASE_STROAGE") + ", ";
-                                progressStr_eeprom_file = string.Format(progressStr_eeprom_file, parent.ConverProgressInfo(retryinit), "{0}");
-                                progressStr_eeprom_file = string.Format(progressStr_eeprom_file, "Start Address:0x" + ConvertFunction.DigitToHex((uint)localset.InternalTool_Storage_StartAddress) + ", "
+                                progressStr = GetResourceString.GetString("FORMAT_ERASE_STROAGE") + ", ";
+                                progressStr = string.Format(progressStr, parent.ConverProgressInfo(retryinit), "{0}");
+                                progressStr = string.Format(progressStr, "Start Address:0x" + ConvertFunction.DigitToHex((uint)localset.InternalTool_Storage_StartAddress) + ", "
                                                                                                      + "Size:0x" + ConvertFunction.DigitToHex((uint)localset.InternalTool_Storage_Size));
                                 break;
                         }
@@ -293,7 +291,7 @@ namespace Printer_Utility
                     {
                         // A failure while connecting is shown on the progress bar and the loop
                         // tries again rather than aborting.
-                        sender.SetErrorProgress(CombineString.ExceptionForProgressBar(progressStr_eeprom_file, ShowException.GetExceptionMessage(ex)));
+                        sender.SetErrorProgress(CombineString.ExceptionForProgressBar(progressStr, ShowException.GetExceptionMessage(ex)));
                         continue;
                     }
 
@@ -315,32 +313,32 @@ namespace Printer_Utility
                         // Sub-command 0 is the size query. Address and length are sent as 0 and
                         // only the storage type matters.
                         cmd_s = "\x1B\x1Bstorage " + 0 + " " + localset.InternalTool_Storage_TypeIndex + " " + 0 + " " + 0 + "\r\n";
-                        TrashData = Encoding.ASCII.GetBytes(cmd_s);
+                        cmdBytes = Encoding.ASCII.GetBytes(cmd_s);
 
-                        string res = parent.GetResponse(hInterface, TrashData,true);
+                        string res = parent.GetResponse(hInterface, cmdBytes,true);
 
                         // The reply is comma separated. Fields 1 and 2 are parsed as hex, giving
                         // the printer's total size and block size for this storage type.
-                        string[] ssp = res.Split(new char[] { ',' });
-                        int maxflashsize = Convert.ToInt32(ssp[1], 16);
-                        int maxblocksize = Convert.ToInt32(ssp[2], 16);
+                        string[] replyFields = res.Split(new char[] { ',' });
+                        int printerTotalSize = Convert.ToInt32(replyFields[1], 16);
+                        int printerBlockSize = Convert.ToInt32(replyFields[2], 16);
 
                         // If the printer's sizes disagree with the page, the type combo is
                         // refreshed on the UI thread through Invoke, because this runs on the
                         // worker. The printer is then released with byteExit before the error is
                         // thrown.
-                        if(false == myPage.CheckStorageSize(localset.InternalTool_Storage_TypeIndex, maxflashsize, maxblocksize))
+                        if(false == myPage.CheckStorageSize(localset.InternalTool_Storage_TypeIndex, printerTotalSize, printerBlockSize))
                         {
                             parent.Invoke(new Action(() => myPage.comboBox_Storage_Type_SelectedIndexChanged(null, null)));
                             hInterface.Write(Constant.byteExit);
 
                             // Cleared so the caught exception shows only the sync message, without
                             // the file or range prefix.
-                            progressStr_eeprom_file = "";
+                            progressStr = "";
                             throw new Exception(GetResourceString.GetString("MSG_SYNC_TOTAL_SIZE_WITH_PRINTER"));
                         }
 
-                        sender.SetProgress(0, CombineString.StartMessageForProgressBar(progressStr_eeprom_file));
+                        sender.SetProgress(0, CombineString.StartMessageForProgressBar(progressStr));
 
                         switch (localset.InternalTool_Storage_FunctionIndex)
                         {
@@ -376,9 +374,9 @@ namespace Printer_Utility
                                         // Sub-command 1 asks for the bytes at StartAddress +
                                         // current. Addresses and lengths are sent as hex text.
                                         cmd_s = "\x1B\x1Bstorage " + 1 + " " + localset.InternalTool_Storage_TypeIndex + " " + ConvertFunction.DigitToHex((uint)(localset.InternalTool_Storage_StartAddress + current)) + " " + ConvertFunction.DigitToHex((uint)transfer) + "\r\n";
-                                        TrashData = Encoding.ASCII.GetBytes(cmd_s);
+                                        cmdBytes = Encoding.ASCII.GetBytes(cmd_s);
 
-                                        hInterface.Write(TrashData);
+                                        hInterface.Write(cmdBytes);
 
                                         // One request can arrive over several reads. Bytes are
                                         // appended to the file until exactly transfer bytes have
@@ -428,7 +426,7 @@ namespace Printer_Utility
                                         if (transfer == 0)
                                             break;
 
-                                        sender.SetProgress((long)current, (long)myStream.Length);
+                                        sender.SetProgress(current, myStream.Length);
                                         if (sender.CancellationPending)
                                         {
                                             e.Cancel = true;
@@ -441,16 +439,16 @@ namespace Printer_Utility
                                         if (localset.InternalTool_Storage_TypeIndex == 0)
                                         {
                                             cmd_s = "\x1B\x1Bstorage " + 3 + " " + localset.InternalTool_Storage_TypeIndex + " " + ConvertFunction.DigitToHex((uint)(localset.InternalTool_Storage_StartAddress + current)) + " " + ConvertFunction.DigitToHex((uint)blocksize) + "\r\n";
-                                            TrashData = Encoding.ASCII.GetBytes(cmd_s);
-                                            hInterface.Write(TrashData);
+                                            cmdBytes = Encoding.ASCII.GetBytes(cmd_s);
+                                            hInterface.Write(cmdBytes);
                                         }
 
                                         // Sub-command 2 announces a write of transfer bytes at
                                         // StartAddress + current. The data follows it on the same
                                         // connection.
                                         cmd_s = "\x1B\x1Bstorage " + 2 + " " + localset.InternalTool_Storage_TypeIndex + " " + ConvertFunction.DigitToHex((uint)(localset.InternalTool_Storage_StartAddress + current)) + " " + ConvertFunction.DigitToHex((uint)transfer) + "\r\n";
-                                        TrashData = Encoding.ASCII.GetBytes(cmd_s);
-                                        hInterface.Write(TrashData);
+                                        cmdBytes = Encoding.ASCII.GetBytes(cmd_s);
+                                        hInterface.Write(cmdBytes);
 
                                         read = myStream.Read(ReadDataBuffer, 0, ReadDataBuffer.Length);
                                         // End of file ends the write job, as does the whole file
@@ -494,9 +492,9 @@ namespace Printer_Utility
                                         // current. The loop ends when current reaches total
                                         // exactly.
                                         cmd_s = "\x1B\x1Bstorage " + 3 + " " + localset.InternalTool_Storage_TypeIndex + " " + ConvertFunction.DigitToHex((uint)(localset.InternalTool_Storage_StartAddress + current)) + " " + ConvertFunction.DigitToHex((uint)transfer) + "\r\n";
-                                        TrashData = Encoding.ASCII.GetBytes(cmd_s);
+                                        cmdBytes = Encoding.ASCII.GetBytes(cmd_s);
 
-                                        hInterface.Write(TrashData);
+                                        hInterface.Write(cmdBytes);
 
                                         current += transfer;
 
@@ -508,13 +506,13 @@ namespace Printer_Utility
                         }
                         hInterface.Write(Constant.byteExit);
 
-                        sender.SetProgress(100, CombineString.FinishedMessageForProgressBar(progressStr_eeprom_file));
+                        sender.SetProgress(100, CombineString.FinishedMessageForProgressBar(progressStr));
                     } while (false);
                 }
             }
             catch (Exception ex)
             {
-                sender.SetErrorProgress(CombineString.ExceptionForProgressBar(progressStr_eeprom_file, ShowException.GetExceptionMessage(ex)));
+                sender.SetErrorProgress(CombineString.ExceptionForProgressBar(progressStr, ShowException.GetExceptionMessage(ex)));
 
                 return;
             }
@@ -730,17 +728,17 @@ namespace Printer_Utility
 
             ListView currentListView = sender as ListView;
 
-            string[] str = e.Data.GetData(DataFormats.FileDrop) as string[];
+            string[] paths = e.Data.GetData(DataFormats.FileDrop) as string[];
 
             currentListView.BeginUpdate();
 
-            for (int i = 0; i < str.Length; i++)
+            for (int i = 0; i < paths.Length; i++)
             {
                 try
                 {
                     // Paths that are not existing files, such as folders, are skipped. An error on
                     // one file is reported and the rest are still added.
-                    if (!File.Exists(str[i]))
+                    if (!File.Exists(paths[i]))
                     {
                         continue;
                     }
@@ -748,7 +746,7 @@ namespace Printer_Utility
                     switch (e.Effect)
                     {
                         case DragDropEffects.Link:
-                            AddItemToListView(tabControl_InternalTool.SelectedTab.Name, str[i], false);
+                            AddItemToListView(tabControl_InternalTool.SelectedTab.Name, paths[i], false);
                             break;
                     }
                 }

@@ -83,7 +83,7 @@ namespace Printer_Utility
                     }
                     else
                     {
-                        AddItemToListView("tabPage_EEPROM", (object)value);
+                        AddItemToListView("tabPage_EEPROM", value);
                     }
                 }
             }
@@ -483,8 +483,8 @@ namespace Printer_Utility
             PageInternalTool page = (PageInternalTool)mainForm.CurrentPage;
             byte[] readBuffer = mainForm.ReadDataBuffer;
 
-            FileStream inStream = null;
-            List<string> tempFileList = page.sendFileList;
+            FileStream fileStream = null;
+            List<string> fileList = page.sendFileList;
 
             byte[] writeBuff;
             string command;
@@ -566,16 +566,16 @@ namespace Printer_Utility
                             case 1:
                                 // The read path expects sendFileList to hold the single file name
                                 // built by the Send click.
-                                showText = string.Format(formatText, mainForm.ConverProgressInfo(retryCount), GetResourceString.GetString("TITLE_GET_EEPROM") + "(" + Path.GetFileName(tempFileList[0]) + ")");
+                                showText = string.Format(formatText, mainForm.ConverProgressInfo(retryCount), GetResourceString.GetString("TITLE_GET_EEPROM") + "(" + Path.GetFileName(fileList[0]) + ")");
                                 break;
                             case 2:
-                                if (tempFileList == null)
+                                if (fileList == null)
                                 {
                                     showText = string.Format(formatText, mainForm.ConverProgressInfo(retryCount), GetResourceString.GetString("TITLE_SEND_EEPROM") + "(Erase EEPROM)");
                                 }
                                 else
                                 {
-                                    showText = string.Format(formatText, mainForm.ConverProgressInfo(retryCount), GetResourceString.GetString("TITLE_SEND_EEPROM") + "(" + Path.GetFileName(tempFileList[0]) + ")");
+                                    showText = string.Format(formatText, mainForm.ConverProgressInfo(retryCount), GetResourceString.GetString("TITLE_SEND_EEPROM") + "(" + Path.GetFileName(fileList[0]) + ")");
                                 }
                                 break;
                         }
@@ -625,14 +625,14 @@ namespace Printer_Utility
                         case 1: // getEEPRom
 
                             #region LocalFile
-                            fileName = tempFileList[0];
+                            fileName = fileList[0];
                             // FileMode.Create overwrites an existing file. The name only has
                             // minute resolution, so two reads of the same group into the same
                             // folder within one minute replace each other. The stream is kept in
                             // CurrentStream so that the finally block and the Abort handler can
                             // close it.
                             mainForm.CurrentStream = new FileStream(fileName, FileMode.Create, FileAccess.ReadWrite, FileShare.None, 2048, false);
-                            inStream = mainForm.CurrentStream;
+                            fileStream = mainForm.CurrentStream;
                             #endregion
 
                             #region Getting EEPROM
@@ -679,7 +679,7 @@ namespace Printer_Utility
                                 }
 
                                 count = currentConnection.Read(readBuffer, 0, readBuffer.Length);
-                                inStream.Write(readBuffer, 0, count);
+                                fileStream.Write(readBuffer, 0, count);
                                 remain -= count;
                             }
                             while (remain != 0);
@@ -696,7 +696,7 @@ namespace Printer_Utility
                             // An erase is signalled only by a null file list. The Send click
                             // leaves sendFileList unset for Erase, and every run ends by setting
                             // it back to null.
-                            if (tempFileList == null)
+                            if (fileList == null)
                             {
                                 // 目的是要erase
                                 sender.SetStyleMarquee(true);
@@ -721,7 +721,7 @@ namespace Printer_Utility
                                     // Progress spans twice the size, first the read and then the
                                     // write. For 2048 bytes, the read half reports 0 to 2048 of
                                     // 4096 and the write half reports 2048 to 4096.
-                                    sender.SetProgress(position, (long)(total * 2));
+                                    sender.SetProgress(position, total * 2);
                                     if (sender.CancellationPending)
                                     {
                                         e.Cancel = true;
@@ -743,7 +743,7 @@ namespace Printer_Utility
                                 position = 0;
                                 do
                                 {
-                                    sender.SetProgress(total + position, (long)(total * 2));
+                                    sender.SetProgress(total + position, total * 2);
                                     if (sender.CancellationPending)
                                     {
                                         e.Cancel = true;
@@ -764,9 +764,9 @@ namespace Printer_Utility
                                 #region Setting EEPROM
 
                                 // 要setting的檔案
-                                fileName = tempFileList[0];
+                                fileName = fileList[0];
                                 mainForm.CurrentStream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read, 2048, false);
-                                inStream = mainForm.CurrentStream;
+                                fileStream = mainForm.CurrentStream;
                                 sender.SetProgress(0, showText + GetResourceString.GetString("MSG_START"));
 
                                 switch (page.SettingGroupIndex)
@@ -786,24 +786,24 @@ namespace Printer_Utility
                                 // The announced length is the file length. FileShare.Read keeps
                                 // other writers off the file while it is sent, so the bytes sent
                                 // match the count.
-                                command = string.Format("\x001B\x001B" + "upsegs {0} {1}\r\n", segment, inStream.Length);
+                                command = string.Format("\x001B\x001B" + "upsegs {0} {1}\r\n", segment, fileStream.Length);
                                 writeBuff = System.Text.Encoding.ASCII.GetBytes(command);
                                 currentConnection.Write(Constant.byteSpecial);
                                 currentConnection.Write(writeBuff);
 
                                 // 寫入
-                                inStream.Seek(0, SeekOrigin.Begin);
+                                fileStream.Seek(0, SeekOrigin.Begin);
                                 position = count = 0;
                                 do
                                 {
-                                    sender.SetProgress(position, inStream.Length);
+                                    sender.SetProgress(position, fileStream.Length);
                                     if (sender.CancellationPending)
                                     {
                                         e.Cancel = true;
                                         return;
                                     }
 
-                                    count = inStream.Read(readBuffer, 0, readBuffer.Length);
+                                    count = fileStream.Read(readBuffer, 0, readBuffer.Length);
                                     if (count == 0)
                                     {
                                         break;

@@ -18,14 +18,13 @@ namespace Printer_Utility
         /// </summary>
         private string SetData_Page_HardwareInfo(Object form, ReceiveFormat src)
         {
-            string result;
             PageInternalTool myForm = (PageInternalTool)form;
 
             string errorMessage;
             uint state = default(uint);
             // Only commands below 2000 carry a numeric state. The hardware info replies (3000 to
             // 3002) carry ASCII text and are decoded per case below.
-            if (src.Command < 2000)
+            if (src.Command < BarcodePrinter_API.Setting.Command.MachineControl__CommandListCount)
             {
                 state = ByteArrayConverter.ToUInt32(src.Data);
             }
@@ -39,8 +38,7 @@ namespace Printer_Utility
                         || !CharCheck.Is0x20To0x7F(productSerialNumber))
                     {
                         errorMessage = CombineString.ErrorDataForProgressBar(GetResourceString.GetString("MSG_PRODUCT_SERIAL_NUMBER"), productSerialNumber);
-                        result = errorMessage;
-                        return result;
+                        return errorMessage;
                     }
                     else
                     {
@@ -55,8 +53,7 @@ namespace Printer_Utility
                         || !CharCheck.IsLetterOrDigitOrSpace(usbSerialNumber))
                     {
                         errorMessage = CombineString.ErrorDataForProgressBar(GetResourceString.GetString("MSG_USB_SERIAL_NUMBER"), usbSerialNumber);
-                        result = errorMessage;
-                        return result;
+                        return errorMessage;
                     }
                     else
                     {
@@ -76,8 +73,7 @@ namespace Printer_Utility
                     catch
                     {
                         errorMessage = CombineString.ErrorDataForProgressBar(GetResourceString.GetString("MSG_LAN_MAC_ADDRESS"), macAddress);
-                        result = errorMessage;
-                        return result;
+                        return errorMessage;
                     }
                     break;
                 default:
@@ -87,9 +83,7 @@ namespace Printer_Utility
             }
             // An empty result means success. An unknown command also ends here, after the message
             // box.
-            result = string.Empty;
-
-            return result;
+            return string.Empty;
         }
 
         #region Product Serial Number
@@ -132,12 +126,12 @@ namespace Printer_Utility
         private void button_HardwareInfo_Send_Click(object sender, EventArgs e)
         {
             string command;
-            int errorCount = 0;
+            int commandCount = 0;
 
             // This runs before the command is built from the page values.
             ModifyData_Page_HardwareInfo();
 
-            command = GetData_Page_HardwareInfo(false, ref errorCount);
+            command = GetData_Page_HardwareInfo(false, ref commandCount);
 
             command = ArgCommand.SendCommand(command, true);
 
@@ -151,12 +145,12 @@ namespace Printer_Utility
         private void button_HardwareInfo_Get_Click(object sender, EventArgs e)
         {
             string command;
-            int errorCount = 0;
+            int commandCount = 0;
 
-            command = GetData_Page_HardwareInfo(true, ref errorCount);
+            command = GetData_Page_HardwareInfo(true, ref commandCount);
 
             // Each reply to the request is passed back through SetData_Page_HardwareInfo.
-            parentForm.GetParameter(command, errorCount, new SetDataToPageObject(SetData_Page_HardwareInfo), false);
+            parentForm.GetParameter(command, commandCount, new SetDataToPageObject(SetData_Page_HardwareInfo), false);
         }
         #endregion
 

@@ -63,7 +63,7 @@ namespace Printer_Utility {
     }
 
     private void comboBox_Storage_NumberSystem_SelectedIndexChanged(object sender, EventArgs e) {
-      bool isHex = (1 == comboBox_Storage_NumberSystem.SelectedIndex) ? true : false;
+      bool isHex = (1 == comboBox_Storage_NumberSystem.SelectedIndex);
       numericUpDown_Storage_BlockSize.Hexadecimal = isHex;
       numericUpDown_Storage_TotalSize.Hexadecimal = isHex;
       numericUpDown_Storage_StartAddress.Hexadecimal = isHex;
