@@ -103,7 +103,7 @@ namespace Printer_Utility
 					// Codes 0 and 1 pass the range check but change nothing on the form. Only code
 					// 2 sets the sensor type combo box, to index 2.
 					if (i_temp == 2)
-						myForm.Invoke(new Action(() => myForm.comboBox_PPLZ_Supply_SensorType.SelectedIndex = (int)(i_temp)));
+						myForm.Invoke(new Action(() => myForm.comboBox_PPLZ_Supply_SensorType.SelectedIndex = i_temp));
 					break;
 
 				// 感應器類型
@@ -117,7 +117,7 @@ namespace Printer_Utility
 					// Sensor code 2 is shown as entry 1, so codes 1 and 2 select the same item.
 					if (i_temp == 2)
 						i_temp = 1;
-					myForm.Invoke(new Action(() => myForm.comboBox_PPLZ_Supply_SensorType.SelectedIndex = (int)(i_temp)));
+					myForm.Invoke(new Action(() => myForm.comboBox_PPLZ_Supply_SensorType.SelectedIndex = i_temp));
 					break;
 
 				// 標籤開始紙位置
@@ -216,7 +216,7 @@ namespace Printer_Utility
 						str_error = CombineString.ErrorDataForProgressBar(myForm.label_PPLZ_Buzzer_Buzzer.Text, i_temp.ToString(CultureInfo.InvariantCulture));
 						return str_error;
 					}
-					myForm.Invoke(new Action(() => myForm.comboBox_PPLZ_Buzzer_Buzzer.SelectedIndex = (int)(i_temp)));
+					myForm.Invoke(new Action(() => myForm.comboBox_PPLZ_Buzzer_Buzzer.SelectedIndex = i_temp));
 					break;
 
 				case Command.Library_reprintafterError:
@@ -457,7 +457,7 @@ namespace Printer_Utility
 		/// </summary>
 		private void comboBox_PPLZ_Label_Unit_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			XML XML_Func = new XML();
+			XML defaultSetting = new XML();
 			this.SetNumericUpDownCondition(numericUpDown_PPLZ_LabelWidth, UnitType.mm, Constant.strLabelWidth);
 			try
 			{
@@ -465,7 +465,7 @@ namespace Printer_Utility
 			}
 			catch
 			{
-				this.CurrentPPLZLabelWidth = XML_Func.Parameter_PPLZGeneral_LabelWidth;
+				this.CurrentPPLZLabelWidth = defaultSetting.Parameter_PPLZGeneral_LabelWidth;
 				numericUpDown_PPLZ_LabelWidth.Value = UnitConverter.MM0_1ToMM((decimal)this.CurrentPPLZLabelWidth);
 			}
 
@@ -476,7 +476,7 @@ namespace Printer_Utility
 			}
 			catch
 			{
-				this.CurrentPPLZLabelHeightContinuous = XML_Func.Parameter_PPLZGeneral_LabelHeight;
+				this.CurrentPPLZLabelHeightContinuous = defaultSetting.Parameter_PPLZGeneral_LabelHeight;
 				numericUpDown_PPLZ_LabelHeight.Value = UnitConverter.MM0_1ToMM((decimal)this.CurrentPPLZLabelHeightContinuous);
 			}
 
@@ -504,7 +504,7 @@ namespace Printer_Utility
 
 		private void comboBox_PPLZ_POS_Unit_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			XML XML_Func = new XML();
+			XML defaultSetting = new XML();
 			// X and Y stay in dots in both the control and the stored setting, so no conversion is
 			// applied.
 			this.SetNumericUpDownCondition(numericUpDown_PPLZ_Position_X, UnitType.dots, Constant.strPOSPPLZPositionX,
@@ -515,7 +515,7 @@ namespace Printer_Utility
 			}
 			catch
 			{
-				setting.AppInfo.Parameter_PPLZGeneral_PositionX = XML_Func.Parameter_PPLZGeneral_PositionX;
+				setting.AppInfo.Parameter_PPLZGeneral_PositionX = defaultSetting.Parameter_PPLZGeneral_PositionX;
 				numericUpDown_PPLZ_Position_X.Value = (decimal)setting.AppInfo.Parameter_PPLZGeneral_PositionX;
 			}
 
@@ -527,7 +527,7 @@ namespace Printer_Utility
 			}
 			catch
 			{
-				setting.AppInfo.Parameter_PPLZGeneral_PositionY = XML_Func.Parameter_PPLZGeneral_PositionY;
+				setting.AppInfo.Parameter_PPLZGeneral_PositionY = defaultSetting.Parameter_PPLZGeneral_PositionY;
 				numericUpDown_PPLZ_Position_Y.Value = (decimal)setting.AppInfo.Parameter_PPLZGeneral_PositionY;
 			}
 
@@ -540,7 +540,7 @@ namespace Printer_Utility
 			}
 			catch
 			{
-				setting.AppInfo.Parameter_PPLZGeneral_TearOff = XML_Func.Parameter_PPLZGeneral_TearOff;
+				setting.AppInfo.Parameter_PPLZGeneral_TearOff = defaultSetting.Parameter_PPLZGeneral_TearOff;
 				numericUpDown_PPLZ_TearOff.Value = UnitConverter.MM0_1ToMM((decimal)setting.AppInfo.Parameter_PPLZGeneral_TearOff);
 			}
 
@@ -552,7 +552,7 @@ namespace Printer_Utility
 			}
 			catch
 			{
-				setting.AppInfo.Parameter_PPLZGeneral_Cutter = XML_Func.Parameter_PPLZGeneral_Cutter;
+				setting.AppInfo.Parameter_PPLZGeneral_Cutter = defaultSetting.Parameter_PPLZGeneral_Cutter;
 				numericUpDown_PPLZ_POS_Cutter.Value = UnitConverter.MM0_1ToMM((decimal)setting.AppInfo.Parameter_PPLZGeneral_Cutter);
 			}
 
@@ -575,7 +575,7 @@ namespace Printer_Utility
 			CheckBox checkBox = sender as CheckBox;
 			// A checked box means the system time is used, so the manual date and time inputs are
 			// disabled.
-			bool isEnabled = (checkBox.Checked) ? false : true;
+			bool isEnabled = !checkBox.Checked;
 
 			this.label_PPLZ_Date.Enabled = isEnabled;
 			this.label_PPLZ_Time.Enabled = isEnabled;

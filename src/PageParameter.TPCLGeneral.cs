@@ -25,7 +25,7 @@ namespace Printer_Utility
             // Commands below 2000 are decoded once up front; commands 2000 and above decode their
             // own payload inside their case, and 3000 reads it as text, so value stays 0 until a
             // case sets it.
-            if (src.Command < 2000)
+            if (src.Command < BarcodePrinter_API.Setting.Command.MachineControl__CommandListCount)
             {   // 原本的轉換方式
                 // POSITION_X is read as a signed 32-bit value and then stored in the unsigned
                 // variable, so a negative offset keeps its bit pattern here and becomes negative
@@ -241,16 +241,16 @@ namespace Printer_Utility
         private void button_TPCL_General_Send_Click(object sender, EventArgs e)
         {
             string retData;
-            int len = 0;
+            int commandCount = 0;
 
             // Nothing is changed or sent unless the user answers Yes.
             if (DialogResult.No == MessageBox.Show(GetResourceString.GetString("MSG_UPDATE_PARAMETER"), FormMain.appTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question)) return;
             // The page values are brought up to date before the command string is built, so the
             // string reflects the current edits.
             ModifyData_Page_TPCL();
-            // Passing false builds the set-parameter payload, and the length output is not used on
+            // Passing false builds the set-parameter payload, and the count output is not used on
             // this path.
-            retData = GetData_Page_TPCLGeneral(false, ref len);
+            retData = GetData_Page_TPCLGeneral(false, ref commandCount);
             // The command string is wrapped before it is sent to the printer.
             retData = ArgCommand.SendCommand(retData, true);
             parentForm.SendData(retData, true, null);
@@ -259,12 +259,12 @@ namespace Printer_Utility
         private void button_TPCL_General_Get_Click(object sender, EventArgs e)
         {
             string retData;
-            int len = 0;
-            // Passing true builds the query and fills len, which GetParameter needs in order to
-            // request the values. Each reply is then passed to SetData_Page_TPCLGeneral to
-            // validate it and show it.
-            retData = GetData_Page_TPCLGeneral(true, ref len);
-            parentForm.GetParameter(retData, len, new SetDataToPageObject(SetData_Page_TPCLGeneral), false);
+            int commandCount = 0;
+            // Passing true builds the query and fills commandCount, which GetParameter needs in
+            // order to request the values. Each reply is then passed to SetData_Page_TPCLGeneral
+            // to validate it and show it.
+            retData = GetData_Page_TPCLGeneral(true, ref commandCount);
+            parentForm.GetParameter(retData, commandCount, new SetDataToPageObject(SetData_Page_TPCLGeneral), false);
         }
 
     }

@@ -102,7 +102,7 @@ namespace Printer_Utility {
 
             // Commands below 2000 carry a numeric value and are converted here. The address
             // commands carry ASCII text, so u stays 0 for them and is not used.
-            if (src.Command < 2000) {
+            if (src.Command < BarcodePrinter_API.Setting.Command.MachineControl__CommandListCount) {
                 u = Common_Method.ByteArrayConverter.ToUInt32(src.Data);
             }
 
@@ -149,19 +149,19 @@ namespace Printer_Utility {
                 case BarcodePrinter_API.Setting.Command.IPV6InterfaceID:
                     strTemp = System.Text.Encoding.ASCII.GetString(src.Data);
                     // check IP address
-                    System.Net.IPAddress ipaddr2;
+                    System.Net.IPAddress interfaceIdAddress;
 
                     // The interface ID is only the last four groups, so four zero groups are put
                     // in front to make it parse as a full IPv6 address. They are cut off again
                     // after formatting, which only works if the formatted text starts with exactly
                     // "0000:0000:0000:0000:", 20 characters.
-                    if (!System.Net.IPAddress.TryParse("0000:0000:0000:0000:" + strTemp, out ipaddr2)) {
+                    if (!System.Net.IPAddress.TryParse("0000:0000:0000:0000:" + strTemp, out interfaceIdAddress)) {
                         // Check data error
                         strTemp = Common_Method.CombineString.ErrorDataForProgressBar(myForm.label_IPV6_Interface_ID.Text, strTemp);
                         return strTemp;
                     }
 
-                    strTemp = BarcodePrinter_API.Comm.TCPConnection.IPAddressNonTransitional(true, ipaddr2);
+                    strTemp = BarcodePrinter_API.Comm.TCPConnection.IPAddressNonTransitional(true, interfaceIdAddress);
                     //remove 0000:0000:0000:0000:
                     strTemp = strTemp.Remove(0, "0000:0000:0000:0000:".Length);
                     myForm.Invoke((Action)(() => myForm.iPv6InterfaceIDControl_InterfaceID.Text = strTemp));
@@ -169,29 +169,29 @@ namespace Printer_Utility {
                 case BarcodePrinter_API.Setting.Command.CurrentIPAddressV6:
                     strTemp = System.Text.Encoding.ASCII.GetString(src.Data);
                     // check IP address
-                    System.Net.IPAddress ipaddr3;
+                    System.Net.IPAddress currentAddress;
 
-                    if (!System.Net.IPAddress.TryParse(strTemp, out ipaddr3)) {
+                    if (!System.Net.IPAddress.TryParse(strTemp, out currentAddress)) {
                         // Check data error
                         strTemp = Common_Method.CombineString.ErrorDataForProgressBar(Common_Method.GetResourceString.GetString("MSG_CURRENT_IP_ADDRESS"), strTemp);
                         return strTemp;
                     }
 
-                    strTemp = BarcodePrinter_API.Comm.TCPConnection.IPAddressNonTransitional(true, ipaddr3);
+                    strTemp = BarcodePrinter_API.Comm.TCPConnection.IPAddressNonTransitional(true, currentAddress);
                     myForm.Invoke((Action)(() => myForm.iPv6AddressControl_Current_IP.Text = strTemp));
                     break;
                 case BarcodePrinter_API.Setting.Command.CurrentLinkLocalAddress:
                     strTemp = System.Text.Encoding.ASCII.GetString(src.Data);
                     // check IP address
-                    System.Net.IPAddress ipaddr4;
+                    System.Net.IPAddress linkLocalAddress;
 
-                    if (!System.Net.IPAddress.TryParse(strTemp, out ipaddr4)) {
+                    if (!System.Net.IPAddress.TryParse(strTemp, out linkLocalAddress)) {
                         // Check data error
                         strTemp = Common_Method.CombineString.ErrorDataForProgressBar(myForm.label_Current_LinkLocal_Address.Text, strTemp);
                         return strTemp;
                     }
 
-                    strTemp = BarcodePrinter_API.Comm.TCPConnection.IPAddressNonTransitional(true, ipaddr4);
+                    strTemp = BarcodePrinter_API.Comm.TCPConnection.IPAddressNonTransitional(true, linkLocalAddress);
                     myForm.Invoke((Action)(() => myForm.iPv6AddressControl_Current_LinkLocal.Text = strTemp));
                     break;
                 default:
@@ -602,7 +602,7 @@ namespace Printer_Utility {
             if (isGet) {
                 strCommand += String.Format("{0};", BarcodePrinter_API.Setting.Command.ImageSizeY);
                 commandCount++;
-                strCommand += String.Format("{0};", 104);
+                strCommand += String.Format("{0};", BarcodePrinter_API.Setting.Command.ChkMediaHeight);
             }
             else {
                 // Height and the X/Y offsets are sent as stored, with no unit conversion.
