@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Text;
@@ -45,10 +44,10 @@ namespace Printer_Utility
         public FormMain()
         {
             setting.Load();
-            XML tmpXML = setting.AppInfo;
+            XML appInfo = setting.AppInfo;
             Name = "FormMain";
             Text = appTitle;
-            Size = new Size(tmpXML.Width, tmpXML.Height);
+            Size = new Size(appInfo.Width, appInfo.Height);
 
             comboBox_Port.DropDownStyle = ComboBoxStyle.DropDownList;
             comboBox_Port.Items.AddRange(PortKinds);
@@ -86,7 +85,7 @@ namespace Printer_Utility
             AddPage("Test", new PageTest(this));
             AddPage("Internal Tool", new PageInternalTool(this));
 
-            int index = Array.IndexOf(PortKinds, tmpXML.Main_CurrentPortName);
+            int index = Array.IndexOf(PortKinds, appInfo.Main_CurrentPortName);
             comboBox_Port.SelectedIndex = index < 0 ? 0 : index;
             FormClosing += FormMain_FormClosing;
         }
@@ -115,9 +114,9 @@ namespace Printer_Utility
         /// <summary>Fills the address row with the stored address of the chosen port kind.</summary>
         private void ShowPort()
         {
-            XML tmpXML = setting.AppInfo;
+            XML appInfo = setting.AppInfo;
             filling = true;
-            tmpXML.Main_CurrentPortName = CurrentPortName;
+            appInfo.Main_CurrentPortName = CurrentPortName;
             panel_COM.Visible = CurrentPortName == "COM";
             comboBox_Address.Items.Clear();
             switch (CurrentPortName)
@@ -126,21 +125,21 @@ namespace Printer_Utility
                     string[] models = null;
                     usbDevices = USBConnection.GetDevicePaths(ref usbHardwareIds, ref models);
                     comboBox_Address.Items.AddRange(models);
-                    comboBox_Address.SelectedIndex = Math.Max(Array.IndexOf(usbDevices, tmpXML.Main_USBDevicePath), usbDevices.Length > 0 ? 0 : -1);
+                    comboBox_Address.SelectedIndex = Math.Max(Array.IndexOf(usbDevices, appInfo.Main_USBDevicePath), usbDevices.Length > 0 ? 0 : -1);
                     if (usbDevices.Length == 0) comboBox_Address.Text = "";
                     break;
-                case "LPT": comboBox_Address.Text = tmpXML.Main_LPTName; break;
+                case "LPT": comboBox_Address.Text = appInfo.Main_LPTName; break;
                 case "COM":
-                    comboBox_Address.Text = tmpXML.Main_COMName;
-                    comboBox_BaudRate.Text = tmpXML.Main_BaudRate.ToString();
-                    comboBox_DataBits.SelectedItem = tmpXML.Main_DataBits.ToString();
-                    comboBox_Parity.SelectedIndex = (int)tmpXML.Main_Parity;
-                    comboBox_StopBits.SelectedIndex = (int)tmpXML.Main_StopBits;
-                    comboBox_Handshake.SelectedIndex = (int)tmpXML.Main_Handshake;
+                    comboBox_Address.Text = appInfo.Main_COMName;
+                    comboBox_BaudRate.Text = appInfo.Main_BaudRate.ToString();
+                    comboBox_DataBits.SelectedItem = appInfo.Main_DataBits.ToString();
+                    comboBox_Parity.SelectedIndex = (int)appInfo.Main_Parity;
+                    comboBox_StopBits.SelectedIndex = (int)appInfo.Main_StopBits;
+                    comboBox_Handshake.SelectedIndex = (int)appInfo.Main_Handshake;
                     break;
                 case "LAN":
                 case "Multi-LAN": comboBox_Address.Text = String.Join("; ", PortList()); break;
-                case "FILE": comboBox_Address.Text = tmpXML.Main_OutputFileName; break;
+                case "FILE": comboBox_Address.Text = appInfo.Main_OutputFileName; break;
             }
             filling = false;
             StoreAddress();
@@ -150,7 +149,7 @@ namespace Printer_Utility
         private void StoreAddress()
         {
             if (filling) return;
-            XML tmpXML = setting.AppInfo;
+            XML appInfo = setting.AppInfo;
             string text = comboBox_Address.Text.Trim();
             switch (CurrentPortName)
             {
@@ -158,24 +157,24 @@ namespace Printer_Utility
                     int i = comboBox_Address.SelectedIndex;
                     if (i >= 0 && i < usbDevices.Length)
                     {
-                        tmpXML.Main_USBDevicePath = usbDevices[i];
-                        tmpXML.Main_USBModelName = comboBox_Address.Items[i].ToString();
+                        appInfo.Main_USBDevicePath = usbDevices[i];
+                        appInfo.Main_USBModelName = comboBox_Address.Items[i].ToString();
                     }
                     break;
-                case "LPT": tmpXML.Main_LPTName = text; break;
+                case "LPT": appInfo.Main_LPTName = text; break;
                 case "COM":
-                    tmpXML.Main_COMName = text;
+                    appInfo.Main_COMName = text;
                     int baud;
-                    if (Int32.TryParse(comboBox_BaudRate.Text, out baud)) tmpXML.Main_BaudRate = baud;
-                    if (comboBox_DataBits.SelectedItem != null) tmpXML.Main_DataBits = Int32.Parse(comboBox_DataBits.SelectedItem.ToString());
-                    if (comboBox_Parity.SelectedIndex >= 0) tmpXML.Main_Parity = (SerialParity)comboBox_Parity.SelectedIndex;
-                    if (comboBox_StopBits.SelectedIndex >= 0) tmpXML.Main_StopBits = (SerialStopBits)comboBox_StopBits.SelectedIndex;
-                    if (comboBox_Handshake.SelectedIndex >= 0) tmpXML.Main_Handshake = (SerialHandshake)comboBox_Handshake.SelectedIndex;
+                    if (Int32.TryParse(comboBox_BaudRate.Text, out baud)) appInfo.Main_BaudRate = baud;
+                    if (comboBox_DataBits.SelectedItem != null) appInfo.Main_DataBits = Int32.Parse(comboBox_DataBits.SelectedItem.ToString());
+                    if (comboBox_Parity.SelectedIndex >= 0) appInfo.Main_Parity = (SerialParity)comboBox_Parity.SelectedIndex;
+                    if (comboBox_StopBits.SelectedIndex >= 0) appInfo.Main_StopBits = (SerialStopBits)comboBox_StopBits.SelectedIndex;
+                    if (comboBox_Handshake.SelectedIndex >= 0) appInfo.Main_Handshake = (SerialHandshake)comboBox_Handshake.SelectedIndex;
                     break;
                 case "LAN":
                     TCPListItem lan = ParseAddress(text);
-                    tmpXML.Main_LAN_Address = lan.Address;
-                    tmpXML.Main_LAN_PortNumber = lan.Port;
+                    appInfo.Main_LAN_Address = lan.Address;
+                    appInfo.Main_LAN_PortNumber = lan.Port;
                     break;
                 case "Multi-LAN":
                     List<TCPListItem> items = new List<TCPListItem>();
@@ -183,14 +182,14 @@ namespace Printer_Utility
                     {
                         items.Add(ParseAddress(part));
                     }
-                    tmpXML.Main_MultiLAN_AddressList = items.ToArray();
+                    appInfo.Main_MultiLAN_AddressList = items.ToArray();
                     if (items.Count > 0)
                     {
-                        tmpXML.Main_MultiLAN_Address = items[0].Address;
-                        tmpXML.Main_MultiLAN_PortNumber = items[0].Port;
+                        appInfo.Main_MultiLAN_Address = items[0].Address;
+                        appInfo.Main_MultiLAN_PortNumber = items[0].Port;
                     }
                     break;
-                case "FILE": tmpXML.Main_OutputFileName = text; break;
+                case "FILE": appInfo.Main_OutputFileName = text; break;
             }
         }
 
@@ -297,19 +296,19 @@ namespace Printer_Utility
         /// <summary>One entry per printer the current port reaches: the Multi-LAN list, or the one address.</summary>
         private List<string> PortList()
         {
-            XML tmpXML = setting.AppInfo;
+            XML appInfo = setting.AppInfo;
             List<string> list = new List<string>();
-            switch (tmpXML.Main_CurrentPortName)
+            switch (appInfo.Main_CurrentPortName)
             {
-                case "USB": list.Add(tmpXML.Main_USBModelName); break;
-                case "LPT": list.Add(tmpXML.Main_LPTName); break;
-                case "COM": list.Add(tmpXML.Main_COMName); break;
-                case "LAN": list.Add(AddressText(tmpXML.Main_LAN_Address, tmpXML.Main_LAN_PortNumber)); break;
+                case "USB": list.Add(appInfo.Main_USBModelName); break;
+                case "LPT": list.Add(appInfo.Main_LPTName); break;
+                case "COM": list.Add(appInfo.Main_COMName); break;
+                case "LAN": list.Add(AddressText(appInfo.Main_LAN_Address, appInfo.Main_LAN_PortNumber)); break;
                 case "Multi-LAN":
-                    foreach (TCPListItem item in tmpXML.Main_MultiLAN_AddressList ?? new TCPListItem[0])
+                    foreach (TCPListItem item in appInfo.Main_MultiLAN_AddressList ?? new TCPListItem[0])
                         list.Add(AddressText(item.Address, item.Port));
                     break;
-                case "FILE": list.Add(tmpXML.Main_OutputFileName); break;
+                case "FILE": list.Add(appInfo.Main_OutputFileName); break;
             }
             return list;
         }
@@ -335,21 +334,21 @@ namespace Printer_Utility
         /// </summary>
         public IPrinterConnection CreateInterface(bool tryToCutTurn, bool b2, bool b3, ref int index, int readTimeout, int writeTimeout, bool b4)
         {
-            XML tmpXML = setting.AppInfo;
-            if (index == 0 && tmpXML.Main_CurrentPortName == "Multi-LAN" && PortList().Count == 0) LanConnection("", 0);   // an empty list fails as an empty LAN text does
+            XML appInfo = setting.AppInfo;
+            if (index == 0 && appInfo.Main_CurrentPortName == "Multi-LAN" && PortList().Count == 0) LanConnection("", 0);   // an empty list fails as an empty LAN text does
             if (index < 0 || index >= PortList().Count || (tryToCutTurn && index > 0))
             {
                 index = -1;
                 return null;
             }
             IPrinterConnection conn;
-            switch (tmpXML.Main_CurrentPortName)
+            switch (appInfo.Main_CurrentPortName)
             {
-                case "USB": conn = new USBConnection(tmpXML.Main_USBDevicePath); break;
-                case "LPT": conn = new LPTConnection(tmpXML.Main_LPTName); break;
-                case "COM": conn = new SerialConnection(tmpXML.Main_COMName, tmpXML.Main_BaudRate, tmpXML.Main_DataBits, tmpXML.Main_Parity, tmpXML.Main_StopBits, tmpXML.Main_Handshake); break;
-                case "LAN": conn = LanConnection(tmpXML.Main_LAN_Address, tmpXML.Main_LAN_PortNumber); break;
-                case "Multi-LAN": conn = LanConnection(tmpXML.Main_MultiLAN_AddressList[index].Address, tmpXML.Main_MultiLAN_AddressList[index].Port); break;
+                case "USB": conn = new USBConnection(appInfo.Main_USBDevicePath); break;
+                case "LPT": conn = new LPTConnection(appInfo.Main_LPTName); break;
+                case "COM": conn = new SerialConnection(appInfo.Main_COMName, appInfo.Main_BaudRate, appInfo.Main_DataBits, appInfo.Main_Parity, appInfo.Main_StopBits, appInfo.Main_Handshake); break;
+                case "LAN": conn = LanConnection(appInfo.Main_LAN_Address, appInfo.Main_LAN_PortNumber); break;
+                case "Multi-LAN": conn = LanConnection(appInfo.Main_MultiLAN_AddressList[index].Address, appInfo.Main_MultiLAN_AddressList[index].Port); break;
                 default: conn = new FileConnection(OutputFileName()); break;
             }
             return Open(conn, readTimeout, writeTimeout);
@@ -437,7 +436,7 @@ namespace Printer_Utility
         /// <summary>Sends the text to every port of the current port list, in a progress form.</summary>
         public void SendData(string data, bool isParameter, string actionName = null)
         {
-            XML tmpXML = setting.AppInfo;
+            XML appInfo = setting.AppInfo;
             byte[] bytes = Encoding.ASCII.GetBytes(data);
             ProgressForm progress = new ProgressForm();
             progress.Text = GetResourceString.GetString(isParameter ? "TITLE_SEND_PARAMETER" : "TITLE_SEND_COMMAND");
@@ -451,7 +450,7 @@ namespace Printer_Utility
                     IPrinterConnection conn = null;
                     try
                     {
-                        conn = CreateInterface(false, false, false, ref index, tmpXML.Menu_ReadTimeout, tmpXML.Menu_WriteTimeout, false);
+                        conn = CreateInterface(false, false, false, ref index, appInfo.Menu_ReadTimeout, appInfo.Menu_WriteTimeout, false);
                         if (index == -1) return;
                         sender.SetProgress(0, CombineString.StartMessageForProgressBar(info));
                         conn.Write(bytes);
@@ -478,7 +477,7 @@ namespace Printer_Utility
         /// </summary>
         public void GetParameter(string cmd, int count, SetDataToPageObject callback, bool flag)
         {
-            XML tmpXML = setting.AppInfo;
+            XML appInfo = setting.AppInfo;
             byte[] bytes = Encoding.ASCII.GetBytes(ArgCommand.SendCommand(cmd, true));
             ProgressForm progress = new ProgressForm();
             progress.Text = GetResourceString.GetString("TITLE_GET_PARAMETER");
@@ -489,7 +488,7 @@ namespace Printer_Utility
                 IPrinterConnection conn = null;
                 try
                 {
-                    conn = CreateInterface(true, false, false, ref index, tmpXML.Menu_ReadTimeout, tmpXML.Menu_WriteTimeout, false);
+                    conn = CreateInterface(true, false, false, ref index, appInfo.Menu_ReadTimeout, appInfo.Menu_WriteTimeout, false);
                     sender.SetProgress(0, CombineString.StartMessageForProgressBar(info));
                     conn.Write(bytes);
                     for (int i = 0; i < count; i++)
@@ -502,7 +501,7 @@ namespace Printer_Utility
                         ReceiveFormat record = ReadParameterRecord(conn);
                         string error = (string)Invoke(new Func<string>(() => callback(CurrentPage, record)));
                         if (!String.IsNullOrEmpty(error)) sender.SetErrorProgress(info + error);
-                        sender.SetProgress(i + 1, (long)count);
+                        sender.SetProgress(i + 1, count);
                     }
                     ReadReplyByte(conn, '\r');
                     ReadReplyByte(conn, '\n');
@@ -566,7 +565,7 @@ namespace Printer_Utility
         /// </summary>
         public void GetStatusData(string cmd, ProcessDataFunction onData, VoidFunction onDone)
         {
-            XML tmpXML = setting.AppInfo;
+            XML appInfo = setting.AppInfo;
             statusReading = true;
             Thread reader = new Thread(() =>
             {
@@ -574,9 +573,9 @@ namespace Printer_Utility
                 try
                 {
                     int index = 0;
-                    conn = CreateInterface(true, false, false, ref index, 1, tmpXML.Menu_WriteTimeout, false);
+                    conn = CreateInterface(true, false, false, ref index, 1, appInfo.Menu_WriteTimeout, false);
                     if (cmd.Length > 0) conn.Write(Encoding.ASCII.GetBytes(cmd));
-                    if (tmpXML.Main_CurrentPortName == "FILE" || tmpXML.Main_CurrentPortName == "LPT") statusReading = false;
+                    if (appInfo.Main_CurrentPortName == "FILE" || appInfo.Main_CurrentPortName == "LPT") statusReading = false;
                     byte[] buf = new byte[MaxBufferSize];
                     while (statusReading)
                     {

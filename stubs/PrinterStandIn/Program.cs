@@ -33,8 +33,8 @@ namespace PrinterStandIn
             int comPort = 0, usbPort = 0, snmpPort = 0;
             bool boot = false;
             for (int i = 0; i < args.Length; i++) {
-                string a = args[i];
-                if (a == "--boot") {
+                string option = args[i];
+                if (option == "--boot") {
                     boot = true;
                     continue;
                 }
@@ -44,7 +44,7 @@ namespace PrinterStandIn
                     return 2;
                 }
                 i++;
-                switch (a) {
+                switch (option) {
                     case "--port": lanPorts.Add(value); break;
                     case "--com-port": comPort = value; break;
                     case "--usb-port": usbPort = value; break;
