@@ -684,11 +684,11 @@ namespace Printer_Utility
             NumericUpDown numerUpDown = sender as NumericUpDown;
 
             // When the user leaves the box empty, the current value is written back as text. The
-            // built format is, for example, "{0:X0}" in hex mode with 0 decimal places, and the
+            // built format is, for example, "{0:X.0}" in hex mode with 0 decimal places, and the
             // value is cast to int first.
             if (string.IsNullOrEmpty(numerUpDown.Text))
             {
-                string format = string.Format("{2}0:{0}{1}{3}", ((numerUpDown.Hexadecimal) ? "X" : "D"), numerUpDown.DecimalPlaces, "{", "}");
+                string format = string.Format("{2}0:{0}.{1}{3}", ((numerUpDown.Hexadecimal) ? "X" : "D"), numerUpDown.DecimalPlaces, "{", "}");
                 numerUpDown.Text = string.Format(format, (int)numerUpDown.Value);
             }
         }

@@ -316,7 +316,7 @@ namespace Printer_Utility
             // written back as text.
             if (String.IsNullOrEmpty(target.Text))
             {
-                string frame = "{2}0:{0}{1}{3}";
+                string frame = "{2}0:{0}.{1}{3}";
                 string format = string.Format(frame, (target.Hexadecimal ? "X" : "D"), target.DecimalPlaces, '{', '}');
                 target.Text = string.Format(format, (int)target.Value);
             }

@@ -222,7 +222,7 @@ namespace Printer_Utility
             // control keeps, cast to int.
             if (string.IsNullOrEmpty(obj.Text))
             {
-                string DecimalPlaceFarmat = string.Format("{0}0:{1}{2}{3}", "{", obj.Hexadecimal ? "X" : "D", obj.DecimalPlaces, "}");
+                string DecimalPlaceFarmat = string.Format("{0}0:{1}.{2}{3}", "{", obj.Hexadecimal ? "X" : "D", obj.DecimalPlaces, "}");
                 obj.Text = string.Format(DecimalPlaceFarmat, (int)obj.Value);
             }
         }

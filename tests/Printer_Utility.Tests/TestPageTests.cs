@@ -343,7 +343,13 @@ namespace Printer_Utility.Tests
             Ui.Get<NumericUpDown>(page, "numericUpDown_Command_SleepTime_Blocksize").Value = 5;
             Ui.Get<NumericUpDown>(page, "numericUpDown_Command_SleepTime_SendFile").Value = 1.5m;
             Ui.Get<NumericUpDown>(page, "numericUpDown_Command_RoundTimes").Value = 3;
-            Ui.Get<NumericUpDown>(page, "numericUpDown_Command_SleepTime_RoundTime").Value = 2.5m;
+            NumericUpDown roundSleep = Ui.Get<NumericUpDown>(page, "numericUpDown_Command_SleepTime_RoundTime");
+            roundSleep.Value = 2.5m;
+            // Emptied in its edit field and left, the box shows its value again.
+            roundSleep.Controls.OfType<TextBox>().First().Text = "";
+            Call(roundSleep, "OnLeave", EventArgs.Empty);
+            Assert.Equal(2.5m, roundSleep.Value);
+            Assert.Equal("2.5", roundSleep.Text);
             Ui.Get<CheckBox>(page, "checkBox_Command_OpenCloseFile").Checked = true;
             Ui.Get<CheckBox>(page, "checkBox_Command_GetSavePicture").Checked = true;
             Ui.Get<TextBox>(page, "textBox_Command_SavePath").Text = folders[0];
