@@ -101,19 +101,11 @@ namespace Printer_Utility
         {
             try
             {
-                using (OpenFileDialog fileDialog = new OpenFileDialog())
-                {
-                    fileDialog.FileName = Path.GetFileName(this.analyzeFilePath);
-                    fileDialog.InitialDirectory = String.IsNullOrEmpty(this.analyzeFilePath) ? Environment.CurrentDirectory : Path.GetDirectoryName(this.analyzeFilePath);
-                    fileDialog.Filter = GetResourceString.GetString("FILTER_ALL");
-                    fileDialog.FilterIndex = 1;
-                    fileDialog.RestoreDirectory = true;
+                string fileName = SelectFile(this.analyzeFilePath);
+                if (fileName == null)
+                    return;
 
-                    if (DialogResult.OK != fileDialog.ShowDialog())
-                        return;
-
-                    this.analyzeFilePath = fileDialog.FileName;
-                }
+                this.analyzeFilePath = fileName;
 
                 if (!CheckFileName(this.analyzeFilePath))
                     return;
@@ -418,6 +410,23 @@ namespace Printer_Utility
             return true;
         }
 
+        /// <summary>
+        /// Asks for a file, starting at the file of path, or in the current directory when path
+        /// is empty. The chosen file, or null when the dialog is cancelled.
+        /// </summary>
+        private static string SelectFile(string path)
+        {
+            using (OpenFileDialog fileDialog = new OpenFileDialog())
+            {
+                fileDialog.FileName = Path.GetFileName(path);
+                fileDialog.InitialDirectory = String.IsNullOrEmpty(path) ? Environment.CurrentDirectory : Path.GetDirectoryName(path);
+                fileDialog.Filter = GetResourceString.GetString("FILTER_ALL");
+                fileDialog.FilterIndex = 1;
+                fileDialog.RestoreDirectory = true;
+                return (DialogResult.OK == fileDialog.ShowDialog()) ? fileDialog.FileName : null;
+            }
+        }
+
         #endregion
 
         #region Authentication
@@ -540,18 +549,11 @@ namespace Printer_Utility
         {
             try
             {
-                using (OpenFileDialog fileDialog = new OpenFileDialog())
+                string fileName = SelectFile(this.fileSplitFilePath);
+                if (fileName != null)
                 {
-                    fileDialog.FileName = Path.GetFileName(this.fileSplitFilePath);
-                    fileDialog.InitialDirectory = String.IsNullOrEmpty(this.fileSplitFilePath) ? Environment.CurrentDirectory : Path.GetDirectoryName(this.fileSplitFilePath);
-                    fileDialog.Filter = GetResourceString.GetString("FILTER_ALL");
-                    fileDialog.FilterIndex = 1;
-                    fileDialog.RestoreDirectory = true;
-                    if (DialogResult.OK == fileDialog.ShowDialog())
-                    {
-                        this.fileSplitFilePath = fileDialog.FileName;
-                        this.richTextBox_FileSplit.Text = this.fileSplitFilePath;
-                    }
+                    this.fileSplitFilePath = fileName;
+                    this.richTextBox_FileSplit.Text = this.fileSplitFilePath;
                 }
             }
             catch (Exception exp)

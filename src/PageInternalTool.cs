@@ -85,28 +85,10 @@ namespace Printer_Utility {
     }
 
     private void button_Storage_Write_Click(object sender, EventArgs e) {
-      string directory = null;
-      string filename = null;
-
-      filename = textBox_Storage_Write_FilePath.Text;
-      if (String.IsNullOrEmpty(filename)) {
-        filename = String.Empty;
-        directory = Environment.CurrentDirectory;
-      } else {
-        directory = Path.GetDirectoryName(filename);
-        filename = Path.GetFileName(filename);
-      }
-
       try {
-        using (var dialog = new OpenFileDialog()) {
-          dialog.FileName = filename;
-          dialog.InitialDirectory = directory;
-          dialog.Filter = GetResourceString.GetString("FILTER_ALL");
-          dialog.FilterIndex = 1;
-          dialog.RestoreDirectory = true;
-          if (DialogResult.OK == dialog.ShowDialog()) {
-            textBox_Storage_Write_FilePath.Text = dialog.FileName;
-          }
+        string filename = SelectFile(textBox_Storage_Write_FilePath.Text);
+        if (filename != null) {
+          textBox_Storage_Write_FilePath.Text = filename;
         }
       } catch (Exception ex) {
         ShowException.Show(this.Name, MethodBase.GetCurrentMethod().Name, ex);

@@ -479,7 +479,7 @@ namespace Printer_Utility
         }
 
         /// <summary>
-        /// ## A copy of a row. Mono's Clone leaves the copy's sub-items with the original row,
+        /// A copy of a row. Mono's Clone leaves the copy's sub-items with the original row,
         /// where they are not drawn, and the copy in no group, so the copy is made anew from the
         /// row's texts, check and tool tip, in the group AddItemToListView gives.
         /// </summary>
