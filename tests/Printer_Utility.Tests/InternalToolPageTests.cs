@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
@@ -31,23 +30,17 @@ namespace Printer_Utility.Tests
             return page;
         }
 
-        // A field of the page.
-        static T Get<T>(PageInternalTool page, string name)
-        {
-            return Ui.Get<T>(page, name);
-        }
-
         [Fact]
         public void EepromResetToFactoryOrEepromDefaults()
         {
             using (StandIn printer = new StandIn())
             using (FormMain form = Ui.NewForm("LAN", "127.0.0.1:" + printer.Port)) {
                 PageInternalTool page = Tab(form, "tabPage_EEPROM");
-                Get<RadioButton>(page, "radioButton_Reset_FD").Checked = true;
+                Ui.Get<RadioButton>(page, "radioButton_Reset_FD").Checked = true;
                 Ui.AssertOk(Ui.Run(page, "button_EEPROM_Send"));
                 Assert.True(printer.Printed("command <ESC><ESC>resetnvr 0\n"), printer.Output);
                 Assert.True(printer.Printed("rebooted (reboot 1)"), printer.Output);
-                Get<RadioButton>(page, "radioButton_Reset_ED").Checked = true;
+                Ui.Get<RadioButton>(page, "radioButton_Reset_ED").Checked = true;
                 Ui.AssertOk(Ui.Run(page, "button_EEPROM_Send"));
                 Assert.True(printer.Printed("NVRAM reset to the EEPROM defaults (segment 2)"), printer.Output);
             }
@@ -61,10 +54,10 @@ namespace Printer_Utility.Tests
             using (FormMain form = Ui.NewForm("LAN", "127.0.0.1:" + printer.Port)) {
                 PageInternalTool page = Tab(form, "tabPage_EEPROM");
                 Ui.ChooseFile(page, "button_EEPROM_Add", dat);
-                Get<RadioButton>(page, "radioButton_Setting").Checked = true;
-                Get<RadioButton>(page, "radioButton_Setting_ED").Checked = true;
+                Ui.Get<RadioButton>(page, "radioButton_Setting").Checked = true;
+                Ui.Get<RadioButton>(page, "radioButton_Setting_ED").Checked = true;
                 Assert.Equal("No file is selected.", Ui.Run(page, "button_EEPROM_Send").Message);
-                Get<ListView>(page, "listView_EEPROM").Items[0].Checked = true;
+                Ui.Get<ListView>(page, "listView_EEPROM").Items[0].Checked = true;
                 Ui.AssertOk(Ui.Run(page, "button_EEPROM_Send"));
                 Assert.True(printer.Printed("EEPROM segment 2 written, 100 of 100 bytes"), printer.Output);
                 Assert.True(printer.Printed("command <ESC><ESC>reboot 0\n"), printer.Output);
@@ -77,11 +70,9 @@ namespace Printer_Utility.Tests
             string a = NewFile("a.dat", "A"), b = NewFile("b.dat", "BB"), c = NewFile("c.dat", "CCC");
             using (FormMain form = Ui.NewForm("FILE", Path.GetTempFileName())) {
                 PageInternalTool page = Tab(form, "tabPage_EEPROM");
-                ListView list = Get<ListView>(page, "listView_EEPROM");
+                ListView list = Ui.Get<ListView>(page, "listView_EEPROM");
                 Ui.ChooseFile(page, "button_EEPROM_Add", "\"" + a + "\" \"" + b + "\"");
-                DragEventArgs drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { c }), 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
-                foreach (string method in new[] { "OnDragEnter", "OnDragDrop" })
-                    typeof(ListView).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { drop });
+                Ui.Drop(list, new DataObject(DataFormats.FileDrop, new[] { c }), System.Drawing.Point.Empty);
                 Assert.Equal(new[] { a, b, c }, list.Items.Cast<ListViewItem>().Select(i => i.ToolTipText));
                 Assert.Equal("3 B", list.Items[2].SubItems[2].Text);
 
@@ -103,9 +94,9 @@ namespace Printer_Utility.Tests
             using (StandIn printer = new StandIn())
             using (FormMain form = Ui.NewForm("LAN", "127.0.0.1:" + printer.Port)) {
                 PageInternalTool page = Tab(form, "tabPage_HardwareInfo");
-                TextBox product = Get<TextBox>(page, "textBox_HardwareInfo_ProductSerialNumber");
-                TextBox usb = Get<TextBox>(page, "textBox_HardwareInfo_USBSerialNumber");
-                Control mac = Get<Control>(page, "macAddressControl");
+                TextBox product = Ui.Get<TextBox>(page, "textBox_HardwareInfo_ProductSerialNumber");
+                TextBox usb = Ui.Get<TextBox>(page, "textBox_HardwareInfo_USBSerialNumber");
+                Control mac = Ui.Get<Control>(page, "macAddressControl");
                 product.Text = "123";
                 usb.Text = "ab12";
                 mac.Text = "1:2:3:a:b:c";
@@ -137,8 +128,8 @@ namespace Printer_Utility.Tests
                 Ui.Outcome run = Ui.Run(page, "button_HardwareInfo_Get");
                 Assert.Equal(DialogResult.Abort, run.Result);
                 Assert.Contains(run.Lines, l => l.Contains("Data error: Product Serial Number abc"));
-                Assert.Equal("00000000001", Get<TextBox>(page, "textBox_HardwareInfo_ProductSerialNumber").Text);
-                Assert.Equal("02:00:5E:00:00:01", Get<Control>(page, "macAddressControl").Text);
+                Assert.Equal("00000000001", Ui.Get<TextBox>(page, "textBox_HardwareInfo_ProductSerialNumber").Text);
+                Assert.Equal("02:00:5E:00:00:01", Ui.Get<Control>(page, "macAddressControl").Text);
             }
         }
 
@@ -152,7 +143,7 @@ namespace Printer_Utility.Tests
             using (StandIn printer = new StandIn("--snmp-port " + snmpPort))
             using (FormMain form = Ui.NewForm("LAN", "127.0.0.1:" + printer.Port)) {
                 PageInternalTool page = Tab(form, "tabPage_SNMP");
-                foreach (string box in boxes) Get<TextBox>(page, "textBox_SNMP_" + box).Text = box + " value";
+                foreach (string box in boxes) Ui.Get<TextBox>(page, "textBox_SNMP_" + box).Text = box + " value";
                 Ui.AssertOk(Ui.Run(page, "button_SNMP_Send"));
                 for (int i = 0; i < boxes.Length; i++)
                     Assert.True(printer.Printed("SNMP set " + names[i] + " = " + boxes[i] + " value"), printer.Output);
@@ -165,7 +156,7 @@ namespace Printer_Utility.Tests
             string file = NewFile("firmware.bin", "firmware bytes");
             using (FormMain form = Ui.NewForm("FILE", Path.GetTempFileName())) {
                 PageInternalTool page = Tab(form, "tabPage_Checksum");
-                TextBox name = Get<TextBox>(page, "textBox_Checksum_FileName");
+                TextBox name = Ui.Get<TextBox>(page, "textBox_Checksum_FileName");
                 name.Text = "";
                 Assert.Equal("No file is selected.", Ui.Run(page, "button_Checksum_Calculate").Message);
                 name.Text = file + ".missing";
@@ -175,7 +166,7 @@ namespace Printer_Utility.Tests
                 Assert.Equal(file, name.Text);
                 Ui.Click(page, "calculateToolStripMenuItem");
                 string md5 = String.Concat(MD5.Create().ComputeHash(File.ReadAllBytes(file)).Select(x => x.ToString("X2")));
-                Assert.Equal(md5, Get<TextBox>(page, "textBox_Checksum_Value").Text);
+                Assert.Equal(md5, Ui.Get<TextBox>(page, "textBox_Checksum_Value").Text);
             }
         }
 
@@ -185,7 +176,7 @@ namespace Printer_Utility.Tests
             string folder = Ui.NewFolder(), first = Path.Combine(folder, "first.txt"), second = Path.Combine(folder, "second.txt");
             using (FormMain form = Ui.NewForm("FILE", Path.GetTempFileName())) {
                 PageInternalTool page = Tab(form, "tabPage_Authentication");
-                TextBox serial = Get<TextBox>(page, "textBox_Authentication_ProductSerialNumber");
+                TextBox serial = Ui.Get<TextBox>(page, "textBox_Authentication_ProductSerialNumber");
                 serial.Text = "";
                 Assert.Equal("Please enter the product serial number.", Ui.Run(page, "button_Authentication_Create").Message);
 
@@ -206,14 +197,14 @@ namespace Printer_Utility.Tests
             using (FormMain form = Ui.NewForm("FILE", Path.GetTempFileName())) {
                 PageInternalTool page = Tab(form, "tabPage_Analyze");
                 Ui.ChooseFile(page, "button_Analyze_Select", file);
-                string[] rows = Get<ListView>(page, "listView_Analyze").Items.Cast<ListViewItem>()
+                string[] rows = Ui.Get<ListView>(page, "listView_Analyze").Items.Cast<ListViewItem>()
                     .Select(i => String.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray();
                 Assert.Equal(new[] {
                     "00000000|11|<ESC><ESC>special<0D><0A>",
                     "0000000B|15|<ESC>A<ESC>H100DATA<ESC>Z<0D><0A>",
                     "0000001A|21|<ESC><ESC>setnvrs 1 3000,1,1;",
                     "0000002F|8|<ESC><ESC>exit<0D><0A>" }, rows);
-                string[] dump = Get<RichTextBox>(page, "richTextBox_Analyze").Lines;
+                string[] dump = Ui.Get<RichTextBox>(page, "richTextBox_Analyze").Lines;
                 Assert.Equal("00000000  1B 1B 73 70 65 63 69 61 6C 0D 0A 1B 41 1B 48 31  ..special...A.H1", dump[0]);
                 Assert.Equal("00000030  1B 65 78 69 74 0D 0A" + new string(' ', 9 * 3 + 2) + ".exit..", dump[3]);
             }
@@ -225,21 +216,21 @@ namespace Printer_Utility.Tests
             string file = NewFile("labels.prn", "<L>one<L>two<L>three"), folder = Ui.NewFolder();
             using (FormMain form = Ui.NewForm("FILE", Path.GetTempFileName())) {
                 PageInternalTool page = Tab(form, "tabPage_FileSplit");
-                Get<TextBox>(page, "textBox_FileSplit_SaveFile_SavePath").Text = folder;
+                Ui.Get<TextBox>(page, "textBox_FileSplit_SaveFile_SavePath").Text = folder;
                 Assert.Equal("No file is selected.", Ui.Run(page, "button_FileSplit_Split").Message);
                 Ui.ChooseFile(page, "button_FileSplit_Select", file);
 
-                Get<TextBox>(page, "textBox_FileSplit_SplitString").Text = "<L>";
+                Ui.Get<TextBox>(page, "textBox_FileSplit_SplitString").Text = "<L>";
                 Ui.Click(page, "button_FileSplit_Split");
                 Assert.Equal(new[] { "<L>one", "<L>two", "<L>three" }, new[] { 1, 2, 3 }.Select(i => File.ReadAllText(Path.Combine(folder, "labels_" + i + ".prn"))));
-                Get<CheckBox>(page, "checkBox_FileSplit_SplitString_Skip").Checked = true;
+                Ui.Get<CheckBox>(page, "checkBox_FileSplit_SplitString_Skip").Checked = true;
                 Ui.Click(page, "splitToolStripMenuItem");
                 Assert.Equal(new[] { "one", "two", "three" }, new[] { 1, 2, 3 }.Select(i => File.ReadAllText(Path.Combine(folder, "labels_" + i + ".prn"))));
-                Assert.Contains(Path.Combine(folder, "labels_3.prn") + " (5 B)", Get<RichTextBox>(page, "richTextBox_FileSplit").Lines);
+                Assert.Contains(Path.Combine(folder, "labels_3.prn") + " (5 B)", Ui.Get<RichTextBox>(page, "richTextBox_FileSplit").Lines);
 
-                Get<RadioButton>(page, "radioButton_FileSplit_FunctionFileRange").Checked = true;
-                Get<NumericUpDown>(page, "numericUpDown_FileSplit_FileRange_StartPosition").Value = 3;
-                Get<NumericUpDown>(page, "numericUpDown_FileSplit_FileRange_EndPosition").Value = 6;
+                Ui.Get<RadioButton>(page, "radioButton_FileSplit_FunctionFileRange").Checked = true;
+                Ui.Get<NumericUpDown>(page, "numericUpDown_FileSplit_FileRange_StartPosition").Value = 3;
+                Ui.Get<NumericUpDown>(page, "numericUpDown_FileSplit_FileRange_EndPosition").Value = 6;
                 Ui.Click(page, "button_FileSplit_Split");
                 Assert.Equal("one", File.ReadAllText(Path.Combine(folder, "labels_0x3_0x6.prn")));
 
@@ -254,16 +245,16 @@ namespace Printer_Utility.Tests
         {
             using (FormMain form = Ui.NewForm("FILE", Path.GetTempFileName())) {
                 PageInternalTool page = Tab(form, "tabPage_Storage");
-                NumericUpDown start = Get<NumericUpDown>(page, "numericUpDown_Storage_StartAddress");
-                NumericUpDown size = Get<NumericUpDown>(page, "numericUpDown_Storage_Size");
-                ComboBox function = Get<ComboBox>(page, "comboBox_Storage_Function");
+                NumericUpDown start = Ui.Get<NumericUpDown>(page, "numericUpDown_Storage_StartAddress");
+                NumericUpDown size = Ui.Get<NumericUpDown>(page, "numericUpDown_Storage_Size");
+                ComboBox function = Ui.Get<ComboBox>(page, "comboBox_Storage_Function");
                 start.Value = 0x30000;
                 size.Value = 0x50000;
                 function.SelectedIndex = 2;
                 Assert.Equal(new decimal[] { 0x20000, 0x40000 }, new[] { start.Value, size.Value });
 
-                Get<ComboBox>(page, "comboBox_Storage_Type").SelectedIndex = 1;
-                Get<NumericUpDown>(page, "numericUpDown_Storage_BlockSize").DownButton();
+                Ui.Get<ComboBox>(page, "comboBox_Storage_Type").SelectedIndex = 1;
+                Ui.Get<NumericUpDown>(page, "numericUpDown_Storage_BlockSize").DownButton();
                 function.SelectedIndex = 0;
                 start.Value = 5;
                 size.Value = 7;
@@ -277,8 +268,8 @@ namespace Printer_Utility.Tests
         {
             using (FormMain form = Ui.NewForm("FILE", Path.GetTempFileName())) {
                 PageInternalTool page = Tab(form, "tabPage_HardwareInfo");
-                TextBox product = Get<TextBox>(page, "textBox_HardwareInfo_ProductSerialNumber");
-                TextBox contact = Get<TextBox>(page, "textBox_SNMP_Contact");
+                TextBox product = Ui.Get<TextBox>(page, "textBox_HardwareInfo_ProductSerialNumber");
+                TextBox contact = Ui.Get<TextBox>(page, "textBox_SNMP_Contact");
                 product.Text = "99999999999";
                 contact.Text = "someone";
                 page = Tab(form, "tabPage_SNMP");
@@ -319,9 +310,9 @@ namespace Printer_Utility.Tests
             using (FormMain form = Ui.NewForm("FILE", Path.GetTempFileName())) {
                 PageInternalTool page = Tab(form, "tabPage_EEPROM");
                 Ui.ChooseFile(page, "button_EEPROM_Add", dat);
-                Get<ListView>(page, "listView_EEPROM").Items[0].Checked = true;
+                Ui.Get<ListView>(page, "listView_EEPROM").Items[0].Checked = true;
                 foreach (object[] v in values) {
-                    Control c = Get<Control>(page, (string)v[0]);
+                    Control c = Ui.Get<Control>(page, (string)v[0]);
                     if (c is RadioButton) ((RadioButton)c).Checked = (bool)v[1];
                     else if (c is CheckBox) ((CheckBox)c).Checked = (bool)v[1];
                     else if (c is ComboBox) ((ComboBox)c).SelectedIndex = (int)v[1];
@@ -334,15 +325,15 @@ namespace Printer_Utility.Tests
             }
             using (FormMain form = Ui.NewForm("FILE", Path.GetTempFileName(), false)) {
                 PageInternalTool page = Tab(form, "tabPage_EEPROM");
-                ListViewItem item = Get<ListView>(page, "listView_EEPROM").Items.Cast<ListViewItem>().Single();
+                ListViewItem item = Ui.Get<ListView>(page, "listView_EEPROM").Items.Cast<ListViewItem>().Single();
                 Assert.True(dat == item.ToolTipText && item.Checked);
                 foreach (object[] v in values) {
-                    Control c = Get<Control>(page, (string)v[0]);
+                    Control c = Ui.Get<Control>(page, (string)v[0]);
                     object now = c is RadioButton ? ((RadioButton)c).Checked : c is CheckBox ? ((CheckBox)c).Checked
                                : c is ComboBox ? ((ComboBox)c).SelectedIndex : c is NumericUpDown ? (object)((NumericUpDown)c).Value : c.Text;
                     Assert.True(v[1].Equals(now), v[0] + ": " + now);
                 }
-                Assert.Equal(file, Get<RichTextBox>(page, "richTextBox_FileSplit").Text);
+                Assert.Equal(file, Ui.Get<RichTextBox>(page, "richTextBox_FileSplit").Text);
                 Assert.Equal(file, form.setting.AppInfo.InternalTool_Analyze_FilePath);
             }
         }

@@ -23,11 +23,6 @@ namespace Printer_Utility.Tests
             return printer;
         }
 
-        static PageInternalTool Tab(FormMain form, string tab)
-        {
-            return InternalToolPageTests.Tab(form, tab);
-        }
-
         static void Check(PageInternalTool page, string radio)
         {
             Ui.Get<RadioButton>(page, radio).Checked = true;
@@ -59,7 +54,7 @@ namespace Printer_Utility.Tests
             string folder = Ui.NewFolder();
             using (StandIn printer = UsbPrinter())
             using (FormMain form = Ui.NewForm("USB", null)) {
-                byte[] data = ReadEeprom(Tab(form, "tabPage_EEPROM"), "radioButton_Getting_EFP", folder, "EEPROM Firmware Parameter Value_T_");
+                byte[] data = ReadEeprom(InternalToolPageTests.Tab(form, "tabPage_EEPROM"), "radioButton_Getting_EFP", folder, "EEPROM Firmware Parameter Value_T_");
                 Assert.Equal(0x1000, data.Length);
                 Assert.StartsWith("1,1,0;2,2,90;", Encoding.ASCII.GetString(data));   // parameter records
             }
@@ -71,7 +66,7 @@ namespace Printer_Utility.Tests
             string folder = Ui.NewFolder();
             using (StandIn printer = UsbPrinter())
             using (FormMain form = Ui.NewForm("USB", null)) {
-                PageInternalTool page = Tab(form, "tabPage_EEPROM");
+                PageInternalTool page = InternalToolPageTests.Tab(form, "tabPage_EEPROM");
                 Check(page, "radioButton_Setting");
                 Check(page, "radioButton_Setting_Erase");
                 Ui.AssertOk(Ui.Run(page, "button_EEPROM_Send"));
@@ -86,7 +81,7 @@ namespace Printer_Utility.Tests
         public void EepromReadAndEraseAreRefusedOverLan()
         {
             using (FormMain form = Ui.NewForm("LAN", "127.0.0.1:9")) {
-                PageInternalTool page = Tab(form, "tabPage_EEPROM");
+                PageInternalTool page = InternalToolPageTests.Tab(form, "tabPage_EEPROM");
                 Check(page, "radioButton_Getting");
                 Assert.Equal(GetResourceString.GetString("MSG_SAVE_EEPROM"), Ui.Run(page, "button_EEPROM_Send").Message);
                 Check(page, "radioButton_Setting");
@@ -98,7 +93,7 @@ namespace Printer_Utility.Tests
         // Storage Initialize; afterwards the port is the StorageTool with the printer's sizes.
         static PageInternalTool Initialize(FormMain form)
         {
-            PageInternalTool page = Tab(form, "tabPage_Storage");
+            PageInternalTool page = InternalToolPageTests.Tab(form, "tabPage_Storage");
             Ui.AssertOk(Ui.Run(page, "button_Storage_Init"));
             Assert.Equal("STORAGE TOOL", form.PortName);
             return page;
@@ -128,7 +123,7 @@ namespace Printer_Utility.Tests
         {
             using (StandIn printer = UsbPrinter())
             using (FormMain form = Ui.NewForm("USB", null)) {
-                PageInternalTool page = Tab(form, "tabPage_Storage");
+                PageInternalTool page = InternalToolPageTests.Tab(form, "tabPage_Storage");
                 Assert.Equal(String.Format(GetResourceString.GetString("FORMAT_FUNCTION_NEED_INIT"), "Initialize"), Ui.Run(page, "button_Storage_Send").Message);
             }
         }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -76,7 +75,7 @@ namespace Printer_Utility.Tests
                 else if (c is DateTimePicker) ((DateTimePicker)c).Value = (DateTime)row[column];
                 else c.Text = (string)row[column];
                 // As when the user leaves the field: the size and position controls store their value then.
-                typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+                Ui.Call(c, "OnLeave", EventArgs.Empty);
             }
         }
 

@@ -165,6 +165,21 @@ namespace Printer_Utility.Tests
             return seen;
         }
 
+        /// <summary>Calls a protected event method of the control, such as OnLeave.</summary>
+        public static void Call(Control control, string method, params object[] args)
+        {
+            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, args);
+            Pump();
+        }
+
+        /// <summary>A drag entering the list and dropped at the screen point.</summary>
+        public static void Drop(ListView lv, IDataObject data, System.Drawing.Point screen)
+        {
+            DragEventArgs e = new DragEventArgs(data, 0, screen.X, screen.Y, DragDropEffects.All, DragDropEffects.None);
+            Call(lv, "OnDragEnter", e);
+            Call(lv, "OnDragDrop", e);
+        }
+
         /// <summary>Clicks a button or a menu entry of owner by its field name.</summary>
         public static void Click(object owner, string name)
         {

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Common_Method;
 using Printer_Utility;
@@ -48,23 +47,9 @@ namespace Printer_Utility.Tests
             return List(page).Items.Cast<ListViewItem>().Select(i => i.Checked).ToArray();
         }
 
-        static void Call(Control control, string method, params object[] args)
-        {
-            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, args);
-            Ui.Pump();
-        }
-
-        // A drag entering the list and dropped at the screen point.
-        static void Drop(ListView lv, IDataObject data, Point screen)
-        {
-            DragEventArgs e = new DragEventArgs(data, 0, screen.X, screen.Y, DragDropEffects.All, DragDropEffects.None);
-            Call(lv, "OnDragEnter", e);
-            Call(lv, "OnDragDrop", e);
-        }
-
         static void DropFiles(PageTest page, params string[] files)
         {
-            Drop(List(page), new DataObject(DataFormats.FileDrop, files), Point.Empty);
+            Ui.Drop(List(page), new DataObject(DataFormats.FileDrop, files), Point.Empty);
         }
 
         // The Command tab with the files checked and their pictures to be saved under save.
@@ -123,9 +108,9 @@ namespace Printer_Utility.Tests
                 lv.Items[1].Checked = true;
                 Ui.Click(page, "invertAllToolStripMenuItem");
                 Assert.Equal(new[] { true, false, true }, Checks(page));
-                Call(lv, "OnColumnClick", new ColumnClickEventArgs(0));
+                Ui.Call(lv, "OnColumnClick", new ColumnClickEventArgs(0));
                 Assert.Equal(new[] { true, true, true }, Checks(page));
-                Call(lv, "OnColumnClick", new ColumnClickEventArgs(0));
+                Ui.Call(lv, "OnColumnClick", new ColumnClickEventArgs(0));
                 Assert.Equal(new[] { false, false, false }, Checks(page));
                 Ui.Click(page, "clearToolStripMenuItem");
                 Assert.Empty(Rows(page));
@@ -147,7 +132,7 @@ namespace Printer_Utility.Tests
                 ListView dragged = new ListView();
                 dragged.Items.Add((ListViewItem)lv.Items[0].Clone());
                 Rectangle target = lv.Items[2].Bounds;
-                Drop(lv, new DataObject(typeof(ListView).ToString(), dragged),
+                Ui.Drop(lv, new DataObject(typeof(ListView).ToString(), dragged),
                      lv.PointToScreen(new Point(target.X + 30, target.Y + target.Height / 2)));
                 Assert.Equal(new[] { files[1], files[2], files[0], files[3] }, Rows(page));
             }
@@ -347,7 +332,7 @@ namespace Printer_Utility.Tests
             roundSleep.Value = 2.5m;
             // Emptied in its edit field and left, the box shows its value again.
             roundSleep.Controls.OfType<TextBox>().First().Text = "";
-            Call(roundSleep, "OnLeave", EventArgs.Empty);
+            Ui.Call(roundSleep, "OnLeave", EventArgs.Empty);
             Assert.Equal(2.5m, roundSleep.Value);
             Assert.Equal("2.5", roundSleep.Text);
             Ui.Get<CheckBox>(page, "checkBox_Command_OpenCloseFile").Checked = true;
